@@ -1,0 +1,8 @@
+namespace norraRia.easyMarker.Model
+{
+    public enum FindMarkerDir
+    {
+        CCW = 0,
+        CW = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace norraRia.easyMarker.Model
+{
+    public enum eMCameraStatus
+    {
+        Unknown,
+        Success,
+        ConnectionError,
+        UnsupportedInterfaceError,
+        GeneralError,
+        InitializationError
+    }
+}
