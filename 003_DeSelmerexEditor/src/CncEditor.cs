@@ -451,7 +451,7 @@ namespace De.Selmerex.Editor
 		/// Initialisiert die Objekte und setzt Cross
 		/// </summary>
 		/// <param name="aCrossLocation">Cross im mm</param>
-		public void Init(PointF3D aCrossLocation)
+		public void Init(PointD3D aCrossLocation)
 		{
 			// The cross location in mm is converted to file units with the current unit. It has an
 			// effect only if no view exists yet; after InitializeEditor it is ignored.

@@ -24,7 +24,7 @@ namespace De.Selmerex.Editor.Settings {
 		/// The default axis lengths are 240 by 330 by 70, with 0 for A. AreaView draws the working
 		/// area from the X and Y lengths.
 		/// </summary>
-		private Point4D myAxisLength = new Point4D(240, 330, 70, 0);
+		private PointD4D myAxisLength = new PointD4D(240, 330, 70, 0);
 		private RestrictedAreaSettings myRestrictedAreaSettings = new RestrictedAreaSettings();
 		private DrillConverterSettings myDrillConverterSettings = new DrillConverterSettings();
 		private BridgeSettings myBridgeSettings = new BridgeSettings();
@@ -153,7 +153,7 @@ namespace De.Selmerex.Editor.Settings {
 			set { myFactor = value; }
 		}
 
-		public Point4D AxisLength {
+		public PointD4D AxisLength {
 			get { return myAxisLength; }
 			set { myAxisLength = value; }
 		}

@@ -9,7 +9,7 @@ namespace De.Selmerex.Editor.Settings
 	[Serializable()]
 	public class MaterialSettings
 	{
-		private PointF3D mySize = new PointF3D(100d, 70d, 40d);
+		private PointD3D mySize = new PointD3D(100d, 70d, 40d);
 		private bool myLeftDown = true;
 		private bool myCentre = false;
 		/// <summary>
@@ -22,7 +22,7 @@ namespace De.Selmerex.Editor.Settings
 		{
 		}
 
-		public PointF3D Size
+		public PointD3D Size
 		{
 			get
 			{

@@ -499,7 +499,7 @@ namespace De.Selmerex.Utility.CNC
         /// </summary>
         private void InitFromFile(int aMB)
         {
-            if (myTempFile != null && File.Exists(myTempFile) == true)
+            if (myTempFile != null && System.IO.File.Exists(myTempFile) == true)
             {
                 FileInfo fi = new FileInfo(myTempFile);
                 PolygonReader rd = new PolygonReader(myTempFile);

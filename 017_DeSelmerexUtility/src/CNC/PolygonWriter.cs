@@ -251,10 +251,10 @@ namespace De.Selmerex.Utility.CNC
         {
             // Any earlier file is removed, so each writer starts with an empty file; the new file
             // is marked hidden.
-            File.Delete(this.myFile);
+            System.IO.File.Delete(this.myFile);
             FileStream FS = new FileStream(this.myFile, FileMode.Create, FileAccess.Write);
             this.myBinaryWriter = new BinaryWriter(FS);
-            File.SetAttributes(myFile, File.GetAttributes(myFile) | FileAttributes.Hidden);
+            System.IO.File.SetAttributes(myFile, System.IO.File.GetAttributes(myFile) | FileAttributes.Hidden);
             this.myOpen = true;
         }
 

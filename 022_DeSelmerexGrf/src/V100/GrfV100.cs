@@ -3,7 +3,6 @@ using System.Drawing ;
 using System.Xml.Serialization;
 using De.Selmerex.Grf;
 using De.Selmerex.Grf.Actual;
-using De.Selmerex.CncMachine;
 
 namespace De.Selmerex.Grf.V100
 {

@@ -3,7 +3,6 @@ using De.Selmerex.Grf;
 using De.Selmerex.Grf.Actual;
 using De.Selmerex.Grf.V100;
 using System.Xml.Serialization;
-using De.Selmerex.CncMachine;
 
 namespace De.Selmerex.Grf.V100
 {
