@@ -118,7 +118,8 @@ namespace De.Selmerex.Grf4
     }
 
     /// <summary>
-    /// Each tool record buffer is 141 bytes although the writer emits 108;
+    /// Each tool record buffer is 141 bytes although the writer emits 108 in the GRF4 layout, which
+    /// is converted as the grf5 reader does;
     /// ReadElementContentAsBinHex fills only what the element holds.
     /// </summary>
     private void ReadTools(PolygonList aPolygonList)
@@ -134,7 +135,7 @@ namespace De.Selmerex.Grf4
         myXmlTextReader.ReadElementContentAsBinHex(bytes, 0, bytes.Length);
         // At most 100 tools are stored; further records are read and dropped.
         if (count < 100)
-        { aPolygonList.Tools.List[count++] = new ToolProperty(bytes, 0); }
+        { aPolygonList.Tools.List[count++] = De.Selmerex.Grf5.Grf5Reader.GetToolProperty(bytes); }
       }
     }
 

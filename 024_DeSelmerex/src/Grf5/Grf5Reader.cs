@@ -152,7 +152,7 @@ namespace De.Selmerex.Grf5
       /// <summary>
       /// Anpassung an GRF5
       /// </summary>
-      private ToolProperty GetToolProperty(Byte[] aTooPropery)
+      internal static ToolProperty GetToolProperty(Byte[] aTooPropery)
       {
       ToolPropertyGRF4 tooPropertyGRF4 = new ToolPropertyGRF4(aTooPropery,0);
       ToolProperty aToolProperty = new ToolProperty();
