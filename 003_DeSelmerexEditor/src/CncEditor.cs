@@ -12,12 +12,8 @@ using De.Selmerex.Editor.Edit;
 using De.Selmerex.Editor.Selector;
 using De.Selmerex.Editor.Settings;
 using De.Selmerex.Editor.View;
-using De.Selmerex.Editor.Formulary;
-using De.Selmerex.Errorhandling;
-using De.Selmerex.Exceptionhandling;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.SMC;
 using DevExpress.XtraEditors;
 
 namespace De.Selmerex.Editor

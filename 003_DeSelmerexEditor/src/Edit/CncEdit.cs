@@ -2,6 +2,7 @@ namespace De.Selmerex.Editor.Edit {
 	#region using
 
 	using De.Selmerex.Editor.Positions;
+	using De.Selmerex.Editor.Dialogs;
 
 	#endregion
 

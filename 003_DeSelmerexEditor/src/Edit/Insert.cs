@@ -1,5 +1,4 @@
 using De.Selmerex.Editor.View;
-using De.Selmerex.Utility.Files;
 using De.Selmerex.Utility.Formulary;
 using System; 
 using System.Collections.Generic;

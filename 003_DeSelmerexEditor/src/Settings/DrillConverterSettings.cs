@@ -1,5 +1,4 @@
 using System;
-using De.Selmerex.Editor.Import;
 using De.Selmerex.Editor.Dialogs;
 
 namespace De.Selmerex.Editor.Settings

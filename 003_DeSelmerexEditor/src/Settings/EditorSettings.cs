@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.SMC5D.Settings;
-using De.Selmerex.Utility.Serializer;
 using De.Selmerex.Utility.Formulary;
 
 namespace De.Selmerex.Editor.Settings {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using De.Selmerex.Utility.Serializer;
 
 namespace De.Selmerex.Editor.Settings
 {

@@ -77,7 +77,7 @@ namespace De.Selmerex.Editor.View
 
 		private void SetDrawArrayList()
 		{
-			myDrawList.Add(new Area(myCncEditor));
+			myDrawList.Add(new Basics.Area(myCncEditor));
 			myDrawList.Add(new Material(myCncEditor));
 			myDrawList.Add(new Raster(myCncEditor));
 

@@ -222,7 +222,7 @@ namespace De.Selmerex.Editor.View
 
       public void Draw()
       {
-         Draw(myCncEditor.Calculation.Type);
+         Draw((Drawing)myCncEditor.Calculation.Type);
       }
 
       public void SetEmpty()
@@ -349,7 +349,7 @@ namespace De.Selmerex.Editor.View
          {
             lock (myThisLock)
             {
-               myCncEditor.Calculation.Type = aDrawing;
+               myCncEditor.Calculation.Type = (Calculation.ZoomType)aDrawing;
                SetCentreDraw(aCentre);
                StartRedraw();
             }

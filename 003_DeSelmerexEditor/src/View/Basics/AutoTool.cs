@@ -39,8 +39,8 @@ namespace De.Selmerex.Editor.View.Basics
 		{
 			Graphics myGraphics = Graphics.FromImage(aBitmap);
 
-			De.Selmerex.Utility.Formulary.PointD myM   = new De.Selmerex.Utility.Formulary.PointD(myCncEditor.Settings.AutoTool.StartPosition.X,myCncEditor.Settings.AutoTool.StartPosition.Y);
-			Point               myP   = myCncEditor.Calculation.GetPointFromMMToScreen(myCncEditor.Settings.AutoTool.StartPosition.X,myCncEditor.Settings.AutoTool.StartPosition.Y);
+			De.Selmerex.Utility.Formulary.PointD myM   = new De.Selmerex.Utility.Formulary.PointD((double)myCncEditor.Settings.AutoTool.StartPosition.X,(double)myCncEditor.Settings.AutoTool.StartPosition.Y);
+			Point               myP   = myCncEditor.Calculation.GetPointFromMMToScreen((double)myCncEditor.Settings.AutoTool.StartPosition.X,(double)myCncEditor.Settings.AutoTool.StartPosition.Y);
 			Point               myP2  = new Point();
 			Pen                 myPen = new Pen(Color.Black);
 
@@ -70,7 +70,7 @@ namespace De.Selmerex.Editor.View.Basics
 
 			// After the loop myP2 still holds the last visible position, or the empty point if no
 			// entry was visible.
-			myP = myCncEditor.Calculation.GetPointFromMMToScreen(myCncEditor.Settings.AutoTool.StartPosition.X,myCncEditor.Settings.AutoTool.StartPosition.Y);
+			myP = myCncEditor.Calculation.GetPointFromMMToScreen((double)myCncEditor.Settings.AutoTool.StartPosition.X,(double)myCncEditor.Settings.AutoTool.StartPosition.Y);
 
 			// The lift move is drawn only when it runs along one axis; a move with both X and Y
 			// set, or neither, draws nothing.
@@ -101,8 +101,8 @@ namespace De.Selmerex.Editor.View.Basics
 			Font                myFont       = new Font("Arial",10.0F);		
 			Brush               myBrush      = new SolidBrush(Color.White);
 			
-			myM   = new De.Selmerex.Utility.Formulary.PointD(myCncEditor.Settings.AutoTool.StartPosition.X,myCncEditor.Settings.AutoTool.StartPosition.Y);
-			myP   = myCncEditor.Calculation.GetPointFromMMToScreen(myCncEditor.Settings.AutoTool.StartPosition.X,myCncEditor.Settings.AutoTool.StartPosition.Y);
+			myM   = new De.Selmerex.Utility.Formulary.PointD((double)myCncEditor.Settings.AutoTool.StartPosition.X,(double)myCncEditor.Settings.AutoTool.StartPosition.Y);
+			myP   = myCncEditor.Calculation.GetPointFromMMToScreen((double)myCncEditor.Settings.AutoTool.StartPosition.X,(double)myCncEditor.Settings.AutoTool.StartPosition.Y);
 			
 			// Result is a tool number T, compared with i + 1 below, so tool T belongs to offset
 			// index T - 1.

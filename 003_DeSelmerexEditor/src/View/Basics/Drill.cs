@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.Language;
 
 using De.Selmerex.Editor.View;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using De.Selmerex.SMC5D.Settings;
-using De.Selmerex.SMC5D.StringTable;
 using De.Selmerex.Utility.Formulary;
 
 namespace De.Selmerex.Editor.View.Basics
