@@ -1,15 +1,24 @@
-// Stand-in for the DevExpress bar manager (DevExpress.XtraBars): a Bar is a ToolStrip on the
-// manager's form, each linked item a button on it. Called members only.
+// Stand-in for the DevExpress WinForms bar manager (DevExpress.XtraBars): a Bar is a ToolStrip on
+// the manager's form, each linked item a button or text on it, its image taken from the
+// manager's image collection. Called members only.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+
+    [Flags]
+    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+
+    public enum BarStaticItemSize { None, Content, Spring }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -23,13 +32,16 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; private set; }
     }
 
-    public class BarManager : Component
+    public class BarManager : Component, ISupportInitialize
     {
         private Form myForm;
+        private object myImages;
 
         public BarManager()
         {
             Bars = new BarsCollection(this);
+            Items = new BarManagerItems(this);
+            DockControls = new Collection<BarDockControl>();
         }
 
         public BarManager(IContainer container) : this()
@@ -41,6 +53,9 @@ namespace DevExpress.XtraBars
         }
 
         public BarsCollection Bars { get; private set; }
+        public BarManagerItems Items { get; private set; }
+        public Collection<BarDockControl> DockControls { get; private set; }
+        public int MaxItemId { get; set; }
 
         public Form Form
         {
@@ -55,11 +70,70 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>
+        /// The image collection (DevExpress.Utils.ImageCollection) the items' ImageIndex points into.
+        /// </summary>
+        public object Images
+        {
+            get { return myImages; }
+            set
+            {
+                myImages = value;
+                UpdateImages();
+            }
+        }
+
+        /// <summary>
+        /// The bar shown as the form's status bar, at its bottom.
+        /// </summary>
+        public Bar StatusBar
+        {
+            get
+            {
+                foreach (Bar bar in Bars)
+                {
+                    if (bar.IsStatusBar)
+                    {
+                        return bar;
+                    }
+                }
+                return null;
+            }
+            set
+            {
+                foreach (Bar bar in Bars)
+                {
+                    bar.IsStatusBar = bar == value;
+                }
+                if (value != null)
+                {
+                    value.DockStyle = BarDockStyle.Bottom;
+                }
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            UpdateImages();
+        }
+
         internal void Place(Bar aBar)
         {
             if (myForm != null && aBar.ToolStrip.Parent != myForm)
             {
                 myForm.Controls.Add(aBar.ToolStrip);
+            }
+        }
+
+        private void UpdateImages()
+        {
+            foreach (BarItem item in Items)
+            {
+                item.UpdateImage();
             }
         }
     }
@@ -88,6 +162,64 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>
+    /// The items a manager holds; each takes its images from the manager.
+    /// </summary>
+    public class BarManagerItems : Collection<BarItem>
+    {
+        private readonly BarManager myManager;
+
+        internal BarManagerItems(BarManager aManager)
+        {
+            myManager = aManager;
+        }
+
+        public void AddRange(BarItem[] aItems)
+        {
+            foreach (BarItem item in aItems)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, BarItem item)
+        {
+            base.InsertItem(index, item);
+            item.Manager = myManager;
+        }
+    }
+
+    public class BarOptions
+    {
+        private readonly Bar myBar;
+
+        internal BarOptions(Bar aBar)
+        {
+            myBar = aBar;
+        }
+
+        public bool AllowQuickCustomization { get; set; }
+
+        /// <summary>
+        /// Without a drag border the bar shows no grip.
+        /// </summary>
+        public bool DrawDragBorder
+        {
+            get { return myBar.ToolStrip.GripStyle == ToolStripGripStyle.Visible; }
+            set { myBar.ToolStrip.GripStyle = value ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden; }
+        }
+    }
+
+    public class BarAppearances
+    {
+        public BarAppearances()
+        {
+            Disabled = new AppearanceObject();
+        }
+
+        public AppearanceObject Disabled { get; private set; }
+    }
+
     public class Bar
     {
         internal readonly ToolStrip ToolStrip = new ToolStrip();
@@ -95,7 +227,10 @@ namespace DevExpress.XtraBars
         public Bar()
         {
             LinksPersistInfo = new LinksInfo(this);
+            OptionsBar = new BarOptions(this);
+            BarAppearance = new BarAppearances();
             DockStyle = BarDockStyle.Top;
+            CanDockStyle = BarCanDockStyle.All;
         }
 
         public Bar(BarManager aManager, string aName) : this()
@@ -122,7 +257,14 @@ namespace DevExpress.XtraBars
             set { ToolStrip.Dock = value == BarDockStyle.Standalone ? System.Windows.Forms.DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), value.ToString()); }
         }
 
+        public BarCanDockStyle CanDockStyle { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarOptions OptionsBar { get; private set; }
+        public BarAppearances BarAppearance { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
+
+        internal bool IsStatusBar { get; set; }
     }
 
     public class LinksInfo : Collection<LinkPersistInfo>
@@ -142,30 +284,71 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>
+        /// The link's item goes on the bar before the next link's item; a link beginning a
+        /// group gets a separator before it.
+        /// </summary>
         protected override void InsertItem(int index, LinkPersistInfo item)
         {
             base.InsertItem(index, item);
-            myBar.ToolStrip.Items.Insert(index, item.Item.ToolStripItem);
+            item.Item.Link = item;
+            ToolStripItemCollection items = myBar.ToolStrip.Items;
+            int position = index + 1 < Count ? items.IndexOf(this[index + 1].Item.ToolStripItem) : items.Count;
+            if (position < 0)
+            {
+                position = items.Count;
+            }
+            items.Insert(position, item.Item.ToolStripItem);
+            if (item.BeginGroup)
+            {
+                items.Insert(position, item.Separator);
+            }
         }
     }
 
     public class LinkPersistInfo
     {
+        private bool myVisible = true;
+
         public LinkPersistInfo(BarItem aItem)
         {
             Item = aItem;
+            UserCaption = "";
         }
 
         public LinkPersistInfo(BarItem aItem, bool aBeginGroup) : this(aItem)
         {
+            BeginGroup = aBeginGroup;
         }
 
         public BarItem Item { get; private set; }
+
+        /// <summary>
+        /// The caption the user gave the link; empty for the item's own.
+        /// </summary>
+        public string UserCaption { get; set; }
+
+        public bool Visible
+        {
+            get { return myVisible; }
+            set
+            {
+                myVisible = value;
+                Item.UpdateAvailable();
+            }
+        }
+
+        internal bool BeginGroup { get; private set; }
+
+        internal readonly ToolStripSeparator Separator = new ToolStripSeparator();
     }
 
     public class BarItem : Component
     {
         internal readonly ToolStripItem ToolStripItem;
+        private BarItemVisibility myVisibility = BarItemVisibility.Always;
+        private int myImageIndex = -1;
+        private BarManager myManager;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -193,15 +376,79 @@ namespace DevExpress.XtraBars
             set { ToolStripItem.Name = value; }
         }
 
+        public int Id { get; set; }
+
         public BarItemVisibility Visibility
         {
-            get { return ToolStripItem.Available ? BarItemVisibility.Always : BarItemVisibility.Never; }
-            set { ToolStripItem.Available = value != BarItemVisibility.Never && value != BarItemVisibility.OnlyInCustomizing; }
+            get { return myVisibility; }
+            set
+            {
+                myVisibility = value;
+                UpdateAvailable();
+            }
+        }
+
+        public int ImageIndex
+        {
+            get { return myImageIndex; }
+            set
+            {
+                myImageIndex = value;
+                UpdateImage();
+            }
+        }
+
+        /// <summary>
+        /// The manager's image collection.
+        /// </summary>
+        public object Images
+        {
+            get { return myManager == null ? null : myManager.Images; }
+        }
+
+        /// <summary>
+        /// True when ImageIndex points at an image of Images.
+        /// </summary>
+        public bool IsImageExist
+        {
+            get
+            {
+                ImageCollection images = Images as ImageCollection;
+                return images != null && myImageIndex >= 0 && myImageIndex < images.Images.Count;
+            }
         }
 
         public void PerformClick()
         {
             ToolStripItem.PerformClick();
+        }
+
+        internal BarManager Manager
+        {
+            get { return myManager; }
+            set
+            {
+                myManager = value;
+                UpdateImage();
+            }
+        }
+
+        internal LinkPersistInfo Link { get; set; }
+
+        internal void UpdateImage()
+        {
+            ToolStripItem.Image = IsImageExist ? ((ImageCollection)Images).Images[myImageIndex] : null;
+        }
+
+        internal void UpdateAvailable()
+        {
+            bool available = myVisibility != BarItemVisibility.Never && myVisibility != BarItemVisibility.OnlyInCustomizing
+                && (Link == null || Link.Visible);
+            ToolStripItem.Available = available;
+            if (Link != null)
+            {
+                Link.Separator.Available = available;
+            }
         }
     }
 
@@ -214,6 +461,82 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager aManager, string aCaption) : this()
         {
             Caption = aCaption;
+            aManager.Items.Add(this);
+        }
+    }
+
+    /// <summary>
+    /// A text on a bar, e.g. a status bar field.
+    /// </summary>
+    public class BarStaticItem : BarItem
+    {
+        private BorderStyles myBorder = BorderStyles.Default;
+
+        public BarStaticItem() : base(new ToolStripStatusLabel())
+        {
+        }
+
+        private ToolStripStatusLabel Label
+        {
+            get { return (ToolStripStatusLabel)ToolStripItem; }
+        }
+
+        /// <summary>
+        /// None keeps the item's width, Content fits its text, Spring fills the bar.
+        /// </summary>
+        public BarStaticItemSize AutoSize
+        {
+            get { return Label.Spring ? BarStaticItemSize.Spring : Label.AutoSize ? BarStaticItemSize.Content : BarStaticItemSize.None; }
+            set
+            {
+                Label.AutoSize = value == BarStaticItemSize.Content;
+                Label.Spring = value == BarStaticItemSize.Spring;
+            }
+        }
+
+        /// <summary>
+        /// The width the item keeps with AutoSize None.
+        /// </summary>
+        public int Width
+        {
+            get { return Label.Width; }
+            set { Label.Width = value; }
+        }
+
+        public BorderStyles Border
+        {
+            get { return myBorder; }
+            set
+            {
+                myBorder = value;
+                Label.BorderSides = value == BorderStyles.NoBorder ? ToolStripStatusLabelBorderSides.None : ToolStripStatusLabelBorderSides.All;
+                Label.BorderStyle = value == BorderStyles.Style3D ? Border3DStyle.Sunken : Border3DStyle.Flat;
+            }
+        }
+
+        public StringAlignment TextAlignment
+        {
+            get { return Label.TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : Label.TextAlign == ContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near; }
+            set { Label.TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
+        }
+    }
+
+    /// <summary>
+    /// The form edge the bars dock at. The bars here are placed on the form itself, so a dock
+    /// control takes no room.
+    /// </summary>
+    public class BarDockControl : Control
+    {
+        public BarDockControl()
+        {
+            Appearance = new AppearanceObject(this);
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, 0, 0, specified);
         }
     }
 }

@@ -5,6 +5,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -12,10 +13,22 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        public XtraForm()
+        {
+            Appearance = new AppearanceObject(this);
+        }
+
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject(this);
+        }
+
+        public AppearanceObject Appearance { get; private set; }
     }
 
     /// <summary>
@@ -25,16 +38,26 @@ namespace DevExpress.XtraEditors
     {
         private object myEditValue;
         private readonly RepositoryItem myProperties;
+        private Control myInner;
 
         public event EventHandler EditValueChanged;
 
         protected BaseEdit()
         {
+            // Tab and focus go to the inner control.
+            SetStyle(ControlStyles.Selectable, false);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             myProperties = CreateProperties();
-            myProperties.PropertiesChanged += delegate { OnPropertiesChanged(); };
+            myProperties.PropertiesChanged += delegate { ApplyProperties(); };
+            myProperties.Appearance.Changed += delegate { myProperties.Appearance.ApplyTo(this); };
         }
 
         protected abstract RepositoryItem CreateProperties();
+
+        protected override Size DefaultSize
+        {
+            get { return new Size(100, 20); }
+        }
 
         protected RepositoryItem BaseProperties
         {
@@ -59,6 +82,37 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
+        /// True while the user is in the editor.
+        /// </summary>
+        public bool IsEditorActive
+        {
+            get { return ContainsFocus; }
+        }
+
+        /// <summary>
+        /// The editor has the focus when its inner control has.
+        /// </summary>
+        public new bool Focused
+        {
+            get { return ContainsFocus; }
+        }
+
+        /// <summary>
+        /// Makes aControl the one control showing the value, filling the editor.
+        /// </summary>
+        protected void SetInner(Control aControl)
+        {
+            if (myInner != null)
+            {
+                Controls.Remove(myInner);
+            }
+            myInner = aControl;
+            aControl.Dock = DockStyle.Fill;
+            Controls.Add(aControl);
+            ApplyTabStop();
+        }
+
+        /// <summary>
         /// Puts EditValue into the inner control.
         /// </summary>
         protected abstract void ShowValue();
@@ -66,17 +120,62 @@ namespace DevExpress.XtraEditors
         protected virtual void OnPropertiesChanged()
         {
         }
+
+        protected override void OnTabStopChanged(EventArgs e)
+        {
+            base.OnTabStopChanged(e);
+            ApplyTabStop();
+        }
+
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            // A text box keeps its own window colour unless given one; it takes no transparent one.
+            if (myInner is TextBoxBase && BackColor.A == 255)
+            {
+                myInner.BackColor = BackColor;
+            }
+        }
+
+        private void ApplyTabStop()
+        {
+            if (myInner != null)
+            {
+                myInner.TabStop = TabStop && myProperties.AllowFocused;
+            }
+        }
+
+        private void ApplyProperties()
+        {
+            ApplyTabStop();
+            OnPropertiesChanged();
+        }
     }
 
     public class TextEdit : BaseEdit
     {
+        /// <summary>
+        /// ParseText's answer for a text that is no value.
+        /// </summary>
+        protected static readonly object NoValue = new object();
+
         protected readonly TextBox myTextBox = new TextBox();
+        private bool myShowing;
 
         public TextEdit()
         {
-            myTextBox.Dock = DockStyle.Fill;
-            myTextBox.TextChanged += delegate { EditValue = myTextBox.Text; };
-            Controls.Add(myTextBox);
+            myTextBox.TextChanged += delegate
+            {
+                if (!myShowing)
+                {
+                    object value = ParseText(myTextBox.Text);
+                    if (value != NoValue)
+                    {
+                        EditValue = value;
+                    }
+                }
+            };
+            SetInner(myTextBox);
             Height = myTextBox.PreferredHeight;
         }
 
@@ -96,12 +195,59 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>
+        /// The value the typed text stands for.
+        /// </summary>
+        protected virtual object ParseText(string aText)
+        {
+            return aText;
+        }
+
         protected override void ShowValue()
         {
-            if (myTextBox.Text != Text)
+            string shown = EditValue == null && Properties.NullText != null ? Properties.NullText : Text;
+            // While the user types, a text that already stands for the value stays as typed.
+            if (myTextBox.Text != shown && !(myTextBox.Focused && Equals(ParseText(myTextBox.Text), EditValue)))
             {
-                myTextBox.Text = Text;
+                myShowing = true;
+                myTextBox.Text = shown;
+                myShowing = false;
             }
+        }
+
+        protected override void OnPropertiesChanged()
+        {
+            RepositoryItemButtonEdit buttonProperties = Properties as RepositoryItemButtonEdit;
+            TextEditStyles style = buttonProperties == null ? TextEditStyles.Standard : buttonProperties.TextEditStyle;
+            myTextBox.ReadOnly = Properties.ReadOnly || style == TextEditStyles.DisableTextEditor;
+            myTextBox.Visible = style != TextEditStyles.HideTextEditor;
+            myTextBox.PasswordChar = Properties.PasswordChar;
+            myTextBox.CharacterCasing = Properties.CharacterCasing;
+            myTextBox.BorderStyle = BorderStylesConvert.ToWinForms(Properties.BorderStyle);
+            ShowValue();
+        }
+    }
+
+    /// <summary>
+    /// A multi-line text editor.
+    /// </summary>
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            myTextBox.Multiline = true;
+            myTextBox.AcceptsReturn = true;
+            myTextBox.ScrollBars = ScrollBars.Vertical;
+        }
+
+        protected override RepositoryItem CreateProperties()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+
+        public new RepositoryItemMemoEdit Properties
+        {
+            get { return (RepositoryItemMemoEdit)BaseProperties; }
         }
     }
 
@@ -127,13 +273,11 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit()
         {
-            Controls.Remove(myTextBox);
-            myUpDown.Dock = DockStyle.Fill;
             myUpDown.DecimalPlaces = 3;
             myUpDown.Minimum = -1000000000m;
             myUpDown.Maximum = 1000000000m;
             myUpDown.ValueChanged += delegate { Value = myUpDown.Value; };
-            Controls.Add(myUpDown);
+            SetInner(myUpDown);
             base.EditValue = 0m;
         }
 
@@ -170,7 +314,32 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged()
         {
+            myUpDown.Increment = Properties.Increment;
+            myUpDown.ReadOnly = Properties.ReadOnly;
+            myUpDown.InterceptArrowKeys = !Properties.ReadOnly;
+            int places = NumericMaskPlaces(Properties.Mask.EditMask);
+            if (places >= 0)
+            {
+                myUpDown.DecimalPlaces = places;
+            }
             Value = Value;
+        }
+
+        /// <summary>
+        /// The decimal places a standard numeric mask ("n1", "f0", "d") asks for, else -1.
+        /// </summary>
+        internal static int NumericMaskPlaces(string aMask)
+        {
+            if (string.IsNullOrEmpty(aMask) || "cdefgnpCDEFGNP".IndexOf(aMask[0]) < 0)
+            {
+                return -1;
+            }
+            int places;
+            if (aMask.Length == 1)
+            {
+                return char.ToLowerInvariant(aMask[0]) == 'd' ? 0 : 2;
+            }
+            return int.TryParse(aMask.Substring(1), out places) && places <= 28 ? places : -1;
         }
     }
 
@@ -186,6 +355,11 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemRadioGroup();
+        }
+
+        protected override Size DefaultSize
+        {
+            get { return new Size(100, 96); }
         }
 
         public RepositoryItemRadioGroup Properties
@@ -245,6 +419,8 @@ namespace DevExpress.XtraEditors
                 RadioButton button = new RadioButton();
                 button.Text = Properties.Items[i].Description;
                 button.AutoSize = true;
+                button.Enabled = Properties.Items[i].Enabled && !Properties.ReadOnly;
+                button.TabStop = Properties.AllowFocused;
                 button.CheckedChanged += delegate { if (button.Checked) SelectedIndex = index; };
                 Controls.Add(button);
             }
@@ -259,7 +435,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// One row where the group is wider than high, else one column.
+        /// In Properties.Columns columns; without, one row where the group is wider than high,
+        /// else one column.
         /// </summary>
         private void LayoutButtons()
         {
@@ -268,10 +445,11 @@ namespace DevExpress.XtraEditors
             {
                 return;
             }
-            bool row = Width > Height;
+            int columns = Properties.Columns > 0 ? Math.Min(Properties.Columns, count) : (Width > Height ? count : 1);
+            int rows = (count + columns - 1) / columns;
             for (int i = 0; i < count; i++)
             {
-                Controls[i].Location = row ? new Point(2 + i * (Width - 4) / count, 2) : new Point(2, 2 + i * (Height - 4) / count);
+                Controls[i].Location = new Point(2 + (i % columns) * (Width - 4) / columns, 2 + (i / columns) * (Height - 4) / rows);
             }
         }
     }
