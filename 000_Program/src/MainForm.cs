@@ -1,5 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using De.Selmerex.Editor;
+using De.Selmerex.Editor.Selector;
+using De.Selmerex.Editor.Settings;
+using De.Selmerex.Editor.View;
+using De.Selmerex.Grf4;
+using De.Selmerex.Grf5;
+using De.Selmerex.Help;
+using De.Selmerex.Utility.CNC;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
@@ -14,6 +26,10 @@ namespace De.Selmerex.Program
         private readonly BarManager myBarManager = new BarManager();
         private readonly Bar myBar;
         private readonly Panel myCentre = new Panel();
+        private readonly EditorSettings myEditorSettings;
+        private readonly CncEditor myEditor;
+        private readonly HelpSettings myHelpSettings = new HelpSettings();
+        private readonly List<I_FileReader> myReaders = new List<I_FileReader>();
 
         public MainForm()
         {
@@ -23,6 +39,27 @@ namespace De.Selmerex.Program
             Controls.Add(myCentre);
             myBar = new Bar(myBarManager, "Commands");
             myBarManager.Form = this;
+
+            myHelpSettings.CHMFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Selmerex.chm");
+            myEditorSettings = LoadSettings<EditorSettings>("EditorSettings.xml");
+            myEditor = new CncEditor("en", myEditorSettings, "Selmerex");
+            myEditor.Dock = DockStyle.Fill;
+            myCentre.Controls.Add(myEditor);
+            myEditor.InitializeEditor();
+
+            myReaders.Add(new Grf5Reader());
+            myReaders.Add(new Grf5Reader(true));
+            myReaders.Add(new GrfFileReader());
+
+            AddCommand("Open", Open);
+            AddCommand("Save", Save);
+            AddCommand("Zoom all", delegate { myEditor.View.Draw(Drawing.ZoomAll); });
+            AddCommand("Zoom in", delegate { myEditor.View.Draw(Drawing.ZoomPlus); });
+            AddCommand("Zoom out", delegate { myEditor.View.Draw(Drawing.ZoomMinus); });
+            AddCommand("Zoom window", delegate { myEditor.View.SetZoomWindow(); });
+            AddCommand("Zoom material", delegate { myEditor.View.Draw(Drawing.ZoomMaterial); });
+            AddCommand("Redraw", delegate { myEditor.View.Draw(Drawing.Redraw); });
+            AddCommand("Select", delegate { myEditor.Edit.SelectorRectPreparer.SetOn(SelectorMode.Polygons); });
         }
 
         /// <summary>
@@ -31,6 +68,141 @@ namespace De.Selmerex.Program
         public Bar CommandBar
         {
             get { return myBar; }
+        }
+
+        public CncEditor Editor
+        {
+            get { return myEditor; }
+        }
+
+        /// <summary>
+        /// Puts a button for the command on the Bar.
+        /// </summary>
+        public BarButtonItem AddCommand(string aCaption, Action aCommand)
+        {
+            BarButtonItem item = new BarButtonItem(myBarManager, aCaption);
+            item.ItemClick += delegate { aCommand(); };
+            myBar.LinksPersistInfo.Add(new LinkPersistInfo(item));
+            return item;
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            myEditor.KillDraw();
+            SaveSettings("EditorSettings.xml", myEditorSettings);
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// Reads a settings file of the settings folder; a missing one gives the defaults.
+        /// </summary>
+        public static T LoadSettings<T>(string aName) where T : new()
+        {
+            string file = Path.Combine(Program.SettingsFolder, aName);
+            if (!File.Exists(file))
+            {
+                return new T();
+            }
+            using (Stream stream = File.OpenRead(file))
+            {
+                return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
+            }
+        }
+
+        public static void SaveSettings(string aName, object aSettings)
+        {
+            using (Stream stream = File.Create(Path.Combine(Program.SettingsFolder, aName)))
+            {
+                new XmlSerializer(aSettings.GetType()).Serialize(stream, aSettings);
+            }
+        }
+
+        private void Open()
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            List<string> filter = new List<string>();
+            foreach (I_FileReader reader in myReaders)
+            {
+                filter.Add(reader.Name + " (" + reader.FileType + ")|" + reader.FileType);
+            }
+            dialog.Filter = string.Join("|", filter.ToArray());
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                OpenFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Reads the file with the first reader that takes it and puts its paths into the editor.
+        /// </summary>
+        public void OpenFile(string aFile)
+        {
+            I_FileReader reader = myReaders.Find(r => r.IsThis(aFile));
+            if (reader == null)
+            {
+                MessageBox.Show(this, "No reader takes " + aFile, Text);
+                return;
+            }
+            try
+            {
+                reader.ShowProperties(this, myHelpSettings);
+                reader.Create(aFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text);
+                return;
+            }
+            PolygonList vectors;
+            PolygonList drills;
+            if (reader is I_GrfData)
+            {
+                Grf5Data data = ((I_GrfData)reader).Grf5Data;
+                vectors = data.Vectors;
+                drills = data.Drills;
+                myEditorSettings.Unit = data.Unit;
+                myEditorSettings.Factor = new Factor(data.Factor);
+            }
+            else
+            {
+                vectors = ((I_CncData)reader).GetVectors() ?? new PolygonList();
+                drills = ((I_CncData)reader).GetDrills() ?? new PolygonList();
+                vectors.Init(0);
+                drills.Init(0);
+            }
+            myEditor.Clear();
+            myEditor.SetVectors(vectors);
+            myEditor.SetDrills(drills);
+            myEditor.View.Draw(Drawing.ZoomAll);
+        }
+
+        private void Save()
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "GRF5 (*.grf5)|*.grf5";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                SaveFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the editor's job as .grf5, with its tools and drills.
+        /// </summary>
+        public void SaveFile(string aFile)
+        {
+            Grf5Data data = new Grf5Data();
+            data.Vectors = myEditor.GetVectors();
+            data.Drills = myEditor.GetDrills();
+            data.RadiusCorrection = myEditor.GetRadius();
+            data.Unit = myEditorSettings.Unit;
+            data.Factor = myEditorSettings.Factor.GetSelectedFactor();
+            Grf5Writer writer = new Grf5Writer(aFile, data);
+            writer.Save();
+            if (!writer.Saved)
+            {
+                MessageBox.Show(this, writer.Message, Text);
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using De.Selmerex.Utility.File.Txt;
 using De.Selmerex.Utility.Controls;
-using De.Selmerex.Utility.File.Inifile;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.SiebMaier

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using De.Selmerex.Help;
-using De.Selmerex.Utility.File.Inifile;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.SiebMaier

@@ -3,7 +3,6 @@ using System.IO;
 using De.Selmerex.Utility.File.Txt;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Parser;
-using De.Selmerex.Utility.Progress;
 using De.Selmerex.Help;
 
 namespace De.Selmerex.SiebMaier

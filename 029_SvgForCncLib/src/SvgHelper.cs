@@ -188,7 +188,12 @@ namespace SvgForCncLib
         {
             PathGroup pgr = new PathGroup();
             string transform = "";
-            readDocumentRecursive(e, pgr, resolution, deltaL, deltaFi, transform);
+            // The numbers below are read after '.' is turned into ',', so they are parsed with ','
+            // as decimal separator (and '.' as group separator) whatever the machine's culture.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
+            try { readDocumentRecursive(e, pgr, resolution, deltaL, deltaFi, transform); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
             PathGroups pgs = new PathGroups();
 
             for (int i = 0; i < pgr.getPathsCount(); i++)
@@ -254,6 +259,8 @@ namespace SvgForCncLib
                             c.FillAttributeList(attributeNames, valueNames, attributeValues);
                             object o;
                            
+                            // Only a g's own transform is put in front; a sibling after it starts without.
+                            t = "";
                             if (element == "g")
                             {
                                 o = getElementAttribute("transform", valueNames, attributeValues);
@@ -297,7 +304,10 @@ namespace SvgForCncLib
                                 // one, so a g's own transform is applied in front of its
                                 // ancestors'.
                                 Matrix tm = getTransformMatrix(t + transform);
-                                g.addPath(AproximizeFunctions.aproximizePolygon(p, tm, resolution,deltaL));
+                                // The approximated outline is a new path, so it takes the stroke colour here.
+                                Path outline = AproximizeFunctions.aproximizePolygon(p, tm, resolution,deltaL);
+                                outline.setColor(c_stroke);
+                                g.addPath(outline);
                             }
 
                             if (element == "line")

@@ -49,6 +49,7 @@ namespace De.Selmerex.Editor.Settings {
 				// compared.
 				if (myX == myY && myX == myZ && myX != 1) {
 					myType = C_FactorXYZA;
+					myXYZ = myX;
 				}
 				if (myX == 1 && myY == 1 && myZ == 1) {
 					myType = C_FactorNone;
