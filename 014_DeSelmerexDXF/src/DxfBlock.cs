@@ -15,8 +15,19 @@ namespace De.Selmerex.DXF
 		{
 		}
 
+		/// <summary>
+		/// Arcs, circles and ellipses get their points here, because INSERT copies only the points.
+		/// </summary>
 		public void addEntity(Entity ent)
 		{
+			if (ent.Vertices == null && ent is Arc)
+			{
+				((Arc)ent).UpdateRefinement(0.1f);
+			}
+			if (ent.Vertices == null && ent is Ellipse)
+			{
+				((Ellipse)ent).cvEllipse2Poly();
+			}
 			this.entities.Add(ent);
 		}
 

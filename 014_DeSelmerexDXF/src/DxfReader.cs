@@ -199,7 +199,8 @@ namespace De.Selmerex.DXF
                         arc.UpdateRefinement(0.1f);
                     }
                 }
-                if (ent.Name == "ellipse")
+                // Copies made by INSERT already hold their points.
+                if ((ent.Name == "ellipse") && (ent.Vertices == null))
                 {
                     Ellipse ellipse = (Ellipse) ent;
                     ellipse.cvEllipse2Poly();
@@ -887,7 +888,9 @@ namespace De.Selmerex.DXF
                         {
                             startAngle -= 360.0;
                         }
-                        if ((pAxis.x < 0f) && (pAxis.y >= 0f))
+                        // Only an axis along -X takes the other half turn: its angle is the one
+                        // not negated above.
+                        if ((pAxis.x < 0f) && (pAxis.y == 0f))
                         {
                             endAngle = ((360.0 - endAngle) + 90.0);
                             startAngle = ((360.0 - startAngle) + 90.0);
@@ -1633,7 +1636,7 @@ namespace De.Selmerex.DXF
                         continue;
 
                     case "41":
-                        controlPoints[ctrlIndex].g = DllString.StrToF(this.ReadDxfLine());
+                        controlPoints[ctrlIndex].Weight = DllString.StrToF(this.ReadDxfLine());
                         continue;
 
                     case "40":
@@ -1689,6 +1692,8 @@ namespace De.Selmerex.DXF
                 interval += step;
                 if (hasPrevious)
                 {
+                    // A new line each step: a block keeps the entities it is given.
+                    line = new Line();
                     line.initLine(aP1, aP2, this.GetStandardColor(1));
                     line.Name = "line";
                     line.T = (byte) Tnr;
@@ -1758,7 +1763,7 @@ namespace De.Selmerex.DXF
             output.z = 0f;
             for (int i = 0; i <= n; i++)
             {
-                float weight = this.blend(i, degree, u, interval, control[i].g);
+                float weight = this.blend(i, degree, u, interval, control[i].Weight);
                 output.x += control[i].x * weight;
                 output.y += control[i].y * weight;
                 output.z += control[i].z * weight;

@@ -13,7 +13,7 @@ namespace De.Selmerex.Utility.CNC
     public class DXFProperties
     {
         private bool myUseVectorLength;
-        private ToolList myTools = new ToolList();
+        private ToolList myTools = new ToolList(PolygonList.C_ToolCount);
         /// <summary>
         /// Defaults: a unit scale of 1, medium arc detail, a vector length of 0.2 that is off until
         /// enabled, and Z ignored.

@@ -21,7 +21,7 @@ namespace De.Selmerex.Utility.CNC
         private string myAlternativeLxxName = "";
         private string[] myInsert = new string[0];
         private string myLxxDirectory = "";
-        private ToolList myTools = new ToolList();
+        private ToolList myTools = new ToolList(PolygonList.C_ToolCount);
         private double myToolDiameter = 2.5;
         private bool myM04 = false;
         private int myM04Input = 7;

@@ -16,7 +16,7 @@ namespace De.Selmerex.Utility.CNC
 		/// Unlike DXFProperties.ToolList, this is exposed under the name Tools, so its serialized
 		/// element name differs.
 		/// </summary>
-		private ToolList myToolList = new ToolList();
+		private ToolList myToolList = new ToolList(256);
 
 		public ArcDetail ArcSolution
 		{
