@@ -29,6 +29,14 @@ namespace De.Selmerex.Program
             get { return myReader.Message; }
         }
 
+        /// <summary>
+        /// The file's unit in mm.
+        /// </summary>
+        public double Unit
+        {
+            get { return myReader.Unit; }
+        }
+
         public long MaxCount
         {
             get { return 0; }

@@ -4,6 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using De.Selmerex.Din66025;
+using De.Selmerex.DXF;
 using De.Selmerex.Editor;
 using De.Selmerex.Editor.Selector;
 using De.Selmerex.Editor.Settings;
@@ -11,6 +13,9 @@ using De.Selmerex.Editor.View;
 using De.Selmerex.Grf4;
 using De.Selmerex.Grf5;
 using De.Selmerex.Help;
+using De.Selmerex.Hpgl;
+using De.Selmerex.SiebMaier;
+using De.Selmerex.SVG;
 using De.Selmerex.Utility.CNC;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -30,6 +35,14 @@ namespace De.Selmerex.Program
         private readonly CncEditor myEditor;
         private readonly HelpSettings myHelpSettings = new HelpSettings();
         private readonly List<I_FileReader> myReaders = new List<I_FileReader>();
+        private readonly Dictionary<I_FileReader, Func<double>> myReaderUnits = new Dictionary<I_FileReader, Func<double>>();
+        private readonly string myTempFile = Path.Combine(Path.GetTempPath(), "Selmerex.tmp");
+        private readonly HpglProperties myHpglProperties = LoadSettings<HpglProperties>("HpglProperties.xml");
+        private readonly SiebMaierProperties mySiebMaierProperties = LoadSettings<SiebMaierProperties>("SiebMaierProperties.xml");
+        private readonly SVGProperties mySVGProperties = LoadSettings<SVGProperties>("SVGProperties.xml");
+        private readonly DXFProperties myDXFProperties = LoadSettings<DXFProperties>("DXFProperties.xml");
+        private readonly DinProperties myDinProperties = LoadSettings<DinProperties>("DinProperties.xml");
+        private I_FileReader myOpenReader;
 
         public MainForm()
         {
@@ -49,10 +62,17 @@ namespace De.Selmerex.Program
 
             myReaders.Add(new Grf5Reader());
             myReaders.Add(new Grf5Reader(true));
-            myReaders.Add(new GrfFileReader());
+            GrfFileReader grfReader = new GrfFileReader();
+            AddReader(grfReader, () => grfReader.Unit);
+            AddReader(new HpglReader(myHpglProperties, myTempFile), () => myHpglProperties.Unit);
+            AddReader(new SiebMaierReader(mySiebMaierProperties, myTempFile), () => mySiebMaierProperties.Unit);
+            AddReader(new SVGReader(mySVGProperties, myTempFile), () => 1);
+            AddReader(new DxfReader(myDXFProperties, "0", myTempFile), () => myDXFProperties.Unit);
+            AddReader(new Din66025Reader(myDinProperties, myTempFile), () => 1);
 
             AddCommand("Open", Open);
             AddCommand("Save", Save);
+            AddCommand("Export HPGL", ExportHpgl);
             AddCommand("Zoom all", delegate { myEditor.View.Draw(Drawing.ZoomAll); });
             AddCommand("Zoom in", delegate { myEditor.View.Draw(Drawing.ZoomPlus); });
             AddCommand("Zoom out", delegate { myEditor.View.Draw(Drawing.ZoomMinus); });
@@ -90,7 +110,18 @@ namespace De.Selmerex.Program
         {
             myEditor.KillDraw();
             SaveSettings("EditorSettings.xml", myEditorSettings);
+            SaveSettings("HpglProperties.xml", myHpglProperties);
+            SaveSettings("SiebMaierProperties.xml", mySiebMaierProperties);
+            SaveSettings("SVGProperties.xml", mySVGProperties);
+            SaveSettings("DXFProperties.xml", myDXFProperties);
+            SaveSettings("DinProperties.xml", myDinProperties);
             base.OnFormClosing(e);
+        }
+
+        private void AddReader(I_FileReader aReader, Func<double> aUnit)
+        {
+            myReaders.Add(aReader);
+            myReaderUnits.Add(aReader, aUnit);
         }
 
         /// <summary>
@@ -165,15 +196,40 @@ namespace De.Selmerex.Program
             }
             else
             {
+                if (reader is DxfReader)
+                {
+                    ((DxfReader)reader).startLayerDlg();
+                }
                 vectors = ((I_CncData)reader).GetVectors() ?? new PolygonList();
                 drills = ((I_CncData)reader).GetDrills() ?? new PolygonList();
                 vectors.Init(0);
                 drills.Init(0);
+                if (reader is DxfReader)
+                {
+                    vectors.ChangeToolNumber(myDXFProperties.ToolSet);
+                }
+                myEditorSettings.Unit = myReaderUnits[reader]();
             }
+            myOpenReader = reader;
             myEditor.Clear();
             myEditor.SetVectors(vectors);
             myEditor.SetDrills(drills);
             myEditor.View.Draw(Drawing.ZoomAll);
+        }
+
+        private void ExportHpgl()
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "HPGL (*.plt)|*.plt";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                HpglWirter writer = new HpglWirter(myEditor.GetVectors(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myOpenReader is HpglReader);
+                writer.Save();
+                if (!writer.Saved)
+                {
+                    MessageBox.Show(this, writer.Message, Text);
+                }
+            }
         }
 
         private void Save()
