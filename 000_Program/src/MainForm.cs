@@ -59,16 +59,9 @@ namespace De.Selmerex.Program
             myEditor.Dock = DockStyle.Fill;
             myCentre.Controls.Add(myEditor);
             myEditor.InitializeEditor();
+            Shown += delegate { myEditor.View.Draw(Drawing.ZoomAll); };
 
-            myReaders.Add(new Grf5Reader());
-            myReaders.Add(new Grf5Reader(true));
-            GrfFileReader grfReader = new GrfFileReader();
-            AddReader(grfReader, () => grfReader.Unit);
-            AddReader(new HpglReader(myHpglProperties, myTempFile), () => myHpglProperties.Unit);
-            AddReader(new SiebMaierReader(mySiebMaierProperties, myTempFile), () => mySiebMaierProperties.Unit);
-            AddReader(new SVGReader(mySVGProperties, myTempFile), () => 1);
-            AddReader(new DxfReader(myDXFProperties, "0", myTempFile), () => myDXFProperties.Unit);
-            AddReader(new Din66025Reader(myDinProperties, myTempFile), () => 1);
+            CreateReaders();
 
             AddCommand("Open", Open);
             AddCommand("Save", Save);
@@ -116,6 +109,24 @@ namespace De.Selmerex.Program
             SaveSettings("DXFProperties.xml", myDXFProperties);
             SaveSettings("DinProperties.xml", myDinProperties);
             base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// A reader reads one file, so each opening gets new ones.
+        /// </summary>
+        private void CreateReaders()
+        {
+            myReaders.Clear();
+            myReaderUnits.Clear();
+            myReaders.Add(new Grf5Reader());
+            myReaders.Add(new Grf5Reader(true));
+            GrfFileReader grfReader = new GrfFileReader();
+            AddReader(grfReader, () => grfReader.Unit);
+            AddReader(new HpglReader(myHpglProperties, myTempFile), () => myHpglProperties.Unit);
+            AddReader(new SiebMaierReader(mySiebMaierProperties, myTempFile), () => mySiebMaierProperties.Unit);
+            AddReader(new SVGReader(mySVGProperties, myTempFile), () => 1);
+            AddReader(new DxfReader(myDXFProperties, "0", myTempFile), () => myDXFProperties.Unit);
+            AddReader(new Din66025Reader(myDinProperties, myTempFile), () => 1);
         }
 
         private void AddReader(I_FileReader aReader, Func<double> aUnit)
@@ -168,6 +179,7 @@ namespace De.Selmerex.Program
         /// </summary>
         public void OpenFile(string aFile)
         {
+            CreateReaders();
             I_FileReader reader = myReaders.Find(r => r.IsThis(aFile));
             if (reader == null)
             {

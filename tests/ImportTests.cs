@@ -1,0 +1,153 @@
+using System.IO;
+using System.Linq;
+using De.Selmerex.Din66025;
+using De.Selmerex.DXF;
+using De.Selmerex.Hpgl;
+using De.Selmerex.SiebMaier;
+using De.Selmerex.SVG;
+using De.Selmerex.Utility.CNC;
+using Xunit;
+
+namespace De.Selmerex.Tests
+{
+    public class ImportTests
+    {
+        /// <summary>
+        /// Creates the file, reads it as the main window does and gives the paths or drills.
+        /// </summary>
+        static PolygonList Read(I_FileReader aReader, string aFile, bool aDrills)
+        {
+            Assert.True(aReader.IsThis(aFile));
+            aReader.Create(aFile);
+            PolygonList list = aDrills ? ((I_CncData)aReader).GetDrills() : ((I_CncData)aReader).GetVectors();
+            list.Init(0);
+            return list;
+        }
+
+        static string Write(string aName, string aText)
+        {
+            string file = Path.Combine(TestFiles.NewFolder(), aName);
+            File.WriteAllText(file, aText);
+            return file;
+        }
+
+        static Polygon[] Points(PolygonList aList)
+        {
+            return aList.List.Select(b => new Polygon(b)).ToArray();
+        }
+
+        [Fact]
+        public void HpglSquareAndCircleBecomePaths()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Write("a.plt", "IN;SP1;PU0,0;PD1000,0,1000,1000,0,1000,0,0;PU2000,500;CI250;PU;");
+            HpglProperties properties = new HpglProperties();
+            PolygonList list = Read(new HpglReader(properties, Path.Combine(folder, "t.tmp")), file, false);
+
+            Polygon[] points = Points(list);
+            Assert.Contains(points, p => p.IsDown() && p.X == 1000 && p.Y == 1000);
+            Polygon[] circle = points.Where(p => p.IsDown() && p.X > 1500).ToArray();
+            Assert.True(circle.Length > 8);
+            Assert.All(circle, p => Assert.InRange(System.Math.Sqrt((p.X - 2000) * (p.X - 2000) + (p.Y - 500) * (p.Y - 500)), 249, 251));
+            Assert.All(points, p => Assert.Equal(1, p.T));
+        }
+
+        [Fact]
+        public void HpglExportThenImportGivesTheSamePaths()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Path.Combine(folder, "out.plt");
+            HpglProperties properties = new HpglProperties();
+            PolygonList square = JobFileTests.Square(100, 200);
+            HpglWirter writer = new HpglWirter(square, new Position(), properties, file, true);
+            writer.Save();
+            Assert.True(writer.Saved, writer.Message);
+
+            PolygonList list = Read(new HpglReader(properties, Path.Combine(folder, "t.tmp")), file, false);
+            Polygon[] down = Points(list).Where(p => p.IsDown()).ToArray();
+            Assert.Equal(Points(square).Skip(1).Select(p => p.X + "," + p.Y), down.Select(p => p.X + "," + p.Y));
+        }
+
+        [Fact]
+        public void SiebMaierFileGivesItsDrills()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Write("a.drl", "%\r\nT01\r\nX01000Y01000\r\nX02000Y01000\r\nT02\r\nX01500Y02500\r\nM30\r\n");
+            PolygonList drills = Read(new SiebMaierReader(new SiebMaierProperties(), Path.Combine(folder, "t.tmp")), file, true);
+
+            Polygon[] down = Points(drills).Where(p => p.IsDown()).ToArray();
+            Assert.Equal(3, down.Length);
+            Assert.Equal(new byte[] { 1, 1, 2 }, down.Select(p => p.T));
+        }
+
+        [Fact]
+        public void SvgStrokeColoursBecomeTools()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Write("a.svg", "<?xml version=\"1.0\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"100\" height=\"100\">" +
+                "<rect x=\"10.5\" y=\"10\" width=\"30\" height=\"20\" stroke=\"#ff0000\" fill=\"none\"/>" +
+                "<path d=\"M 50 50 L 90 50 L 90 90 Z\" stroke=\"#0000ff\" fill=\"none\"/></svg>");
+            SVGProperties properties = new SVGProperties();
+            PolygonList list = Read(new SVGReader(properties, Path.Combine(folder, "t.tmp")), file, false);
+
+            Assert.Equal(new byte[] { 1, 2 }, Points(list).Select(p => p.T).Distinct().OrderBy(t => t));
+            Assert.Contains(Points(list), p => System.Math.Abs(p.X - 10.5) < 0.01);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), properties.Tools.GetTool(1).Argb);
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), properties.Tools.GetTool(2).Argb);
+        }
+
+        [Fact]
+        public void DxfEntitiesOnTwoLayersBecomePathsOfTwoTools()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Write("a.dxf", string.Join("\n", new[] {
+                "0", "SECTION", "2", "ENTITIES",
+                "0", "LINE", "8", "Cut", "10", "0", "20", "0", "30", "0", "11", "100", "21", "0", "31", "0",
+                "0", "ARC", "8", "Cut", "10", "120", "20", "0", "30", "0", "40", "20", "50", "0", "51", "90",
+                "0", "CIRCLE", "8", "Mark", "10", "50", "20", "50", "30", "0", "40", "10",
+                "0", "LWPOLYLINE", "8", "Mark", "90", "3", "70", "1", "10", "0", "20", "100", "10", "40", "20", "100", "10", "40", "20", "140",
+                "0", "ENDSEC", "0", "EOF", "" }));
+            DxfReader reader = new DxfReader(new DXFProperties(), "0", Path.Combine(folder, "t.tmp"));
+            PolygonList list = Read(reader, file, false);
+
+            Polygon[] points = Points(list);
+            Assert.Equal(2, points.Select(p => p.T).Distinct().Count());
+            Assert.Contains(points, p => p.X == 100 && p.Y == 0);
+            Assert.Contains(points, p => System.Math.Abs(p.X - 120) < 0.01 && System.Math.Abs(p.Y - 20) < 0.01);
+            Assert.Contains(points, p => System.Math.Abs(p.X - 60) < 0.01 && System.Math.Abs(p.Y - 50) < 0.01);
+            Assert.Contains(points, p => p.X == 40 && p.Y == 140);
+            Assert.Equal(2, reader.LayerToolList.Count);
+        }
+
+        [Fact]
+        public void DinProgramWithLoopAndSubprogramGivesItsPoints()
+        {
+            string folder = TestFiles.NewFolder();
+            string file = Write("a.nc", string.Join("\r\n", new[] {
+                "%", "N10 G90 G00 X0 Y0 Z5", "N20 G01 Z-1 F100", "N30 G01 X10 Y0", "N40 G02 X20 Y10 I0 J10",
+                "N50 G91", "N60 G25 L3", "N70 G01 X5", "N80 G26", "N90 G90", "N100 L5", "N110 M30",
+                "G98 L5", "G01 X99 Y99", "G98 L0", "" }));
+            PolygonList list = Read(new Din66025Reader(new DinProperties(), Path.Combine(folder, "t.tmp")), file, false);
+
+            Polygon[] points = Points(list);
+            Assert.Contains(points, p => p.X == 10 && p.Y == 0);
+            Assert.Contains(points, p => System.Math.Abs(p.X - 20) < 0.01 && System.Math.Abs(p.Y - 10) < 0.01);
+            Assert.Equal(new float[] { 25, 30, 35 }, points.Where(p => p.Y == 10 && p.X > 20 && p.X < 40).Select(p => p.X).Distinct());
+            Assert.Contains(points, p => p.X == 99 && p.Y == 99);
+        }
+
+        [Fact]
+        public void AFileOfAnotherKindIsRefused()
+        {
+            string folder = TestFiles.NewFolder();
+            string temp = Path.Combine(folder, "t.tmp");
+            string svg = Write("a.svg", "<?xml version=\"1.0\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\"><rect width=\"1\" height=\"1\"/></svg>");
+            string hpgl = Write("a.plt", "IN;SP1;PU0,0;PD10,10;");
+            Assert.False(new HpglReader(new HpglProperties(), temp).IsThis(svg));
+            Assert.False(new SVGReader(new SVGProperties(), temp).IsThis(hpgl));
+            Assert.False(new DxfReader(new DXFProperties(), "0", temp).IsThis(hpgl));
+            Assert.False(new SiebMaierReader(new SiebMaierProperties(), temp).IsThis(svg));
+            Assert.False(new Din66025Reader(new DinProperties(), temp).IsThis(svg));
+        }
+    }
+}
