@@ -78,7 +78,7 @@ namespace norraRia.OBVAVIA {
 				result.TransformedObjects.Add(transObj);
 			}
 
-			result.ResultType = OBVAVIATransformationResultType.OK;
+			result.ResultType = OBVAVIATransformationResultType.Success;
 
 			return result;
 		}

@@ -6,10 +6,10 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using norraRia.easyMarker.FrameGrabber;
-using norraRia.easyMarker.Interop.Lang;
 using norraRia.easyMarker.Interop.Result;
 using norraRia.easyMarker.Interop.Settings;
 using norraRia.easyMarker.Model;
+using Marker = norraRia.easyMarker.Model.Marker;
 using norraRia.easyMarker.Processing;
 using norraRia.easyMarker.State;
 using norraRia.easyMarker.Transformation;
@@ -17,7 +17,6 @@ using norraRia.easyMarker.UI;
 using norraRia.easyMarker.Interop;
 using System.Xml.Serialization;
 using System.Xml;
-using norraRia.easyMarker.Machine;
 
 namespace norraRia.easyMarker
 {
@@ -176,7 +175,7 @@ namespace norraRia.easyMarker
             // read from the context right after.
             _context.LoadFromXmlSettingsOrFile(settings.Settings);
             _markerRecognizer.LoadSettings(_context, settings.Settings, _context.RecognizerSettings.LineThreshold,
-                _context.RecognizerSettings.MaxLineGap, _context.RecognizerSettings.MinLineLen);
+                _context.RecognizerSettings.MinLineLen, _context.RecognizerSettings.MaxLineGap);
 
             if (!string.IsNullOrWhiteSpace(_context.CameraSettings.CameraInterfaceName))
             {

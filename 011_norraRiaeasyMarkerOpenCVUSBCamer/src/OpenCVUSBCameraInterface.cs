@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.ComponentModel.Composition;
 using norraRia.easyMarker.Utils;
-using norraRia.easyMarker.Native;
 
 namespace norraRia.easyMarker.OpenCVUSBCameraInterface
 {

@@ -35,7 +35,7 @@ namespace norraRia.easyMarker.Processing
 
     /// <summary>
     /// Exported through MEF as the IMarkerRecognizer. It keeps one list of tracked markers shared
-    /// across frames, so results build up over calls until ResetMarkers or a SingleImage-mode call
+    /// across frames, so results build up over calls until ResetMarkers or an Intermediate-mode call
     /// clears them.
     /// </summary>
     [Export(typeof(IMarkerRecognizer))]
@@ -225,11 +225,11 @@ namespace norraRia.easyMarker.Processing
         }
 
         /// <summary>
-        /// In SingleImage mode, history is discarded so that only this frame's detections count.
+        /// In Intermediate mode, history is discarded so that only this frame's detections count.
         /// </summary>
         private IEnumerable<IImageSpaceMarker> findMarkers(IMarkerTypeRecognizer recognizer, ImageExtractedInformation extractedInfo, MarkerRecognizerSettings settings)
         {
-            if (settings.RecognitionMode == MarkerRecognitionMode.SingleImage)
+            if (settings.RecognitionMode == MarkerRecognitionMode.Intermediate)
             {
                 _markers.Clear();
             }

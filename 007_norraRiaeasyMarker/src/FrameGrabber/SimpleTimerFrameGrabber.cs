@@ -45,7 +45,7 @@ namespace norraRia.easyMarker.FrameGrabber
                 return;
             }
             // No image is fetched when the camera update fails; the next tick tries again.
-            if (_cameraInterface.UpdateCameraImage() != Interop.OperationStatus.Success)
+            if (_cameraInterface.UpdateCameraImage() != OperationStatus.Success)
             {
                 return;
             }

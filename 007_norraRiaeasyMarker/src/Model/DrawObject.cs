@@ -10,6 +10,8 @@ namespace norraRia.easyMarker.Model
         Lines = 4,
         CalibrationInfo = 8,
         CenterMarker = 16,
-        DiagnosticsData = 32
+        DiagnosticsData = 32,
+        DistancedObject = 64,
+        OriginalObject = 128
     }
 }

@@ -771,7 +771,7 @@ namespace norraRia.easyMarker.Model
             if (_onRecognized != null)
             {
                 var res = new eMRecognitionResult();
-                res.ResultType = eMRecognitionResultType.ObjectsRecognized;
+                res.ResultType = eMRecognitionResultType.Success;
                 res.RecognizedObjects = recognized;
                 _onRecognized(res);
             }

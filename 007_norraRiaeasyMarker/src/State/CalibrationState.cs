@@ -1,6 +1,7 @@
 using norraRia.easyMarker.Interop;
 using norraRia.easyMarker.Model;
 using norraRia.easyMarker.Processing;
+using Marker = norraRia.easyMarker.Model.Marker;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,7 +91,7 @@ namespace norraRia.easyMarker.State {
             // each other. For example, 100 and 120 pass, but 100 and 130 do not.
             if (cm_1.distance < cm_2.distance * maxVar && cm_2.distance < cm_1.distance * maxVar) {
                 // draw these segments
-                if (_context.DrawObjects.HasFlag( DrawDebugObjects.cameraImage_CalibrationRaster )) {
+                if (_context.DrawObjects.HasFlag( DrawObject.CalibrationInfo )) {
                         if (cameraImage.BitmapImage != null) {
                             var seg1 = new Segment(cm_1.m1.Center, cm_1.m2.Center);
                             var seg2 = new Segment(cm_2.m1.Center, cm_2.m2.Center);

@@ -99,6 +99,7 @@ namespace norraRia.easyMarker.State
     }
 
     IList<PathObject> _objects;
+    PathObject _firstObject;
     IList<eMRecognizedObject> _recognizedObjects;
     objectData _currentObjectData;
     eMVectorList _processedPositions;
@@ -123,8 +124,8 @@ namespace norraRia.easyMarker.State
       _processedObjects = 0;
       _startFromCurrentPosition = startFromCurrentPosition;
 
-      var firstObject = findFirstObject();
-      _currentObjectData = new objectData(firstObject, _context.FindMarkerDirection);
+      _firstObject = findFirstObject();
+      _currentObjectData = new objectData(_firstObject, _context.FindMarkerDirection);
 
       _processedPositions = new eMVectorList();
       _lastGoTo = DateTime.MinValue;
@@ -354,7 +355,7 @@ namespace norraRia.easyMarker.State
       var recogObject = new eMRecognizedObject();
       recogObject.InputObject = _currentObjectData.SourceObject.OriginalObject;
       recogObject.Markers = recognizedMarkers;
-      recogObject.ObjectIndex = _processedObjects;
+      recogObject.ObjectIndex = _objects.IndexOf(_currentObjectData.SourceObject);
       recogObject.OutputObject = outObj;
       _recognizedObjects.Add(recogObject);
     }
@@ -379,9 +380,9 @@ namespace norraRia.easyMarker.State
     /// </summary>
     private double getCoordMM(double input, eMObjectSpaceType inputSpace)
     {
-      if (inputSpace == eMObjectSpaceType.MM)
+      if (inputSpace == eMObjectSpaceType.Milimeters)
         return input;
-      else if (inputSpace == eMObjectSpaceType.Px)
+      else if (inputSpace == eMObjectSpaceType.Pixels)
         return _context.CalculateDistanceMM(input);
       else return 0;
     }
@@ -469,7 +470,8 @@ namespace norraRia.easyMarker.State
 
     private PathObject findNextObject()
     {
-      return _objects[_processedObjects];
+      // The first object was taken out of list order, so it is skipped here.
+      return _objects.Where(el => el != _firstObject).ElementAt(_processedObjects - 1);
     }
   }
 }

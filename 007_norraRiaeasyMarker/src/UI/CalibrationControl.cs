@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using norraRia.easyMarker.Interop.Settings;
-using norraRia.easyMarker.Hardware;
 using norraRia.easyMarker.Processing;
 using norraRia.easyMarker.Model;
 using System.Linq;
@@ -25,13 +24,13 @@ namespace norraRia.easyMarker.UI
         /// </summary>
         bool _initializing;
 
-        class dummyCameraInterfaceInfo : IeMCameraInterfaceInfo
+        // Derives from eMCameraInterfaceInfo, the cameras' own info type, so the list's Name
+        // property, which Mono takes from the first entry's type, reads every entry.
+        class dummyCameraInterfaceInfo : eMCameraInterfaceInfo
         {
-            public string Name => eMResurces.NoCamera;
-
-            public Type Type => null;
-
-            public int ExposuresSteps => 0;
+            public dummyCameraInterfaceInfo() : base(eMResurces.NoCamera, null, 0)
+            {
+            }
         }
 
         class camOrientationData
@@ -98,8 +97,8 @@ namespace norraRia.easyMarker.UI
             _cameraOrientation.DataSource = cams;
 
             // Marker types
-            _markerTypeList.DisplayMember = nameof(MarkerTypeInfo.Name);
-            _markerTypeList.ValueMember = nameof(MarkerTypeInfo.TypeId);
+            _markerTypeList.DisplayMember = nameof(IMarkerTypeInfo.Name);
+            _markerTypeList.ValueMember = nameof(IMarkerTypeInfo.TypeId);
             _markerTypeList.DataSource = _module.MarkerRecognizer.AvailableMarkerTypes;
 
             // Directions

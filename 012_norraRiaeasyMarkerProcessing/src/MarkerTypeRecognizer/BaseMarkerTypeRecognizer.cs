@@ -291,10 +291,10 @@ namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
         /// <param name="markers">List of markers.</param>
         protected void addMakerData(MarkerData md, MarkerRecognizerSettings settings, List<Marker> markers)
         {
-            // In multi-marker mode the data joins the first existing marker whose CheckMarkerData
-            // accepts it, otherwise it starts a new marker; single-marker mode always starts a new
-            // marker; any other mode drops the data.
-            if (settings.RecognitionMode == MarkerRecognitionMode.RecognizeMultipleMarkersByType)
+            // In History mode the data joins the first existing marker whose CheckMarkerData
+            // accepts it, otherwise it starts a new marker; Intermediate mode always starts a new
+            // marker.
+            if (settings.RecognitionMode == MarkerRecognitionMode.History)
             {
                 bool _found = false;
 
@@ -315,7 +315,7 @@ namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
                     markers.Add(_newMarker);
                 }
             }
-            else if (settings.RecognitionMode == MarkerRecognitionMode.SingleMarkerRecognition)
+            else if (settings.RecognitionMode == MarkerRecognitionMode.Intermediate)
             {
                 Marker _newMarker = new Marker();
                 _newMarker.AddMarkerData(md, settings.MaxMarkerLifeTicks, settings.MaxMarkerDataCount);

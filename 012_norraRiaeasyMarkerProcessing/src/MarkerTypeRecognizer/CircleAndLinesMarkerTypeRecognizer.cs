@@ -12,8 +12,6 @@ using System.Xml;
 using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using norraRia.easyMarker.Processing.Utility;
-using norraRia.easyMarker.Processing.Base;
 
 namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
 {

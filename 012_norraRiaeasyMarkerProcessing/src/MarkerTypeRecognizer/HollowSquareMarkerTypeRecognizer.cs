@@ -9,9 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using norraRia.easyMarker.Model;
 using System.Drawing.Drawing2D;
-using norraRia.easyMarker.Processing.Utility;
 using System.Xml;
-using norraRia.easyMarker.Processing.Base;
 
 namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
 {

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using norraRia.easyMarker.Model;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using norraRia.easyMarker.Processing.Utility;
 using System.Xml;
-using norraRia.easyMarker.Processing.Base;
 
 namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
 {
