@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using De.Selmerex.SMC5D.Settings;
 using De.Selmerex.SMC5D.Core;
-using De.Selmerex.SMC5D.Settings.HandWheel;
 using De.Selmerex.SMC5D.Move;
 
 namespace De.Selmerex.SMC5D.Basics

@@ -294,7 +294,7 @@ namespace De.Selmerex.SMC5D.Basics
 
 						// When Z2 is on and its slot runs as an axis, A is converted without the
 						// rotate step.
-						if ((myConnector.SMCSettings.Z2.On) && (myConnector.SMCSettings.Z2.Mode == De.Selmerex.SMC5D.Settings.Z2SlotModeType.Axis))
+						if ((myConnector.SMCSettings.Z2.On) && (myConnector.SMCSettings.Z2.Mode == De.Selmerex.SMC5D.Settings.Z2Mode.Z2ToA))
 						{
 							return aGlobPosition.A / myConnector.SMCSettings.GetAStepsMM();
 						}

@@ -6,7 +6,6 @@ using System.Security.Principal;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Net.Sockets;
-using ErrorHandling;
 namespace De.Selmerex.SMC5D.Core
 {
     public class TCPClient
@@ -222,6 +221,7 @@ namespace De.Selmerex.SMC5D.Core
         /// Matches the default 64-byte block size of TCPClient.
         /// </summary>
         protected const byte C_SendBytesArrayLength = 64;
+        protected const int DATAROW_LENGTH = C_SendBytesArrayLength;
         protected const byte C_ESC = 1;
         protected const byte C_START = 2;
         protected const byte C_STOP_POSUW_RECZNY = 3;

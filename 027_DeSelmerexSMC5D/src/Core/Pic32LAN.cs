@@ -3,7 +3,6 @@ using System.Text;
 using System.Net.Sockets;
 using System.IO.Ports;
 using System.Collections.Generic;
-using De.Selmerex.SMC5D.Comm;
 
 namespace De.Selmerex.SMC5D.Core 
 {

@@ -217,7 +217,9 @@ namespace De.Selmerex.SMC5D.Core
 		
 	/// <summary>
 	/// Single-direction codes run 0x01-0x0A, two per axis (plus, then minus). Combined moves
-	/// continue from 0x0B, and the value 0 is unused.
+	/// continue from 0x0B, and the value 0 is unused. DoublePlus/DoubleMinus move the second motor
+	/// of a doubled axis (XY2), the codes from 0x13 the X2 motor in XY2 mode and the XY corners
+	/// on the far Y side.
 	/// </summary>
 	internal enum ManualMoveAxis : byte
 		{
@@ -239,6 +241,12 @@ namespace De.Selmerex.SMC5D.Core
 		XY2Minus = 0x10,
 		XYPlus = 0x11,
 		XYMinus = 0x12,
+		XPlus2 = 0x13,
+		XMinus2 = 0x14,
+		XYPlus2 = 0x15,
+		XYMinus2 = 0x16,
+		DoublePlus = XY2Plus,
+		DoubleMinus = XY2Minus,
 		}
 		
 	/// <summary>

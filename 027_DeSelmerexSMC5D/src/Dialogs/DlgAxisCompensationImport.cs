@@ -5,13 +5,13 @@ namespace De.Selmerex.SMC5D.Dialogs
 {
     public partial class DlgAxisCompensationImport : DevExpress.XtraEditors.XtraForm
     {
-        private Settings.SMCSettings mySMCSettings;
+        private De.Selmerex.SMC5D.Settings.SMCSettings mySMCSettings;
 
         /// <summary>
         /// The dialog writes its import into the CompensationSettings of the passed settings
         /// object.
         /// </summary>
-        public DlgAxisCompensationImport(Settings.SMCSettings aSettings)
+        public DlgAxisCompensationImport(De.Selmerex.SMC5D.Settings.SMCSettings aSettings)
         {
             InitializeComponent();
             mySMCSettings = aSettings;

@@ -147,7 +147,7 @@ namespace De.Selmerex.SMC5D.Dialogs
             // mode. The Checked state still feeds RA or RB in SetDialogToStart.
             if (this.mySettings.Z2.On)
             {
-                if (this.mySettings.Z2.Mode == Z2Mode.ModeXY2)
+                if (this.mySettings.Z2.Mode == Z2Mode.Z2ToA)
                     this.checkEditA.Text = "Z2";
                 else
                     this.checkEditB.Text = "Z2";

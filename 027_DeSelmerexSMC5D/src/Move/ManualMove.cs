@@ -135,32 +135,32 @@ namespace De.Selmerex.SMC5D.Move
 						case Basics.MoveAxis.X:
 							myMovePlus = aPlus;
 							myMoveAxis = Basics.MoveAxis.X;
-							if (aPlus) this.Move(Axis.X, ManualMoveAxis.XPlus, aSpeed);
-							else this.Move(Axis.X, ManualMoveAxis.XMinus, aSpeed);
+							if (aPlus) this.Move(Core.Axis.X, ManualMoveAxis.XPlus, aSpeed);
+							else this.Move(Core.Axis.X, ManualMoveAxis.XMinus, aSpeed);
 							break;
 						case Basics.MoveAxis.Y:
 							myMovePlus = aPlus;
 							myMoveAxis = Basics.MoveAxis.Y;
-							if (aPlus) this.Move(Axis.Y, ManualMoveAxis.YPlus, aSpeed);
-							else this.Move(Axis.Y, ManualMoveAxis.YMinus, aSpeed);
+							if (aPlus) this.Move(Core.Axis.Y, ManualMoveAxis.YPlus, aSpeed);
+							else this.Move(Core.Axis.Y, ManualMoveAxis.YMinus, aSpeed);
 							break;
 						case Basics.MoveAxis.Z:
 							myMovePlus = aPlus;
 							myMoveAxis = Basics.MoveAxis.Z;
-							if (aPlus) this.Move(Axis.Z, ManualMoveAxis.ZPlus, aSpeed);
-							else this.Move(Axis.Z, ManualMoveAxis.ZMinus, aSpeed);
+							if (aPlus) this.Move(Core.Axis.Z, ManualMoveAxis.ZPlus, aSpeed);
+							else this.Move(Core.Axis.Z, ManualMoveAxis.ZMinus, aSpeed);
 							break;
 						case Basics.MoveAxis.A:
 							myMovePlus = aPlus;
 							myMoveAxis = Basics.MoveAxis.A;
-							if (aPlus) this.Move(Axis.A, ManualMoveAxis.APlus, aSpeed);
-							else this.Move(Axis.A, ManualMoveAxis.AMinus, aSpeed);
+							if (aPlus) this.Move(Core.Axis.A, ManualMoveAxis.APlus, aSpeed);
+							else this.Move(Core.Axis.A, ManualMoveAxis.AMinus, aSpeed);
 							break;
 						case Basics.MoveAxis.B:
 							myMovePlus = aPlus;
 							myMoveAxis = Basics.MoveAxis.B;
-							if (aPlus) this.Move(Axis.B, ManualMoveAxis.BPlus, aSpeed);
-							else this.Move(Axis.B, ManualMoveAxis.BMinus, aSpeed);
+							if (aPlus) this.Move(Core.Axis.B, ManualMoveAxis.BPlus, aSpeed);
+							else this.Move(Core.Axis.B, ManualMoveAxis.BMinus, aSpeed);
 							break;
 						default:
 							break;
@@ -190,23 +190,23 @@ namespace De.Selmerex.SMC5D.Move
 						if (aYPlus == true)
 						{
 							mySlantwise = true;
-							this.Move(Axis.X, ManualMoveAxis.XPlusYPlus, aSpeed);
+							this.Move(Core.Axis.X, ManualMoveAxis.XPlusYPlus, aSpeed);
 						}
 					if (aXPlus == false)
 						if (aYPlus == true)
 						{
 							mySlantwise = true;
-							this.Move(Axis.X, ManualMoveAxis.XMinusYPlus, aSpeed);
+							this.Move(Core.Axis.X, ManualMoveAxis.XMinusYPlus, aSpeed);
 						}
 					if (aXPlus == true && aYPlus == false)
 					{
 						mySlantwise = true;
-						this.Move(Axis.X, ManualMoveAxis.XPlusYMinus, aSpeed);
+						this.Move(Core.Axis.X, ManualMoveAxis.XPlusYMinus, aSpeed);
 					}
 					if (aXPlus == false && aYPlus == false)
 					{
 						mySlantwise = true;
-						this.Move(Axis.X, ManualMoveAxis.XMinusYMinus, aSpeed);
+						this.Move(Core.Axis.X, ManualMoveAxis.XMinusYMinus, aSpeed);
 					}
 				} catch (SMCException ex) {
 					SendEvent(ex);
@@ -238,7 +238,7 @@ namespace De.Selmerex.SMC5D.Move
 			}
 		}
 		
-		private void Move(Axis aAxis, ManualMoveAxis aAxisDirection, float aSpeed)
+		private void Move(Core.Axis aAxis, ManualMoveAxis aAxisDirection, float aSpeed)
 		{
 			lock(myStepThisLock)
 			{

@@ -414,27 +414,27 @@ namespace De.Selmerex.SMC5D.Move
             myCounter = 0;
             switch ((Int32)mySettings.ReferenceSequence)
             {
-                case ((Int32)(ReferenceSequence.X_Y_Z_A_B)):
+                case ((Int32)(ReferenceSequence.ZXYA)):
                 {
                     ZXYAB();
                     break;
                 }
-                case ((Int32)(ReferenceSequence.X_Z_Y_A_B)):
+                case ((Int32)(ReferenceSequence.ZYXA)):
                 {
                     ZYXAB();
                     break;
                 }
-                case ((Int32)(ReferenceSequence.Y_X_Z_A_B)):
+                case ((Int32)(ReferenceSequence.XZYA)):
                 {
                     XZYAB();
                     break;
                 }
-                case ((Int32)(ReferenceSequence.Y_Z_X_A_B)):
+                case ((Int32)(ReferenceSequence.YZXA)):
                 {
                     YZXAB();
                     break;
                 }
-                case ((Int32)(ReferenceSequence.A_B_X_Y)):
+                case ((Int32)(ReferenceSequence.ZABYX)):
                 {
                     ZABYX();
                     break;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using De.Selmerex.SMC5D.Basics;
 
 namespace De.Selmerex.SMC5D.Move
 {

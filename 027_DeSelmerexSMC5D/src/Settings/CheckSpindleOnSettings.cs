@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using De.Selmerex.Toolkit;
 using De.Selmerex.SMC5D.Basics;
 
 namespace De.Selmerex.SMC5D.Settings

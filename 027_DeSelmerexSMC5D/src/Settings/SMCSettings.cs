@@ -749,6 +749,12 @@ namespace De.Selmerex.SMC5D.Settings
             set { myBacklash = value; }
         }
 
+        public CompensationSettings CompensationSettings
+        {
+            get { return myCompensationSettings; }
+            set { myCompensationSettings = value; }
+        }
+
         public InputRequestSettings InputRequestSettings
         {
             get { return myInputSettings; }
@@ -1097,6 +1103,8 @@ namespace De.Selmerex.SMC5D.Settings
         private Z2Settings myZ2Settings = new Z2Settings();
 
         private BacklashSettings myBacklash = new BacklashSettings();
+
+        private CompensationSettings myCompensationSettings = new CompensationSettings();
 
         private InputRequestSettings myInputSettings = new InputRequestSettings();
 

@@ -6,11 +6,9 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using De.Selmerex.SMC5D.Settings.HPGL;
 using De.Selmerex.SMC5D.Settings.Laser;
 using De.Selmerex.SMC5D.Core;
 using DevExpress.XtraEditors.Repository;
-using De.Selmerex.Toolbox;
 
 namespace De.Selmerex.SMC5D.Dialogs.Laser
 {

@@ -301,7 +301,6 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
         private RotateAxis myRotateAxis;
         private byte myFrequence;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Timer timer;
         private System.Windows.Forms.GroupBox groupBoxArea;
         private System.Windows.Forms.Panel panel1;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using De.Selmerex.SMC5D.Tools;
 using System.Resources;
 using De.Selmerex.SMC5D.Settings;
 

@@ -67,7 +67,7 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
 
         private bool IsEmbossingPenData(Step aStep)
         {
-            if (myEmbossingPenRelay != Output.None &&
+            if (myEmbossingPenRelay != Output.Default &&
                 ControlByte.IsOne(myEmbossingPenRelay, aStep.Out))
             {
                 return true;
@@ -82,8 +82,8 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
         private void Loop()
         {
             double ad, pi;
-            float minAngle = (float)(Radian(mySettings.AxisB.Tangential.RotateAngle));
-            float maxAngle = (float)(Radian(mySettings.AxisB.Tangential.RotateAngleTo));
+            float minAngle = (float)(Radian((double)mySettings.AxisB.Tangential.RotateAngle));
+            float maxAngle = (float)(Radian((double)mySettings.AxisB.Tangential.RotateAngleTo));
             Step last = myStepList[0];
             Step lastPU = null;
             for (int i = 1; i < myStepList.Count; i++)
@@ -92,7 +92,7 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
                 // Only steps with command bits 1 and 2 set and no embossing-pen relay get a knife
                 // angle; others keep their B.
                 if (!IsEmbossingPenData(aktStep) &&
-                    ControlByte.IsOne(1, aktStep.Commands) && ControlByte.IsOne(2, aktStep.Commands))
+                    ControlByte.IsOne((byte)1, aktStep.Commands) && ControlByte.IsOne((byte)2, aktStep.Commands))
                 {
                     myTangentialIndex.SetIndex(aktStep, i);
                     
