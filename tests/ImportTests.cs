@@ -101,6 +101,7 @@ namespace De.Selmerex.Tests
         {
             string folder = TestFiles.NewFolder();
             string file = Write("a.dxf", string.Join("\n", new[] {
+                "0", "SECTION", "2", "HEADER", "0", "ENDSEC",
                 "0", "SECTION", "2", "ENTITIES",
                 "0", "LINE", "8", "Cut", "10", "0", "20", "0", "30", "0", "11", "100", "21", "0", "31", "0",
                 "0", "ARC", "8", "Cut", "10", "120", "20", "0", "30", "0", "40", "20", "50", "0", "51", "90",

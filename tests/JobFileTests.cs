@@ -12,7 +12,7 @@ namespace De.Selmerex.Tests
     public class JobFileTests
     {
         /// <summary>
-        /// A 10 x 10 square drawn down with tool 1.
+        /// A 10 x 10 square drawn with tool 1, the first point reached with the tool up.
         /// </summary>
         internal static PolygonList Square(float aX, float aY)
         {
@@ -21,7 +21,10 @@ namespace De.Selmerex.Tests
             for (int i = 0; i < 5; i++)
             {
                 Polygon polygon = new Polygon(aX + corners[i, 0], aY + corners[i, 1], 0f, 1);
-                polygon.SetDown();
+                if (i == 0)
+                {
+                    polygon.SetUp();
+                }
                 list.List.Add(polygon.ToByteArray());
             }
             ToolProperty tool = list.Tools.GetTool(1);
@@ -38,7 +41,6 @@ namespace De.Selmerex.Tests
             for (int i = 0; i < 3; i++)
             {
                 Polygon polygon = new Polygon(5f * i, 20f, 0f, 2);
-                polygon.SetDown();
                 list.List.Add(polygon.ToByteArray());
             }
             list.Tools.GetTool(2).Diameter = 1.5;

@@ -85,9 +85,9 @@ namespace De.Selmerex.Program
                 polygon.A = old.A;
                 polygon.Speed = old.Speed;
                 polygon.Wait = old.Wait;
-                if (old.IsDown())
+                if (!old.IsDown())
                 {
-                    polygon.SetDown();
+                    polygon.SetUp();
                 }
                 list.List.Add(polygon.ToByteArray());
             }
