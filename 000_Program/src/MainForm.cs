@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using De.Selmerex.Din66025;
 using De.Selmerex.DXF;
 using De.Selmerex.Editor;
+using De.Selmerex.Editor.Edit;
 using De.Selmerex.Editor.Selector;
 using De.Selmerex.Editor.Settings;
 using De.Selmerex.Editor.View;
@@ -15,6 +16,7 @@ using De.Selmerex.Grf5;
 using De.Selmerex.Help;
 using De.Selmerex.Hpgl;
 using De.Selmerex.SiebMaier;
+using De.Selmerex.Skalp;
 using De.Selmerex.SVG;
 using De.Selmerex.Utility.CNC;
 using DevExpress.XtraBars;
@@ -43,6 +45,7 @@ namespace De.Selmerex.Program
         private readonly DXFProperties myDXFProperties = LoadSettings<DXFProperties>("DXFProperties.xml");
         private readonly DinProperties myDinProperties = LoadSettings<DinProperties>("DinProperties.xml");
         private I_FileReader myOpenReader;
+        private readonly SkalpSettings mySkalpSettings = LoadSettings<SkalpSettings>("SkalpSettings.xml");
 
         public MainForm()
         {
@@ -73,6 +76,7 @@ namespace De.Selmerex.Program
             AddCommand("Zoom material", delegate { myEditor.View.Draw(Drawing.ZoomMaterial); });
             AddCommand("Redraw", delegate { myEditor.View.Draw(Drawing.Redraw); });
             AddCommand("Select", delegate { myEditor.Edit.SelectorRectPreparer.SetOn(SelectorMode.Polygons); });
+            AddEditCommands();
         }
 
         /// <summary>
@@ -108,7 +112,113 @@ namespace De.Selmerex.Program
             SaveSettings("SVGProperties.xml", mySVGProperties);
             SaveSettings("DXFProperties.xml", myDXFProperties);
             SaveSettings("DinProperties.xml", myDinProperties);
+            SaveSettings("SkalpSettings.xml", mySkalpSettings);
             base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// The editor's edit operations, each redrawing the job.
+        /// </summary>
+        private void AddEditCommands()
+        {
+            CncEdit edit = myEditor.Edit;
+            AddEdit("Move to zero point", delegate { edit.Move.SetVectorsToZeroPoint(0, 0, true); edit.Move.SetDrillsToZeroPoint(0, 0, false); });
+            AddEdit("Move to material", delegate { edit.Move.SetAllToMaterial(0, 0); });
+            AddEdit("Move to centre", delegate { edit.Move.SetAllToCentre(true); });
+            AddEdit("Rotate right", delegate { edit.Rotate.RotateAll(Ask("Angle (degrees)", 90f), true); });
+            AddEdit("Rotate left", delegate { edit.Rotate.RotateAll(Ask("Angle (degrees)", 90f), false); });
+            AddEdit("Mirror X", delegate { edit.Mirror.MirrorAll(true); });
+            AddEdit("Mirror Y", delegate { edit.Mirror.MirrorAll(false); });
+            AddEdit("Mirror selected X", delegate { edit.Mirror.MirrorSelected(true); });
+            AddEdit("Mirror selected Y", delegate { edit.Mirror.MirrorSelected(false); });
+            AddEdit("Copy", delegate
+            {
+                Point number = new Point((int)Ask("Copies in X", 2f), (int)Ask("Copies in Y", 2f));
+                float distance = Ask("Distance (mm)", 10f);
+                edit.Copier.CopyAll(new PointF(distance, distance), number, false, new CopierProperties(), 0);
+            });
+            AddEdit("Delete selected", delegate { edit.Del.DelAllSelected(false); });
+            AddEdit("Delete unselected", delegate { edit.Del.DelUnSelected(false, myEditor.GetVectors(), true); });
+            AddEdit("Delete tool", delegate { edit.Del.DelToolOfVectors((int)Ask("Tool", 1f)); });
+            AddEdit("Stretch to material", delegate { edit.Stretch.StretchAllToMaterial(0, 0); });
+            AddEdit("Reverse direction", delegate { edit.Property.SetProperty(true, -1); });
+            AddEdit("Set tool", delegate { edit.Property.SetProperty(false, (int)Ask("Tool", 1f)); });
+            AddEdit("Split", delegate { edit.SplitVector.Split(); });
+            AddEdit("Undo", delegate { edit.Undo.Back(); });
+            AddEdit("Redo", delegate { edit.Undo.Redo(); });
+            AddEdit("Drag knife", DragKnife);
+            AddCommand("Insert", InsertFile);
+            edit.Property.OnPropertyChangedEventHandler += delegate { myEditor.View.Draw(Drawing.Redraw); };
+            edit.Insert.OnEditorEventHandler += delegate { myEditor.View.Draw(Drawing.Redraw); };
+        }
+
+        private void AddEdit(string aCaption, Action aCommand)
+        {
+            AddCommand(aCaption, delegate
+            {
+                aCommand();
+                myEditor.View.Draw(Drawing.Redraw);
+            });
+        }
+
+        /// <summary>
+        /// Asks for a number in a small window; Cancel keeps the given value.
+        /// </summary>
+        private float Ask(string aQuestion, float aValue)
+        {
+            using (Form form = new Form())
+            {
+                System.Windows.Forms.TextBox box = new System.Windows.Forms.TextBox { Text = aValue.ToString(), Dock = DockStyle.Top };
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Text = aQuestion;
+                form.ClientSize = new Size(260, 60);
+                form.Controls.Add(box);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                float value;
+                if (form.ShowDialog(this) == DialogResult.OK && float.TryParse(box.Text, out value))
+                {
+                    return value;
+                }
+                return aValue;
+            }
+        }
+
+        /// <summary>
+        /// Drag-knife correction of the job's paths with the kept settings.
+        /// </summary>
+        private void DragKnife()
+        {
+            SkalpCorrection correction = new SkalpCorrection(myEditor.GetVectors(), mySkalpSettings.StartAngle, mySkalpSettings.Offset, mySkalpSettings.Scale);
+            if (mySkalpSettings.Align)
+            {
+                correction.SetAlignment(mySkalpSettings.Distance, mySkalpSettings.Length);
+            }
+            correction.Create();
+            myEditor.Edit.Undo.Save();
+            PolygonList result = new PolygonList(Dimension.Level2D);
+            result.List.AddRange(correction.GeResult());
+            result.Tools = myEditor.GetVectors().Tools;
+            result.UpdateActiveToolNumbers();
+            result.UpdateMinMax();
+            myEditor.SetVectors(result);
+        }
+
+        /// <summary>
+        /// Adds another job file's paths, placed where the next click in the drawing goes.
+        /// </summary>
+        private void InsertFile()
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                double unit;
+                PolygonList[] lists = ReadFile(dialog.FileName, out unit);
+                if (lists != null)
+                {
+                    myEditor.Edit.Insert.AddToSet(lists[0], DataType.Vectors);
+                }
+            }
         }
 
         /// <summary>
@@ -179,12 +289,32 @@ namespace De.Selmerex.Program
         /// </summary>
         public void OpenFile(string aFile)
         {
+            double unit;
+            PolygonList[] lists = ReadFile(aFile, out unit);
+            if (lists == null)
+            {
+                return;
+            }
+            myEditorSettings.Unit = unit;
+            myEditor.Clear();
+            myEditor.SetVectors(lists[0]);
+            myEditor.SetDrills(lists[1]);
+            myEditor.View.Draw(Drawing.ZoomAll);
+        }
+
+        /// <summary>
+        /// Reads the file with the first reader that takes it: its paths, its drills and its unit
+        /// in mm; null where no reader takes it or reading fails.
+        /// </summary>
+        private PolygonList[] ReadFile(string aFile, out double aUnit)
+        {
+            aUnit = 1;
             CreateReaders();
             I_FileReader reader = myReaders.Find(r => r.IsThis(aFile));
             if (reader == null)
             {
                 MessageBox.Show(this, "No reader takes " + aFile, Text);
-                return;
+                return null;
             }
             try
             {
@@ -194,39 +324,30 @@ namespace De.Selmerex.Program
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, Text);
-                return;
+                return null;
             }
-            PolygonList vectors;
-            PolygonList drills;
+            myOpenReader = reader;
             if (reader is I_GrfData)
             {
                 Grf5Data data = ((I_GrfData)reader).Grf5Data;
-                vectors = data.Vectors;
-                drills = data.Drills;
-                myEditorSettings.Unit = data.Unit;
+                aUnit = data.Unit;
                 myEditorSettings.Factor = new Factor(data.Factor);
+                return new[] { data.Vectors, data.Drills };
             }
-            else
+            if (reader is DxfReader)
             {
-                if (reader is DxfReader)
-                {
-                    ((DxfReader)reader).startLayerDlg();
-                }
-                vectors = ((I_CncData)reader).GetVectors() ?? new PolygonList();
-                drills = ((I_CncData)reader).GetDrills() ?? new PolygonList();
-                vectors.Init(0);
-                drills.Init(0);
-                if (reader is DxfReader)
-                {
-                    vectors.ChangeToolNumber(myDXFProperties.ToolSet);
-                }
-                myEditorSettings.Unit = myReaderUnits[reader]();
+                ((DxfReader)reader).startLayerDlg();
             }
-            myOpenReader = reader;
-            myEditor.Clear();
-            myEditor.SetVectors(vectors);
-            myEditor.SetDrills(drills);
-            myEditor.View.Draw(Drawing.ZoomAll);
+            PolygonList vectors = ((I_CncData)reader).GetVectors() ?? new PolygonList();
+            PolygonList drills = ((I_CncData)reader).GetDrills() ?? new PolygonList();
+            vectors.Init(0);
+            drills.Init(0);
+            if (reader is DxfReader)
+            {
+                vectors.ChangeToolNumber(myDXFProperties.ToolSet);
+            }
+            aUnit = myReaderUnits[reader]();
+            return new[] { vectors, drills };
         }
 
         private void ExportHpgl()

@@ -206,6 +206,12 @@ namespace De.Selmerex.Editor.Edit {
 		private Stretch myStretch;
 
 		#endregion Stretch 
+		#region SplitVector 
+		/// <summary>
+		/// container of the vector splitting
+		/// </summary>
+		private SplitVector mySplitVector;
+		#endregion SplitVector 
 
 		#region Constructor
 
@@ -519,6 +525,19 @@ namespace De.Selmerex.Editor.Edit {
 		} 
 
 		#endregion Stretch
+		#region SplitVector 
+
+		/// <summary>
+		/// SplitVector
+		/// </summary>
+		public SplitVector SplitVector {
+			get {
+				if(null == this.mySplitVector ) {this.mySplitVector = new SplitVector(this.myCncEditor);}
+				return this.mySplitVector; 
+			}
+		} 
+
+		#endregion SplitVector
 		#endregion Properties
 	}
 }

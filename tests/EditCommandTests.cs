@@ -1,0 +1,82 @@
+using System.Linq;
+using System.Windows.Forms;
+using De.Selmerex.Editor;
+using De.Selmerex.Editor.Edit;
+using De.Selmerex.Editor.Settings;
+using De.Selmerex.Utility.CNC;
+using Xunit;
+
+namespace De.Selmerex.Tests
+{
+    /// <summary>
+    /// The edit commands of the main window's Bar, through the editor's CncEdit as the window
+    /// calls them, on a 10 x 10 square at 0,0.
+    /// </summary>
+    public class EditCommandTests
+    {
+        static CncEditor Editor()
+        {
+            CncEditor editor = new CncEditor("en", new EditorSettings { Unit = 1 }, "test");
+            editor.InitializeEditor();
+            editor.SetVectors(JobFileTests.Square(0, 0));
+            return editor;
+        }
+
+        static Polygon[] Points(CncEditor aEditor)
+        {
+            return aEditor.GetVectors().List.Select(b => new Polygon(b)).ToArray();
+        }
+
+        [Fact]
+        public void RotateRight90TurnsTheSquareAboutItsCentre()
+        {
+            CncEditor editor = Editor();
+            editor.Edit.Rotate.RotateAll(90, true);
+
+            // Clockwise: the corner at 10,0 goes to 0,0 and the one at 10,10 to 10,0.
+            Assert.Equal(0f, Points(editor)[1].X, 3);
+            Assert.Equal(0f, Points(editor)[1].Y, 3);
+            Assert.Equal(10f, Points(editor)[2].X, 3);
+            Assert.Equal(0f, Points(editor)[2].Y, 3);
+        }
+
+        [Fact]
+        public void MirrorXAndUndoRedo()
+        {
+            CncEditor editor = Editor();
+            editor.Edit.Mirror.MirrorAll(true);
+            Assert.Equal(10f, Points(editor)[1].Y, 3);
+
+            editor.Edit.Undo.Back();
+            Assert.Equal(0f, Points(editor)[1].Y, 3);
+            editor.Edit.Undo.Redo();
+            Assert.Equal(10f, Points(editor)[1].Y, 3);
+        }
+
+        [Fact]
+        public void CopyTwoByTwoGivesFourSquaresAtTheDistance()
+        {
+            CncEditor editor = Editor();
+            editor.Edit.Copier.CopyAll(new System.Drawing.PointF(5, 5), new System.Drawing.Point(2, 2), false, new CopierProperties(), 0);
+
+            Polygon[] points = Points(editor);
+            Assert.Equal(20, points.Length);
+            Assert.Contains(points, p => p.X == 15 && p.Y == 15);
+            Assert.Contains(points, p => p.X == 25 && p.Y == 25);
+        }
+
+        [Fact]
+        public void DeleteSelectedKeepsTheOtherPaths()
+        {
+            CncEditor editor = Editor();
+            editor.GetVectors().List.AddRange(JobFileTests.Square(50, 0).List);
+            editor.GetVectors().UpdateMinMax();
+            editor.Edit.SelectorRectPreparer.SetOn(De.Selmerex.Editor.Selector.SelectorMode.Polygons);
+            editor.Edit.SelectorRectPreparer.Select(new Utility.Formulary.PointD(-1, -1), new Utility.Formulary.PointD(11, 11));
+            editor.Edit.Del.DelAllSelected(false);
+
+            Assert.Equal(5, Points(editor).Length);
+            Assert.All(Points(editor), p => Assert.True(p.X >= 50));
+        }
+    }
+}
