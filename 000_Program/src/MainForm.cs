@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using De.Selmerex.AdjustToolStrip;
 using De.Selmerex.Din66025;
 using De.Selmerex.DXF;
 using De.Selmerex.Editor;
@@ -15,6 +16,7 @@ using De.Selmerex.Grf4;
 using De.Selmerex.Grf5;
 using De.Selmerex.Help;
 using De.Selmerex.Hpgl;
+using De.Selmerex.SendProblem;
 using De.Selmerex.SiebMaier;
 using De.Selmerex.Skalp;
 using De.Selmerex.SVG;
@@ -46,6 +48,8 @@ namespace De.Selmerex.Program
         private readonly DinProperties myDinProperties = LoadSettings<DinProperties>("DinProperties.xml");
         private I_FileReader myOpenReader;
         private readonly SkalpSettings mySkalpSettings = LoadSettings<SkalpSettings>("SkalpSettings.xml");
+        private readonly AdjustToolStripSettings myAdjustToolStripSettings = LoadSettings<AdjustToolStripSettings>("AdjustToolStripSettings.xml");
+        private string myOpenFile;
 
         public MainForm()
         {
@@ -77,6 +81,11 @@ namespace De.Selmerex.Program
             AddCommand("Redraw", delegate { myEditor.View.Draw(Drawing.Redraw); });
             AddCommand("Select", delegate { myEditor.Edit.SelectorRectPreparer.SetOn(SelectorMode.Polygons); });
             AddEditCommands();
+            AddCommand("Bitmap to laser", BitmapToLaser);
+            AddCommand("Text", InsertText);
+            AddCommand("Customise toolbar", CustomiseBar);
+            AddCommand("Problem report", ReportProblem);
+            myAdjustToolStripSettings.SetAdjustToolStrip(myBar);
         }
 
         /// <summary>
@@ -113,6 +122,7 @@ namespace De.Selmerex.Program
             SaveSettings("DXFProperties.xml", myDXFProperties);
             SaveSettings("DinProperties.xml", myDinProperties);
             SaveSettings("SkalpSettings.xml", mySkalpSettings);
+            SaveSettings("AdjustToolStripSettings.xml", myAdjustToolStripSettings);
             base.OnFormClosing(e);
         }
 
@@ -166,21 +176,25 @@ namespace De.Selmerex.Program
         /// </summary>
         private float Ask(string aQuestion, float aValue)
         {
+            float value;
+            return float.TryParse(AskText(aQuestion, aValue.ToString()), out value) ? value : aValue;
+        }
+
+        /// <summary>
+        /// Asks for a text in a small window; Cancel keeps the given text.
+        /// </summary>
+        private string AskText(string aQuestion, string aText)
+        {
             using (Form form = new Form())
             {
-                System.Windows.Forms.TextBox box = new System.Windows.Forms.TextBox { Text = aValue.ToString(), Dock = DockStyle.Top };
+                System.Windows.Forms.TextBox box = new System.Windows.Forms.TextBox { Text = aText, Dock = DockStyle.Top };
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
                 form.Text = aQuestion;
                 form.ClientSize = new Size(260, 60);
                 form.Controls.Add(box);
                 form.Controls.Add(ok);
                 form.AcceptButton = ok;
-                float value;
-                if (form.ShowDialog(this) == DialogResult.OK && float.TryParse(box.Text, out value))
-                {
-                    return value;
-                }
-                return aValue;
+                return form.ShowDialog(this) == DialogResult.OK ? box.Text : aText;
             }
         }
 
@@ -218,6 +232,104 @@ namespace De.Selmerex.Program
                 {
                     myEditor.Edit.Insert.AddToSet(lists[0], DataType.Vectors);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 018's bitmap-to-HPGL control in its own window; each HPGL file it finishes is read into
+        /// the editor.
+        /// </summary>
+        private void BitmapToLaser()
+        {
+            using (XtraForm form = new XtraForm())
+            {
+                form.Text = "Bitmap to laser";
+                form.ClientSize = new Size(900, 610);
+                bildlaserControl.bildlaserControl control = new bildlaserControl.bildlaserControl();
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                control.loadConfig(Path.Combine(Program.SettingsFolder, "BitmapToLaser.xml"));
+                control.setFileOutput(Path.Combine(Program.SettingsFolder, "BitmapToLaser.plt"));
+                control.OnPolyListCreateEventHandler += delegate { OpenFile(control.getOutputFile()); };
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Asks for a text and its height and inserts it in 004's CNC font as paths of tool 1.
+        /// </summary>
+        private void InsertText()
+        {
+            string text = AskText("Text", "");
+            if (text.Length == 0)
+            {
+                return;
+            }
+            float height = Ask("Height (mm)", 10f);
+            CNCFont.CNCFont font = CNCFont.CNCFont.LoadFromFile(AppDomain.CurrentDomain.BaseDirectory, "DejaVuSans", false);
+            if (font == null)
+            {
+                MessageBox.Show(this, "No font file CNCFonts\\DejaVuSans.cncfont", Text);
+                return;
+            }
+            float fileHeight = (float)myEditor.Calculation.GetNumberFromMMToFile(myEditorSettings.Unit, myEditorSettings.Factor.GetSelectedFactor().Y, height);
+            PolygonList list = new PolygonList();
+            foreach (CNCFont.HPGLVector vector in font.GetPath(text, fileHeight, 0, 0))
+            {
+                Polygon polygon = new Polygon(vector.X, vector.Y, 0f, 1);
+                if (vector.PenUp)
+                {
+                    polygon.SetUp();
+                }
+                list.List.Add(polygon.ToByteArray());
+            }
+            list.UpdateActiveToolNumbers();
+            list.UpdateMinMax();
+            myEditor.Edit.Insert.Set(list, 0, 0, DataType.Vectors);
+        }
+
+        private void CustomiseBar()
+        {
+            using (Form dialog = new Form())
+            {
+                AdjustToolStrip.AdjustToolStrip adjust = new AdjustToolStrip.AdjustToolStrip();
+                adjust.AdjustToolStripSettings = myAdjustToolStripSettings;
+                adjust.InitAdjustToolStrip(myBar);
+                adjust.Dock = DockStyle.Fill;
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                Button showAll = new Button { Text = "Show all", DialogResult = DialogResult.Retry, Dock = DockStyle.Bottom };
+                dialog.Text = "Customise toolbar";
+                dialog.Controls.Add(adjust);
+                dialog.Controls.Add(showAll);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                DialogResult result = dialog.ShowDialog(this);
+                if (result == DialogResult.OK)
+                {
+                    adjust.SaveAdjustToolStrip();
+                    myAdjustToolStripSettings.SetAdjustToolStrip(myBar);
+                }
+                else if (result == DialogResult.Retry)
+                {
+                    myAdjustToolStripSettings.Reset(myBar);
+                }
+                SaveSettings("AdjustToolStripSettings.xml", myAdjustToolStripSettings);
+            }
+        }
+
+        private void ReportProblem()
+        {
+            try
+            {
+                string zip = ProblemReport.Show(this, Program.SettingsFolder, myOpenFile);
+                if (zip != null)
+                {
+                    MessageBox.Show(this, "Problem report written to " + zip, Text);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text);
             }
         }
 
@@ -296,6 +408,7 @@ namespace De.Selmerex.Program
                 return;
             }
             myEditorSettings.Unit = unit;
+            myOpenFile = aFile;
             myEditor.Clear();
             myEditor.SetVectors(lists[0]);
             myEditor.SetDrills(lists[1]);
@@ -388,6 +501,7 @@ namespace De.Selmerex.Program
             data.Factor = myEditorSettings.Factor.GetSelectedFactor();
             Grf5Writer writer = new Grf5Writer(aFile, data);
             writer.Save();
+            myOpenFile = aFile;
             if (!writer.Saved)
             {
                 MessageBox.Show(this, writer.Message, Text);

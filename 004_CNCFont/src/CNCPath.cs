@@ -74,6 +74,10 @@ namespace CNCFont
             _points.Clear();
             _lastDir = new Vector3();
         }
+        public void AddPoint(Vector2 v2)
+        {
+            AddPoint(v2, CNCMoveType.MoveNormal);
+        }
         public void AddPoint(Vector2 v2, CNCMoveType mt)
         {
             AddPoint(v2, mt, true);

@@ -21,7 +21,7 @@ namespace bildlaserControl
         public int RedTool = 3;
         public int GreenTool = 3;
         public int BlueTool = 3;
-        public double PointRange = 0.3f;
+        public double PointRange = 0.3;
         public bool vonObenOderUnten = false;
 
         /// <summary>

@@ -303,6 +303,8 @@ namespace DevExpress.XtraBars
             {
                 items.Insert(position, item.Separator);
             }
+            // a link hidden before it came on the bar stays hidden
+            item.Item.UpdateAvailable();
         }
     }
 

@@ -238,6 +238,15 @@ namespace DevExpress.XtraEditors
             myTextBox.Multiline = true;
             myTextBox.AcceptsReturn = true;
             myTextBox.ScrollBars = ScrollBars.Vertical;
+            // Mono gives the text box its one-line height again when its window is made: it is
+            // fitted to the editor again.
+            myTextBox.SizeChanged += delegate
+            {
+                if (myTextBox.Size != ClientSize)
+                {
+                    PerformLayout();
+                }
+            };
         }
 
         protected override RepositoryItem CreateProperties()
@@ -392,11 +401,18 @@ namespace DevExpress.XtraEditors
             set
             {
                 base.EditValue = value;
+                // The selected item keeps its place when it holds the value (items may share one,
+                // e.g. all null); else the first item holding it is selected.
+                if (mySelectedIndex >= 0 && mySelectedIndex < Properties.Items.Count && Equals(Properties.Items[mySelectedIndex].Value, value))
+                {
+                    return;
+                }
                 for (int i = 0; i < Properties.Items.Count; i++)
                 {
                     if (Equals(Properties.Items[i].Value, value))
                     {
                         SelectedIndex = i;
+                        return;
                     }
                 }
             }
