@@ -30,7 +30,7 @@ namespace De.Selmerex.Program
     /// The main window: one Bar with a button per command, the editor in the centre and the
     /// machine panels at one side. It creates the parts and hands them on to each other.
     /// </summary>
-    public class MainForm : XtraForm
+    public partial class MainForm : XtraForm
     {
         private readonly BarManager myBarManager = new BarManager();
         private readonly Bar myBar;
@@ -81,10 +81,14 @@ namespace De.Selmerex.Program
             AddCommand("Redraw", delegate { myEditor.View.Draw(Drawing.Redraw); });
             AddCommand("Select", delegate { myEditor.Edit.SelectorRectPreparer.SetOn(SelectorMode.Polygons); });
             AddEditCommands();
+            AddToolCommands();
+            AddJobCommands();
             AddCommand("Bitmap to laser", BitmapToLaser);
             AddCommand("Text", InsertText);
             AddCommand("Customise toolbar", CustomiseBar);
             AddCommand("Problem report", ReportProblem);
+            InitMachine();
+            InitParts();
             myAdjustToolStripSettings.SetAdjustToolStrip(myBar);
         }
 
@@ -114,6 +118,8 @@ namespace De.Selmerex.Program
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            CloseParts();
+            CloseMachine();
             myEditor.KillDraw();
             SaveSettings("EditorSettings.xml", myEditorSettings);
             SaveSettings("HpglProperties.xml", myHpglProperties);
@@ -393,6 +399,7 @@ namespace De.Selmerex.Program
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 OpenFile(dialog.FileName);
+                myEditor.Focus();
             }
         }
 
@@ -445,6 +452,7 @@ namespace De.Selmerex.Program
                 Grf5Data data = ((I_GrfData)reader).Grf5Data;
                 aUnit = data.Unit;
                 myEditorSettings.Factor = new Factor(data.Factor);
+                myEditorSettings.Factor.Type = data.FactorType;
                 return new[] { data.Vectors, data.Drills };
             }
             if (reader is DxfReader)
@@ -499,6 +507,7 @@ namespace De.Selmerex.Program
             data.RadiusCorrection = myEditor.GetRadius();
             data.Unit = myEditorSettings.Unit;
             data.Factor = myEditorSettings.Factor.GetSelectedFactor();
+            data.FactorType = myEditorSettings.Factor.Type;
             Grf5Writer writer = new Grf5Writer(aFile, data);
             writer.Save();
             myOpenFile = aFile;

@@ -479,7 +479,9 @@ namespace De.Selmerex.Editor
 		private void OnMouseDownPicture(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// The position is stored first so both button handlers see the point of this press.
-			// Both handlers receive every press.
+			// Both handlers receive every press. A click into the picture gives the editor the focus
+			// that the wheel and the 1 and 2 keys need (the picture box itself takes none).
+			Focus();
 			UpdateMousePosition(e);
 			
 			// Maustaste welche ?

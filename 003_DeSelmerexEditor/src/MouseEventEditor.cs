@@ -47,6 +47,16 @@ namespace De.Selmerex.Editor
 				lEdit.WorkPolyStartEndSequencing.NextSelect(e.Location);
 				return;
 			}
+			if (lEdit.WorkSequencing.IsOn())
+			{
+				lEdit.WorkSequencing.NextSelect(e.Location);
+				return;
+			}
+			if (lEdit.SetInOut.IsOn())
+			{
+				lEdit.SetInOut.NextSet(e.Location);
+				return;
+			}
 			if (lEdit.Insert.Set(e.X, e.Y)) return;
 
 			if (myCncEditor.View.IsZoomWindow)
@@ -140,6 +150,10 @@ namespace De.Selmerex.Editor
 				lEdit.SelectorRectPreparer.MoveModus = false;
 				lSelectorDrawing.RotateModus = false;
 				myCncEditor.PictureBox.Invalidate();
+			}
+			else if (lEdit.WorkSequencing.IsOn())
+			{
+				lEdit.WorkSequencing.Abort();
 			}
 			else if (lEdit.Bridge.IsOn())
 			{

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 
 using De.Selmerex.Help;
-using De.Selmerex.Utility.Patterns.Strategy.Set;
 using De.Selmerex.Utility.Parser;
 
 namespace De.Selmerex.PolygonRoute.Dialogs

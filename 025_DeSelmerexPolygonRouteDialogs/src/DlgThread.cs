@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 // Utility
-using Selmerex.Utility;
+using De.Selmerex.Utility;
 
 
 

@@ -311,7 +311,8 @@ namespace De.Selmerex.Editor.Edit {
 		/// </summary>
 		public StartPointControl StartPoint {
 			get {
-				if(null == this.myStartPoint ) {this.myStartPoint = new StartPointControl(this.myCncEditor);}
+				// A closed dialog is disposed and cannot be shown again, so a new one is made.
+				if(null == this.myStartPoint || this.myStartPoint.IsDisposed) {this.myStartPoint = new StartPointControl(this.myCncEditor);}
 				return this.myStartPoint; 
 			}
 		} 

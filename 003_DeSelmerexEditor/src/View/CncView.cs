@@ -285,20 +285,26 @@ namespace De.Selmerex.Editor.View
 
             case Drawing.ZoomPlus:
                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomPlus;
-               // Zoom in and out are centred on the middle of the picture box, for example (400,
-               // 300) for an 800 x 600 box, using integer division.
-               SetCentreDraw(new Point(myCncEditor.PictureBox.Size.Width / 2, myCncEditor.PictureBox.Size.Height / 2));
+               // Zoom in and out keep the middle of the drawing, which is the picture box less the
+               // scrollbar and border (Path.GetSize), so zooming in and out again comes back.
+               SetCentreDraw(GetDrawMiddle());
                ThreadRedraw();
                break;
 
             case Drawing.ZoomMinus:
                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomMinus;
-               SetCentreDraw(new Point(myCncEditor.PictureBox.Size.Width / 2, myCncEditor.PictureBox.Size.Height / 2));
+               SetCentreDraw(GetDrawMiddle());
                ThreadRedraw();
                break;
 
 
          }
+      }
+
+      private PointF GetDrawMiddle()
+      {
+         Size tSize = new Basics.Path(myCncEditor).GetSize();
+         return new PointF(tSize.Width / 2f, tSize.Height / 2f);
       }
 
       public void LoadLaser(string aFile)

@@ -42,6 +42,8 @@ namespace De.Selmerex.Editor.Selector.Drawing
 
 		public void Draw(Bitmap aBitmap)
 		{
+			// The lists may have been replaced (a file opened) since the selection was made.
+			myCncEditor.Edit.SelectorRectPreparer.Update();
 			if (myCncEditor.Edit.SelectorRectPreparer.Enabled && myCncEditor.Edit.SelectorRectPreparer.IsSelected)
 			{
 				SelectorRect lSelectorRect = new SelectorRect(myCncEditor);

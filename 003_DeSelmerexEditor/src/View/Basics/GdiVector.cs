@@ -448,6 +448,9 @@ namespace De.Selmerex.Editor.View.Basics
         /// </summary>
         private void InitObjects()
         {
+            // The tool list may be another one than at the last draw (a file opened), so the
+            // first record looks its tool up anew.
+            myColorTypical.ToolProperty = null;
             myNeutralLinePen = new Pen(Color.FromArgb(myCncEditor.Settings.View.NeutralLineColor));
             myGdiVectorCap = new GdiVectorCap(myCncEditor.Settings.View.MillDirectionColor, Color.DarkGray.ToArgb());
             myVectorPoint = new SolidBrush(Color.FromArgb(myCncEditor.Settings.View.VectorSegmentColor));
