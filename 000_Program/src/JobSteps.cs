@@ -40,7 +40,9 @@ namespace De.Selmerex.Program
                     {
                         steps.AddZ(z - tool.Depth, tool.WorkingSpeedZ);
                     }
+                    steps.Last.Down = true;
                     steps.AddXYZ(point.X * aUnit, point.Y * aUnit, z - tool.Depth, tool.WorkingSpeedXY);
+                    steps.Last.Down = false;
                 }
                 else
                 {

@@ -14,6 +14,7 @@ namespace De.Selmerex.Program
     {
         private Job myJob;
         private JobSim myJobSim;
+        private float mySimulatedTime;
 
         private void AddJobCommands()
         {
@@ -57,11 +58,23 @@ namespace De.Selmerex.Program
             myJob = null;
             JobSim sim = new JobSim(myConnector, CreateSteps());
             myJobSim = sim;
+            mySimulatedTime = 0;
             sim.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
-                BeginInvoke(new Action(() => ShowJobStatus(e, sim.TotalWorkTime)));
+                BeginInvoke(new Action(() => ShowJobStatus(e, mySimulatedTime)));
             };
             sim.Start(100);
+        }
+
+        /// <summary>
+        /// The simulation's time so far, kept while it runs: its end clears the simulator.
+        /// </summary>
+        private void TrackSimulation()
+        {
+            if (myJobSim != null && myJobSim.Status == SMCStatus.Run)
+            {
+                mySimulatedTime = myJobSim.CurrentWorkTime;
+            }
         }
 
         /// <summary>

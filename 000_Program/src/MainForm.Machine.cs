@@ -106,6 +106,7 @@ namespace De.Selmerex.Program
         /// </summary>
         private void ShowMachinePosition()
         {
+            TrackSimulation();
             GlobPositionConverter converter = new GlobPositionConverter(myConnector);
             GlobPosition position = myConnector.GlobPosition;
             PointD3D cross = myEditor.Calculation.GetPointFromMMToFile(myEditorSettings.Unit,

@@ -64,12 +64,13 @@ namespace De.Selmerex.SMC5D.Move
 		}
 		
 		/// <summary>
-		/// Polls the simulator every 10 ms while the status is Run. The flag j lets START be sent
-		/// at most once when the job bit is not set, and Abort sends ESC before leaving the loop.
+		/// Polls the simulator every 10 ms while the status is Run. Start has sent START already,
+		/// so the flag j stays off and the job is not started a second time; Abort sends ESC
+		/// before leaving the loop.
 		/// </summary>
 		private void Update()
 		{
-			bool j = true;
+			bool j = false;
 			do
 			{
 				System.Threading.Thread.Sleep(10);
