@@ -83,6 +83,7 @@ namespace De.Selmerex.Program
             AddEditCommands();
             AddToolCommands();
             AddJobCommands();
+            AddMachineCommands();
             AddCommand("Bitmap to laser", BitmapToLaser);
             AddCommand("Text", InsertText);
             AddCommand("Customise toolbar", CustomiseBar);
