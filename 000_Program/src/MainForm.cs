@@ -90,6 +90,7 @@ namespace De.Selmerex.Program
             AddCommand("Problem report", ReportProblem);
             InitMachine();
             InitParts();
+            InitCamera();
             myAdjustToolStripSettings.SetAdjustToolStrip(myBar);
         }
 
@@ -119,6 +120,7 @@ namespace De.Selmerex.Program
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            CloseCamera();
             CloseParts();
             CloseMachine();
             myEditor.KillDraw();
