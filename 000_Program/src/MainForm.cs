@@ -54,10 +54,11 @@ namespace De.Selmerex.Program
         public MainForm()
         {
             Text = "Selmerex";
-            Size = new Size(1024, 720);
+            Size = new Size(1200, 900);
             myCentre.Dock = DockStyle.Fill;
             Controls.Add(myCentre);
             myBar = new Bar(myBarManager, "Commands");
+            myBar.OptionsBar.MultiLine = true;
             myBarManager.Form = this;
 
             myHelpSettings.CHMFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Selmerex.chm");

@@ -201,6 +201,15 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; }
 
         /// <summary>
+        /// A multi-line bar wraps its buttons into further rows instead of hiding them.
+        /// </summary>
+        public bool MultiLine
+        {
+            get { return myBar.ToolStrip.LayoutStyle == ToolStripLayoutStyle.Flow; }
+            set { myBar.ToolStrip.LayoutStyle = value ? ToolStripLayoutStyle.Flow : ToolStripLayoutStyle.HorizontalStackWithOverflow; }
+        }
+
+        /// <summary>
         /// Without a drag border the bar shows no grip.
         /// </summary>
         public bool DrawDragBorder
