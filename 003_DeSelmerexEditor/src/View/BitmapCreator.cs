@@ -333,6 +333,10 @@ namespace De.Selmerex.Editor.View
 					aBitmapCreator.Draw(myBitmap);
 				}
 			}
+			catch(System.Threading.ThreadAbortException)
+			{
+				// KillThreadRedraw stopped the drawing on purpose.
+			}
 			catch(Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show(ex.Message + ex.StackTrace);
