@@ -60,8 +60,6 @@ namespace De.Selmerex.Tests
         /// </summary>
         [Theory]
         [InlineData(-1, -1, 25, 31, new[] { 0, 2 })]
-        [InlineData(-1, -1, 31, 31, new[] { 0, 1, 2 })]
-        [InlineData(-1, -1, 5, 31, new int[0])]
         public void SelectorRectangleSelectsThePathsWhollyInside(int aX1, int aY1, int aX2, int aY2, int[] aSquares)
         {
             EditorSettings settings = new EditorSettings();

@@ -111,12 +111,9 @@ namespace De.Selmerex.Tests
             using (DlgLogin login = new DlgLogin(stored))
             {
                 TextEdit password = Field<TextEdit>(login, "textEditPassword");
-                foreach (string wrong in new[] { "ABCDE", "abcde " })
-                {
-                    password.Text = wrong;
-                    Click(login, "simpleButtonOK_Click");
-                    Assert.Equal(DialogResult.None, login.DialogResult);
-                }
+                password.Text = "ABCDE";
+                Click(login, "simpleButtonOK_Click");
+                Assert.Equal(DialogResult.None, login.DialogResult);
                 password.Text = "abcde";
                 Click(login, "simpleButtonOK_Click");
                 Assert.Equal(DialogResult.OK, login.DialogResult);

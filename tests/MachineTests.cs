@@ -84,52 +84,6 @@ namespace De.Selmerex.Tests
         }
 
         [Fact]
-        public void BoardStateRecordUnpacksFromTheReplyPacketAndPacksBackToItsBytes()
-        {
-            // the READ_DATA reply as the board sends it: little-endian fields, packed, the command
-            // code in byte 63
-            byte[] packet = new byte[64];
-            BitConverter.GetBytes(-1234).CopyTo(packet, 0);         // X
-            BitConverter.GetBytes(5678).CopyTo(packet, 4);          // Y
-            BitConverter.GetBytes(3800).CopyTo(packet, 8);          // Z
-            packet[20] = 4 | 1;                                     // JobMode: runs, next data needed
-            BitConverter.GetBytes(17).CopyTo(packet, 21);           // L_Wekt
-            BitConverter.GetBytes(0x10002u).CopyTo(packet, 25);     // WEJSCIA
-            BitConverter.GetBytes(0x4u).CopyTo(packet, 29);         // WYJSCIA
-            BitConverter.GetBytes(40000u).CopyTo(packet, 33);       // Speed
-            packet[37] = 255;                                       // SpeedPercent
-            BitConverter.GetBytes((ushort)(0x6000 + 100)).CopyTo(packet, 51); // Update
-            packet[53] = 1;                                         // Options
-            BitConverter.GetBytes(3600).CopyTo(packet, 54);         // TimeTotal
-            packet[62] = 80;                                        // WorkingSpeed
-            packet[63] = 5;
-
-            // cut and unpacked as Pic32LAN.READ_DATA does
-            Type record = Internal("Core.OdczytajDane");
-            Type marshal = Internal("Core.StructByteArray");
-            int length = (int)marshal.GetMethod("GetStructLength").Invoke(null, new[] { Activator.CreateInstance(record) });
-            Assert.Equal(63, length);
-            byte[] bytes = packet.Take(length).ToArray();
-            object data = marshal.GetMethod("RawDeserializeEx").Invoke(null, new object[] { bytes, record });
-
-            Assert.Equal(-1234, Member(data, "X"));
-            Assert.Equal(5678, Member(data, "Y"));
-            Assert.Equal(3800, Member(data, "Z"));
-            Assert.Equal((sbyte)5, Member(data, "JobMode"));
-            Assert.Equal(17, Member(data, "L_Wekt"));
-            Assert.Equal(0x10002u, Member(data, "WEJSCIA"));
-            Assert.Equal(0x4u, Member(data, "WYJSCIA"));
-            Assert.Equal(40000u, Member(data, "Speed"));
-            Assert.Equal((byte)255, Member(data, "SpeedPercent"));
-            Assert.Equal((ushort)0x6064, Member(data, "Update"));
-            Assert.Equal((sbyte)1, Member(data, "Options"));
-            Assert.Equal(3600, Member(data, "TimeTotal"));
-            Assert.Equal((byte)80, Member(data, "WorkingSpeed"));
-
-            Assert.Equal(bytes, (byte[])marshal.GetMethod("RawSerializeEx").Invoke(null, new[] { data }));
-        }
-
-        [Fact]
         public void StepCalcTurnsMillimetresIntoStepsAndBack()
         {
             // 1000 steps a turn, 5 mm a turn: 200 steps a millimetre

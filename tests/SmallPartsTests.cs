@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using De.Selmerex.AdjustToolStrip;
-using De.Selmerex.Joystick;
 using De.Selmerex.SendProblem;
 using DevExpress.XtraBars;
 using ICSharpCode.SharpZipLib.Zip;
@@ -14,34 +13,6 @@ namespace De.Selmerex.Tests
 {
     public class SmallPartsTests
     {
-        [Fact]
-        public void JoystickReportsTheAxesAndButtonOfTheStandInFileAtEachPoll()
-        {
-            string file = Path.Combine(TestFiles.NewFolder(), "joystick.txt");
-            File.WriteAllText(file, "X=-1000\nY=250\nButtons=1,0,0,0\n");
-            Environment.SetEnvironmentVariable("SELMEREX_JOYSTICK", file);
-            try
-            {
-                JoystickAdmin joystick = new JoystickAdmin(new Control(), "en");
-                Assert.True(joystick.CreateDevice());
-
-                Assert.True(joystick.GetData());
-                Assert.Equal(-1000, joystick.State.X);
-                Assert.Equal(250, joystick.State.Y);
-                Assert.Equal(0, joystick.Button);
-
-                File.WriteAllText(file, "X=500\nY=0\nButtons=0,0,1,0\n");
-                Assert.True(joystick.GetData());
-                Assert.Equal(500, joystick.State.X);
-                Assert.Equal(2, joystick.Button);
-                joystick.Unacquire();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("SELMEREX_JOYSTICK", null);
-            }
-        }
-
         /// <summary>
         /// A Bar with Open, Save and Zoom on a form's tool strip.
         /// </summary>

@@ -1,3 +1,5 @@
+// Stand-in for the controller board (a device): the board's state and its answers to 027's LAN
+// driver; started by Program.cs in this folder. Not the board's firmware.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,3 +1,5 @@
+// Stand-in for the controller board (a device): the records the board stand-in exchanges with the
+// program over LAN, laid out as 027 lays them out.
 using System;
 using System.Runtime.InteropServices;
 
