@@ -66,6 +66,11 @@ namespace De.Selmerex.Tests
             PolygonList list = Read(new HpglReader(properties, Path.Combine(folder, "t.tmp")), file, false);
             Polygon[] down = Points(list).Where(p => p.IsDown()).ToArray();
             Assert.Equal(Points(square).Skip(1).Select(p => p.X + "," + p.Y), down.Select(p => p.X + "," + p.Y));
+
+            // a job not read from HPGL is in mm and is written in plotter units
+            new HpglWirter(square, new Position(), properties, file, false).Save();
+            down = Points(Read(new HpglReader(properties, Path.Combine(folder, "t2.tmp")), file, false)).Where(p => p.IsDown()).ToArray();
+            Assert.Equal(Points(square).Skip(1).Select(p => System.Math.Round(p.X / properties.Unit) + "," + System.Math.Round(p.Y / properties.Unit)), down.Select(p => p.X + "," + p.Y));
         }
 
         [Fact]

@@ -83,7 +83,8 @@ namespace De.Selmerex.Hpgl
 						}
 						else
 						{
-							myHpgl = myHpgl + ((int)Math.Round(myPolygon.X - myZero.X, 0)).ToString() + "," + ((int)Math.Round(myPolygon.Y - myZero.Y, 0)).ToString()+ ";";
+							// Other sources are in mm, written in plotter units of myProperties.Unit mm.
+							myHpgl = myHpgl + ((int)Math.Round((myPolygon.X - myZero.X) / myProperties.Unit, 0)).ToString() + "," + ((int)Math.Round((myPolygon.Y - myZero.Y) / myProperties.Unit, 0)).ToString()+ ";";
 						}
 					}
 					myStreamWriter.WriteLine(myHpgl);
