@@ -1,8 +1,12 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using De.Selmerex.Din66025;
 using De.Selmerex.DXF;
 using De.Selmerex.Hpgl;
+using De.Selmerex.Program;
 using De.Selmerex.SiebMaier;
 using De.Selmerex.SVG;
 using De.Selmerex.Utility.CNC;
@@ -34,6 +38,29 @@ namespace De.Selmerex.Tests
         static Polygon[] Points(PolygonList aList)
         {
             return aList.List.Select(b => new Polygon(b)).ToArray();
+        }
+
+        /// <summary>
+        /// Opens the file in the main window as the Open dialog does, closing each import dialog
+        /// and message box as it shows; gives the messages' texts.
+        /// </summary>
+        static List<string> Open(MainForm aForm, string aFile, int aChosenReader = -1)
+        {
+            List<string> messages = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+                {
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    messages.Add(text == null ? dialog.GetType().Name : (string)text.GetValue(dialog));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            aForm.OpenFile(aFile, aChosenReader);
+            timer.Dispose();
+            return messages;
         }
 
         [Fact]
@@ -86,19 +113,50 @@ namespace De.Selmerex.Tests
         }
 
         [Fact]
-        public void SvgStrokeColoursBecomeTools()
+        public void SvgStrokeColoursBecomeTheJobsToolsAfterAFailedDxf()
         {
-            string folder = TestFiles.NewFolder();
+            string dxf = Write("cut.dxf", string.Join("\n", new[] {
+                "0", "SECTION", "2", "HEADER", "0", "ENDSEC", "0", "SECTION", "2", "ENTITIES", "0", "LINE", "8", "0", "10", "500", "20", "500", "30", "0", "11", "600", "21", "500", "31", "0",
+                "0", "LINE", "8", "0", "10", "500" }));
             string file = Write("a.svg", "<?xml version=\"1.0\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"100\" height=\"100\">" +
                 "<rect x=\"10.5\" y=\"10\" width=\"30\" height=\"20\" stroke=\"#ff0000\" fill=\"none\"/>" +
                 "<path d=\"M 50 50 L 90 50 L 90 90 Z\" stroke=\"#0000ff\" fill=\"none\"/></svg>");
-            SVGProperties properties = new SVGProperties();
-            PolygonList list = Read(new SVGReader(properties, Path.Combine(folder, "t.tmp")), file, false);
+            using (MainForm form = new MainForm())
+            {
+                Open(form, dxf);
+                Open(form, file);
+                PolygonList list = form.Editor.GetVectors();
 
-            Assert.Equal(new byte[] { 1, 2 }, Points(list).Select(p => p.T).Distinct().OrderBy(t => t));
-            Assert.Contains(Points(list), p => System.Math.Abs(p.X - 10.5) < 0.01);
-            Assert.Equal(System.Drawing.Color.Red.ToArgb(), properties.Tools.GetTool(1).Argb);
-            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), properties.Tools.GetTool(2).Argb);
+                Assert.Equal(new byte[] { 1, 2 }, Points(list).Select(p => p.T).Distinct().OrderBy(t => t));
+                Assert.Contains(Points(list), p => System.Math.Abs(p.X - 10.5) < 0.01);
+                Assert.DoesNotContain(Points(list), p => p.X > 100);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), list.Tools.GetTool(1).Argb);
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), list.Tools.GetTool(2).Argb);
+            }
+        }
+
+        [Fact]
+        public void GCodeChosenUnderTheDinFilterOpensAsDin()
+        {
+            string file = Write("a.nc", "G0 X0 Y0\r\nG1 X100 Y0\r\nG2 X100 Y100 I0 J50\r\nG1 X0 Y100\r\nG1 X0 Y0\r\n");
+            using (MainForm form = new MainForm())
+            {
+                List<I_FileReader> readers = (List<I_FileReader>)typeof(MainForm).GetField("myReaders", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Open(form, file, readers.FindIndex(r => r is Din66025Reader));
+
+                Assert.Empty(form.Editor.GetDrills().List);
+                Assert.Contains(Points(form.Editor.GetVectors()), p => p.IsDown() && p.X == 100 && p.Y == 0);
+            }
+        }
+
+        [Fact]
+        public void UnsupportedToolNumbersAreNamed()
+        {
+            string file = Write("a.plt", "IN;SP150;PU0,0;PD400,0,400,400;");
+            using (MainForm form = new MainForm())
+            {
+                Assert.Contains(Open(form, file), m => m.Contains("150"));
+            }
         }
 
         [Fact]

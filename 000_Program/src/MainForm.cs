@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using De.Selmerex.AdjustToolStrip;
@@ -402,18 +403,19 @@ namespace De.Selmerex.Program
             dialog.Filter = string.Join("|", filter.ToArray());
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                OpenFile(dialog.FileName);
+                OpenFile(dialog.FileName, dialog.FilterIndex - 1);
                 myEditor.Focus();
             }
         }
 
         /// <summary>
-        /// Reads the file with the first reader that takes it and puts its paths into the editor.
+        /// Reads the file with the chosen reader (the index in the Open dialog's filter) where it
+        /// takes the file, else with the first reader that does, and puts its paths into the editor.
         /// </summary>
-        public void OpenFile(string aFile)
+        public void OpenFile(string aFile, int aChosenReader = -1)
         {
             double unit;
-            PolygonList[] lists = ReadFile(aFile, out unit);
+            PolygonList[] lists = ReadFile(aFile, out unit, aChosenReader);
             if (lists == null)
             {
                 return;
@@ -427,14 +429,16 @@ namespace De.Selmerex.Program
         }
 
         /// <summary>
-        /// Reads the file with the first reader that takes it: its paths, its drills and its unit
-        /// in mm; null where no reader takes it or reading fails.
+        /// Reads the file with the chosen reader where it takes the file, else with the first reader
+        /// that does: its paths, its drills and its unit in mm; null where no reader takes it or
+        /// reading fails.
         /// </summary>
-        private PolygonList[] ReadFile(string aFile, out double aUnit)
+        private PolygonList[] ReadFile(string aFile, out double aUnit, int aChosenReader = -1)
         {
             aUnit = 1;
             CreateReaders();
-            I_FileReader reader = myReaders.Find(r => r.IsThis(aFile));
+            File.Delete(myTempFile);
+            I_FileReader reader = aChosenReader >= 0 && myReaders[aChosenReader].IsThis(aFile) ? myReaders[aChosenReader] : myReaders.Find(r => r.IsThis(aFile));
             if (reader == null)
             {
                 MessageBox.Show(this, "No reader takes " + aFile, Text);
@@ -470,6 +474,15 @@ namespace De.Selmerex.Program
             if (reader is DxfReader)
             {
                 vectors.ChangeToolNumber(myDXFProperties.ToolSet);
+            }
+            if (reader is SVGReader)
+            {
+                vectors.Tools = mySVGProperties.Tools;
+            }
+            string failed = string.Join(", ", vectors.FailedTools.Cast<Txx>().Concat(drills.FailedTools.Cast<Txx>()).Select(t => t.T.ToString()).Distinct().ToArray());
+            if (failed.Length > 0)
+            {
+                MessageBox.Show(this, "Unsupported tool numbers, read as tool 0: " + failed, Text);
             }
             aUnit = myReaderUnits[reader]();
             return new[] { vectors, drills };
