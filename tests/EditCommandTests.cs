@@ -78,5 +78,40 @@ namespace De.Selmerex.Tests
             Assert.Equal(5, Points(editor).Length);
             Assert.All(Points(editor), p => Assert.True(p.X >= 50));
         }
+
+        [Fact]
+        public void DeleteToolAndUndoBringTheToolsPathsBack()
+        {
+            CncEditor editor = Editor();
+            PolygonList other = JobFileTests.Square(50, 0);
+            other.ChangeToolNumber(1, 2);
+            editor.GetVectors().List.AddRange(other.List);
+            editor.Edit.Del.DelToolOfVectors(2);
+            Assert.Equal(5, Points(editor).Length);
+
+            editor.Edit.Undo.Back();
+            Assert.Equal(10, Points(editor).Length);
+            // a delete after the undo leaves the stored steps whole: undoing back to the start
+            // gives the whole job
+            editor.Edit.Del.DelToolOfVectors(2);
+            for (int i = 0; i < 3; i++)
+            {
+                editor.Edit.Undo.Back();
+            }
+            Assert.Equal(10, Points(editor).Length);
+        }
+
+        [Fact]
+        public void SplitUndoSplitCutsTheSidesOnce()
+        {
+            CncEditor editor = Editor();
+            editor.Edit.SplitVector.Split();
+            // sides of 10 in steps of 3: 3, 6, 9, 10
+            Assert.Equal(17, Points(editor).Length);
+
+            editor.Edit.Undo.Back();
+            editor.Edit.SplitVector.Split();
+            Assert.Equal(17, Points(editor).Length);
+        }
     }
 }

@@ -29,6 +29,7 @@ namespace De.Selmerex.Editor.Edit
             {
                 if (De.Selmerex.Utility.CNC.Polygon.GetTx(myCncEditor.GetVectors().List[i]) == aTx)  // Nummer
                 {
+                    Saved(deleted);
                     myCncEditor.GetVectors().List.RemoveAt(i);// Entfernen
                     deleted = true;
                     // Step back after RemoveAt so the entry that slid into slot i is checked too;

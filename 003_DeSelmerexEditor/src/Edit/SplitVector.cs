@@ -28,6 +28,7 @@ namespace De.Selmerex.Editor.Edit
         Split split = new De.Selmerex.Utility.Formulary.Split();
         Polygon first = null;
         bool setList = false;
+        this.myList = new List<byte[]>();
 
         // The new list is built in myList and replaces the vectors only when some move was split.
         for (int i = 0; i < this.myCncEditor.GetVectors().List.Count; i++)
@@ -45,8 +46,7 @@ namespace De.Selmerex.Editor.Edit
           first = poly.Clone();
         }
 
-        // Without a split nothing is saved or replaced, but myList keeps its contents, so a later
-        // call adds onto them.
+        // Without a split nothing is saved or replaced.
         if (setList)
         {
           this.myCncEditor.Edit.Undo.Save();

@@ -120,17 +120,16 @@ namespace De.Selmerex.Editor.Edit
         }
         this.myIndex--;
 
-        // The snapshot lists are used directly, not copied, so later edits change the stored
-        // snapshot.
-        this.myCncEditor.GetVectors().List = this.myList[this.myIndex].DrawList.List;
+        // The snapshot lists are copied, so later edits leave the stored snapshot as it was.
+        this.myCncEditor.GetVectors().List = ((PolygonList)this.myList[this.myIndex].DrawList.Clone()).List;
         this.myCncEditor.GetVectors().UpdateActiveToolNumbers();
         this.myCncEditor.GetVectors().UpdateMinMax();
         this.myCncEditor.GetVectors().RemoveSelect();
-        this.myCncEditor.GetDrills().List = this.myList[this.myIndex].DrillList.List;
+        this.myCncEditor.GetDrills().List = ((PolygonList)this.myList[this.myIndex].DrillList.Clone()).List;
         this.myCncEditor.GetDrills().UpdateActiveToolNumbers();
         this.myCncEditor.GetDrills().UpdateMinMax();
         this.myCncEditor.GetDrills().RemoveSelect();
-        this.myCncEditor.GetRadius().List = this.myList[this.myIndex].RadiusList.List;
+        this.myCncEditor.GetRadius().List = ((PolygonList)this.myList[this.myIndex].RadiusList.Clone()).List;
         this.myCncEditor.View.Draw(Drawing.Redraw);
         GC.Collect();
       }
@@ -141,15 +140,15 @@ namespace De.Selmerex.Editor.Edit
       // The second test guards the cleared state, where myIndex is -1.
       if (this.myList.Count > this.myIndex + 1 && this.myIndex + 1 != -1)
       {
-        this.myCncEditor.GetVectors().List = this.myList[this.myIndex + 1].DrawList.List;
+        this.myCncEditor.GetVectors().List = ((PolygonList)this.myList[this.myIndex + 1].DrawList.Clone()).List;
         this.myCncEditor.GetVectors().UpdateActiveToolNumbers();
         this.myCncEditor.GetVectors().UpdateMinMax();
         this.myCncEditor.GetVectors().RemoveSelect();
-        this.myCncEditor.GetDrills().List = this.myList[this.myIndex + 1].DrillList.List;
+        this.myCncEditor.GetDrills().List = ((PolygonList)this.myList[this.myIndex + 1].DrillList.Clone()).List;
         this.myCncEditor.GetDrills().UpdateActiveToolNumbers();
         this.myCncEditor.GetDrills().UpdateMinMax();
         this.myCncEditor.GetDrills().RemoveSelect();
-        this.myCncEditor.GetRadius().List = this.myList[this.myIndex + 1].RadiusList.List;
+        this.myCncEditor.GetRadius().List = ((PolygonList)this.myList[this.myIndex + 1].RadiusList.Clone()).List;
         this.myIndex++;
         // On reaching the state that Back saved, that extra snapshot is removed again.
         if (this.mySavedIndex == myIndex)
