@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using De.Selmerex.Editor;
 using De.Selmerex.Editor.Dialogs;
 using De.Selmerex.Editor.Settings;
 using De.Selmerex.Help;
 using De.Selmerex.PolygonRoute.Dialogs;
+using De.Selmerex.Program;
+using De.Selmerex.SMC5D.Move;
 using De.Selmerex.Utility.CNC;
 using Xunit;
 
@@ -111,6 +115,27 @@ namespace De.Selmerex.Tests
         }
 
         [Fact]
+        public void RadiusCorrectedSquareIsWhatTheMainWindowRuns()
+        {
+            using (MainForm form = new MainForm())
+            {
+                CncEditor editor = form.Editor;
+                editor.Settings.Unit = 1;
+                editor.SetVectors(JobFileTests.Square(10, 10));
+                editor.GetVectors().SelectAll();
+                DlgRadiusSelected dialog = new DlgRadiusSelected(new HelpSettings());
+                dialog.Direction = (int)RadiusType.External;
+                dialog.WithoutRadius = false;
+                editor.Edit.Radius.Set(dialog);
+
+                // Start and Simulate run these steps: the square outside by the radius of its 3 mm tool
+                List<Step> steps = (List<Step>)typeof(MainForm).GetMethod("CreateSteps", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(8.5, steps.Where(s => s.Down).Min(s => s.X), 3);
+                Assert.Equal(21.5, steps.Where(s => s.Down).Max(s => s.Y), 3);
+            }
+        }
+
+        [Fact]
         public void BridgeCutsAGapOfTheSetWidth()
         {
             CncEditor editor = NewEditor(3, Diamond(0, 100));
@@ -126,6 +151,10 @@ namespace De.Selmerex.Tests
             double width = Math.Sqrt(Math.Pow(points[gap].X - points[gap - 1].X, 2) + Math.Pow(points[gap].Y - points[gap - 1].Y, 2));
             Assert.Equal(5, width, 2);
             Assert.Equal(points[gap].X - 50, points[gap].Y, 2);
+
+            // closing the dialog ends bridge mode
+            Application.OpenForms.OfType<DlgBridge>().Single().Close();
+            Assert.False(editor.Edit.Bridge.IsOn());
         }
 
         [Fact]
@@ -148,16 +177,17 @@ namespace De.Selmerex.Tests
         [Fact]
         public void WorkSequencingReordersAsChosen()
         {
-            CncEditor editor = NewEditor(1, Diamond(0, 10), Diamond(50, 10), Diamond(100, 10));
+            CncEditor editor = NewEditor(1, Square(0, 0, 10), Square(50, 0, 10), Square(100, 0, 10));
 
+            // each click right on a square's edge
             PressOk<DlgWorkSequencing>();
             editor.Edit.WorkSequencing.Start();
-            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 107, 2));
-            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 7, 2));
-            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 57, 2));
+            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 107, 0));
+            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 10, 5));
+            editor.Edit.WorkSequencing.NextSelect(Screen(editor, 57, 10));
 
             float[] starts = editor.GetVectors().List.Where(b => !Polygon.IsDown(b)).Select(b => Polygon.GetX(b)).ToArray();
-            Assert.Equal(new float[] { 105, 5, 55 }, starts);
+            Assert.Equal(new float[] { 100, 0, 50 }, starts);
             Assert.False(editor.Edit.WorkSequencing.IsOn());
         }
     }

@@ -1,6 +1,8 @@
 using System.IO;
+using System.Reflection;
 using De.Selmerex.Grf4;
 using De.Selmerex.Grf5;
+using De.Selmerex.Program;
 using De.Selmerex.Skalp;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.File;
@@ -138,13 +140,22 @@ namespace De.Selmerex.Tests
         [Fact]
         public void DragKnifeCorrectionOfASquareChangesItsCorners()
         {
-            PolygonList square = Square(0, 0);
-            SkalpCorrection correction = new SkalpCorrection(square, 10f, 1f, 1f);
-            correction.Create();
+            System.Collections.Generic.List<Polygon> result;
+            using (MainForm form = new MainForm())
+            {
+                // the offset is set in mm: 0.1 mm is one unit of a file in 0.1 mm
+                form.Editor.Settings.Unit = 0.1;
+                SkalpSettings settings = MachineDialogTests.Field<SkalpSettings>(form, "mySkalpSettings");
+                settings.StartAngle = 10f;
+                settings.Offset = 0.1f;
+                settings.Align = false;
+                form.Editor.SetVectors(Square(0, 0));
+                typeof(MainForm).GetMethod("DragKnife", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                result = form.Editor.GetVectors().List.ConvertAll(b => new Polygon(b));
+            }
 
             // Each side runs on past its corner by the offset, and the knife swivels round the
             // corner on an arc of that radius to the next side.
-            System.Collections.Generic.List<Polygon> result = correction.GeResult().ConvertAll(b => new Polygon(b));
             foreach (float[] end in new[] { new[] { 11f, 0f }, new[] { 10f, 11f }, new[] { -1f, 10f }, new[] { 0f, -1f } })
             {
                 Assert.Contains(result, p => p.IsDown() && System.Math.Abs(p.X - end[0]) < 0.01 && System.Math.Abs(p.Y - end[1]) < 0.01);

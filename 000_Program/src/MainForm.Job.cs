@@ -39,7 +39,7 @@ namespace De.Selmerex.Program
 
         private List<Step> CreateSteps()
         {
-            return JobSteps.Create(myEditor.GetVectors(), myEditorSettings.Unit, myConnector.SMCSettings, myConnector.GlobPosition);
+            return JobSteps.Create(myEditor.Edit.Radius.GetMillPolygonList(), myEditorSettings.Unit, myConnector.SMCSettings, myConnector.GlobPosition);
         }
 
         private void StartJob()

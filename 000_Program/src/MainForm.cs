@@ -213,7 +213,8 @@ namespace De.Selmerex.Program
         /// </summary>
         private void DragKnife()
         {
-            SkalpCorrection correction = new SkalpCorrection(myEditor.GetVectors(), mySkalpSettings.StartAngle, mySkalpSettings.Offset, mySkalpSettings.Scale);
+            float offset = (float)myEditor.Calculation.GetNumberFromMMToFile(myEditorSettings.Unit, myEditorSettings.Factor.GetSelectedFactor().Y, mySkalpSettings.Offset);
+            SkalpCorrection correction = new SkalpCorrection(myEditor.GetVectors(), mySkalpSettings.StartAngle, offset, mySkalpSettings.Scale);
             if (mySkalpSettings.Align)
             {
                 correction.SetAlignment(mySkalpSettings.Distance, mySkalpSettings.Length);
@@ -481,7 +482,7 @@ namespace De.Selmerex.Program
             dialog.Filter = "HPGL (*.plt)|*.plt";
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                HpglWirter writer = new HpglWirter(myEditor.GetVectors(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myOpenReader is HpglReader);
+                HpglWirter writer = new HpglWirter(myEditor.Edit.Radius.GetMillPolygonList(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myOpenReader is HpglReader);
                 writer.Save();
                 if (!writer.Saved)
                 {

@@ -93,8 +93,8 @@ namespace De.Selmerex.Editor.Edit {
 			} else {
 				this.myDlgBridge.Select();
 			}
-			// The flag is set on both paths, and Abbort or a NextSet with no dialog clears it
-			// again.
+			// The flag is set on both paths, and Abbort, closing the dialog or a NextSet with no
+			// dialog clears it again.
 			this.myIsOn = true;
 		}
 		/// <summary>
@@ -113,8 +113,9 @@ namespace De.Selmerex.Editor.Edit {
 		/// resets the dialog variable
 		/// </summary>
 		private void Disposed(object sender, EventArgs e) {
-			// remove the reference to the disposed dialog
+			// remove the reference to the disposed dialog and end the bridge mode
 			this.myDlgBridge = null;
+			this.myIsOn = false;
 			// call the garbage collector to free the memory
 			GC.Collect();
 		}

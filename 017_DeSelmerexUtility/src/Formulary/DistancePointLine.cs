@@ -97,9 +97,9 @@ namespace De.Selmerex.Utility.Formulary
                     return true;
                 }
 
-                // Punkt liegt im entsprechenden Rechteck.
-                if ((aPoint.X > myMinPointF.X) && (aPoint.X < myMaxPointF.X) &&
-                    (aPoint.Y > myMinPointF.Y) && (aPoint.Y < myMaxPointF.Y))
+                // Punkt liegt im entsprechenden Rechteck oder auf seinem Rand.
+                if ((aPoint.X >= myMinPointF.X) && (aPoint.X <= myMaxPointF.X) &&
+                    (aPoint.Y >= myMinPointF.Y) && (aPoint.Y <= myMaxPointF.Y))
                 {
                     this.myDistance = myDistance;
                     return true;
