@@ -86,6 +86,8 @@ namespace De.Selmerex.Tests
             PolygonList other = JobFileTests.Square(50, 0);
             other.ChangeToolNumber(1, 2);
             editor.GetVectors().List.AddRange(other.List);
+            // a bridge's cut before saves no step of its own, and leaves the delete's step saved
+            editor.Edit.Del.DelSelected(false, editor.GetRadius(), false);
             editor.Edit.Del.DelToolOfVectors(2);
             Assert.Equal(5, Points(editor).Length);
 

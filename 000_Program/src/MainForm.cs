@@ -47,7 +47,6 @@ namespace De.Selmerex.Program
         private readonly SVGProperties mySVGProperties = LoadSettings<SVGProperties>("SVGProperties.xml");
         private readonly DXFProperties myDXFProperties = LoadSettings<DXFProperties>("DXFProperties.xml");
         private readonly DinProperties myDinProperties = LoadSettings<DinProperties>("DinProperties.xml");
-        private I_FileReader myOpenReader;
         private readonly SkalpSettings mySkalpSettings = LoadSettings<SkalpSettings>("SkalpSettings.xml");
         private readonly AdjustToolStripSettings myAdjustToolStripSettings = LoadSettings<AdjustToolStripSettings>("AdjustToolStripSettings.xml");
         private string myOpenFile;
@@ -455,7 +454,6 @@ namespace De.Selmerex.Program
                 MessageBox.Show(this, ex.Message, Text);
                 return null;
             }
-            myOpenReader = reader;
             if (reader is I_GrfData)
             {
                 Grf5Data data = ((I_GrfData)reader).Grf5Data;
@@ -495,7 +493,7 @@ namespace De.Selmerex.Program
             dialog.Filter = "HPGL (*.plt)|*.plt";
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                HpglWirter writer = new HpglWirter(myEditor.Edit.Radius.GetMillPolygonList(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myOpenReader is HpglReader);
+                HpglWirter writer = new HpglWirter(myEditor.Edit.Radius.GetMillPolygonList(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myEditorSettings.Unit == myHpglProperties.Unit);
                 writer.Save();
                 if (!writer.Saved)
                 {

@@ -130,8 +130,7 @@ namespace De.Selmerex.Editor.Edit
         }
 
         /// <summary>
-        /// aUndo decides whether this call saves an undo snapshot; it stays in effect for later
-        /// calls on this instance until changed.
+        /// aUndo decides whether this call saves an undo snapshot; later calls save theirs again.
         /// </summary>
         public bool DelSelected(bool aRedraw,De.Selmerex.Utility.CNC.PolygonList aList,bool aUndo)
         {
@@ -139,6 +138,7 @@ namespace De.Selmerex.Editor.Edit
             // Redraws once whether or not anything was removed; with aRedraw the selector is also
             // disabled and the view drawn again.
             bool changed=Remove(aList);
+            myUndo = true;
             myCncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
             if (aRedraw)
             {
@@ -267,6 +267,7 @@ namespace De.Selmerex.Editor.Edit
         {
             myUndo = aUndo;
             bool changed = RemoveUn(aList);
+            myUndo = true;
             myCncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
             if (aRedraw)
             {
