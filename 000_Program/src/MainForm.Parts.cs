@@ -46,12 +46,13 @@ namespace De.Selmerex.Program
 
         /// <summary>
         /// A file the auto-load reports is opened into the editor, and started where the settings
-        /// say so.
+        /// say so; the auto-load then watches for the next one.
         /// </summary>
         private void PollAutoLoad()
         {
             if (myAutoFileLoad.FileChanged && myAutoFileLoad.File != null)
             {
+                myAutoFileLoad.Start();
                 OpenFile(myAutoFileLoad.File);
                 if (myAutoFileLoadSettings.StartJob)
                 {
