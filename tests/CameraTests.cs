@@ -148,6 +148,33 @@ namespace De.Selmerex.Tests
         }
 
         [Fact]
+        public void RecognitionStopsWithAnErrorWhenTheMachineRefusesTheMove()
+        {
+            // the program's machine for the plug-in, over a connector whose board is licensed for
+            // no move
+            norraRia.easyMarker.Model.ModuleContext context = new norraRia.easyMarker.Model.ModuleContext();
+            context.Machine = new CameraMachine(MachineTests.NewConnector());
+            context.GoToPositionIntervalMS = 0;
+            List<eMRecognitionResult> results = new List<eMRecognitionResult>();
+            context.OnRecognized += results.Add;
+            eMVectorObject job = new eMVectorObject { ObjectSpace = eMObjectSpaceType.Milimeters };
+            job.Points.Add(new eMVectorIdx(new eMVector(10, 10), 0));
+            job.Points.Add(new eMVectorIdx(new eMVector(30, 30), 1));
+            norraRia.easyMarker.State.RecognitionState state = new norraRia.easyMarker.State.RecognitionState(
+                new List<norraRia.easyMarker.Model.PathObject> { new norraRia.easyMarker.Model.PathObject(job, 10) }, false, context);
+
+            using (Bitmap frame = new Bitmap(200, 150))
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    state.CameraImageUpdated(new CameraImage { BitmapImage = frame }, new List<norraRia.easyMarker.Model.Marker>());
+                }
+            }
+            eMRecognitionResult result = Assert.Single(results);
+            Assert.Equal(eMRecognitionResultType.Error, result.ResultType);
+        }
+
+        [Fact]
         public void FFDTransformatorMapsTheSquareOntoTheMovedMarkers()
         {
             eMVector[] corners = { new eMVector(10, 10), new eMVector(30, 10), new eMVector(30, 30), new eMVector(10, 30) };

@@ -31,6 +31,7 @@ namespace De.Selmerex.Program
         private const string C_EasyMarkerSettingsFile = "easyMarkerSettings.xml";
         private CompositionContainer myContainer;
         private CameraMachine myCameraMachine;
+        private SMCStatus myCameraMachineStatus;
         private IeMModule myEasyMarker;
         private IAGEMModule myRotation;
         private Form myCameraForm;
@@ -49,6 +50,7 @@ namespace De.Selmerex.Program
             myCameraMachine = new CameraMachine(myConnector);
             myCameraMachine.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
+                myCameraMachineStatus = e.Status;
                 BeginInvoke(new Action(() => ShowStatus(e.Status)));
             };
 
@@ -205,10 +207,16 @@ namespace De.Selmerex.Program
         }
 
         /// <summary>
-        /// The job placed onto the recognised markers goes into the editor.
+        /// The job placed onto the recognised markers goes into the editor; where the machine
+        /// refused a move, the recognition stopped and the user is told why.
         /// </summary>
         private void MarkersRecognized(eMRecognitionResult aResult)
         {
+            if (aResult.ResultType == eMRecognitionResultType.Error)
+            {
+                MessageBox.Show(this, "Recognise markers stopped: the machine refused the move (" + myCameraMachineStatus + ").", Text);
+                return;
+            }
             StartJobChange();
             foreach (eMRecognizedObject recognized in aResult.RecognizedObjects)
             {

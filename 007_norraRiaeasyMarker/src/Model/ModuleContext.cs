@@ -777,6 +777,14 @@ namespace norraRia.easyMarker.Model
             }
         }
 
+        public void RecognitionFailed()
+        {
+            if (_onRecognized != null)
+            {
+                _onRecognized(new eMRecognitionResult { ResultType = eMRecognitionResultType.Error });
+            }
+        }
+
         public void CameraCalibrated()
         {
             if (_onCalibrationCompleted != null)

@@ -211,7 +211,6 @@ namespace norraRia.easyMarker.State
       // from being assigned to two corners.
       if ((m == null) || (isAlreadyProcessed(m.Center)))
         return;
-      eMVector goToPoint;
 
       // When MarkerFixingCount is above zero, the machine re-centres on the detected mark that
       // many times before the corner counts as found.
@@ -220,9 +219,7 @@ namespace norraRia.easyMarker.State
         var prec = _context.SelectedMarkerRecognitionPrecision;
         if (prec.MarkerFixingCount > 0)
         {
-          goToPoint = getCorrectedMachinePosition(m.Center);
-          _context.Machine.GoTo(goToPoint.X, goToPoint.Y, _context.CameraSettings.CameraZ);
-          _lastGoTo = DateTime.Now;
+          goTo(getCorrectedMachinePosition(m.Center));
           _currentObjectData.CurrentMarkerState = markerState.FixingOnCurrentMarker;
           return;
         }
@@ -252,9 +249,7 @@ namespace norraRia.easyMarker.State
         }
         else
         {
-          goToPoint = getCorrectedMachinePosition(m.Center);
-          _context.Machine.GoTo(goToPoint.X, goToPoint.Y, _context.CameraSettings.CameraZ);
-          _lastGoTo = DateTime.Now;
+          goTo(getCorrectedMachinePosition(m.Center));
           _currentObjectData.CurrentMarkerState = markerState.FixingOnCurrentMarker;
           return;
         }
@@ -394,8 +389,21 @@ namespace norraRia.easyMarker.State
 
       var targetPos = getCorrectedMachinePosition(getCurrentMarkerPosition());
       targetPos += _firstMarkerOffset;
-      _context.Machine.GoTo(targetPos.X, targetPos.Y, _context.CameraSettings.CameraZ);
+      goTo(targetPos);
+    }
+
+    /// <summary>
+    /// Moves to the point at camera height; where the machine refuses the move, the recognition
+    /// stops and reports the error.
+    /// </summary>
+    private void goTo(eMVector point)
+    {
       _lastGoTo = DateTime.Now;
+      if (!_context.Machine.GoTo(point.X, point.Y, _context.CameraSettings.CameraZ))
+      {
+        _currentObjectData = new objectData();
+        _context.RecognitionFailed();
+      }
     }
 
     private void searchCurrentMarkerNeighbourHood()
