@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -84,6 +85,38 @@ namespace De.Selmerex.Tests
             Assert.Equal(new[] { 30.0, 30.0 }, new[] { settings.AxisX.MaximumSpeed, settings.AxisY.MaximumSpeed });
             Assert.False(settings.LaserOn);
             Assert.Equal(-1.25, settings.HeightSensor.SensorOffsetX);
+            // the reference slider shows RefSpeedIncrement; ReferenceAcceleration is kept
+            Assert.Equal(1, settings.ReferenceAcceleration);
+        }
+
+        [Fact]
+        public void EachMachinePositionChoiceShowsApartAndSetPassesIt()
+        {
+            using (XtraForm form = new XtraForm())
+            {
+                // as MainForm docks it in its machine panel
+                MachPositionControl position = new MachPositionControl();
+                position.Init(MachineTests.NewConnector());
+                form.Controls.Add(position);
+                form.Show();
+                RadioGroup group = Field<RadioGroup>(position, "radioGroupCoordinates");
+                Rectangle[] items = group.Controls.Cast<Control>().Select(c => c.Bounds).ToArray();
+                Assert.Equal(9, items.Length);
+                for (int i = 0; i < items.Length; i++)
+                {
+                    Assert.True(group.ClientRectangle.Contains(items[i]), group.Controls[i].Text + " lies outside the group");
+                    for (int j = i + 1; j < items.Length; j++)
+                    {
+                        Assert.False(items[i].IntersectsWith(items[j]), group.Controls[i].Text + " lies over " + group.Controls[j].Text);
+                    }
+                }
+
+                MachPositionControl.Coordinates chosen = MachPositionControl.Coordinates.XYZAB;
+                position.SetPressed += c => chosen = c;
+                ((RadioButton)group.Controls[5]).PerformClick();
+                Click(position, "simpleButtonSet_Click");
+                Assert.Equal(MachPositionControl.Coordinates.Y, chosen);
+            }
         }
 
         [Fact]
@@ -224,6 +257,58 @@ namespace De.Selmerex.Tests
             LaserMaterial left = Assert.Single(Materials(file));
             Assert.Equal("Acrylic 3", left.Material);
             Assert.Equal(1001, left.ID);
+        }
+
+        [Fact]
+        public void LaserWindowShowsTheListsButtonsAndThePowerDialogTheMaterialsPowers()
+        {
+            string file = Path.Combine(TestFiles.NewFolder(), "LaserMaterials.xml");
+            LaserListSettings list = new LaserListSettings();
+            list.List.Add(new LaserMaterial { ID = 1000, Material = "Plywood 4", StartPower = 20, MaxPower = 80, Period = 100, WorkingSpeedXY = 10 });
+            list.Save(file);
+            using (MainForm form = new MainForm())
+            {
+                // as MainForm.ShowLaser starts the switches and shows the panels
+                LaserSwitchesControl switches = new LaserSwitchesControl();
+                switches.Init(form.Connector, new SMC5D.Move.ManualMove(form.Connector), file, form.Connector.SMCSettings.Spindle);
+                MaterialListControl materials = new MaterialListControl();
+                materials.Init(form.Connector, file);
+                typeof(MainForm).GetMethod("ShowPanels", C_Private).Invoke(form, new object[] { "Laser", new Control[] { switches, materials } });
+                Form window = materials.FindForm();
+                Rectangle visible = window.RectangleToScreen(window.ClientRectangle);
+                visible.Width -= SystemInformation.VerticalScrollBarWidth;
+                foreach (string button in new[] { "simpleButtonExport", "simpleButtonAddMaterial", "simpleButtonDeleteMaterial" })
+                {
+                    SimpleButton shown = Field<SimpleButton>(materials, button);
+                    Assert.True(visible.Contains(shown.RectangleToScreen(shown.ClientRectangle)), button + " lies outside the window");
+                }
+
+                Form dialog = Field<Form>(switches, "myDlgLaserDutyMax");
+                Assert.Equal(200, Field<TrackBarControl>(dialog, "trackBarControlStartPower").Value);
+                Assert.Equal(800, Field<TrackBarControl>(dialog, "trackBarControlMaxPower").Value);
+                Assert.Equal("80%", Field<Label>(dialog, "labelMaxPower").Text);
+                window.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMainWindowsSpindlePowerButtonOpensTheSpindleSpeedDialog()
+        {
+            using (MainForm form = new MainForm())
+            {
+                MillSwitchesControl switches = Field<FlowLayoutPanel>(form, "myMachinePanel").Controls.OfType<MillSwitchesControl>().Single();
+                Assert.True(Field<SimpleButton>(switches, "simpleButtonSpindlePower").Enabled);
+                string shown = null;
+                Exception error = null;
+                WhenShown<XtraForm>(delegate(XtraForm dialog)
+                {
+                    shown = dialog.GetType().Name;
+                    dialog.Close();
+                }, e => error = e);
+                Click(switches, "SimpleButtonSpindlePowerClick");
+                Assert.Null(error);
+                Assert.Equal("DlgSpindleMinMax", shown);
+            }
         }
     }
 

@@ -65,7 +65,7 @@ namespace De.Selmerex.Program
             reference.Init(myReference, true);
             MillSwitchesControl switches = new MillSwitchesControl();
             SMCSettings settings = myConnector.SMCSettings;
-            switches.Init(myConnector, settings.Spindle, settings.Pump, settings.AutoToolChangeSettings.ClampingDevice, false, 0, settings.AutoToolChangeSettings.ClampingDeviceOn);
+            switches.Init(myConnector, settings.Spindle, settings.Pump, settings.AutoToolChangeSettings.ClampingDevice, settings.SpindleOn, SMCSettings.C_MAXSpindleSpeedOutput, settings.AutoToolChangeSettings.ClampingDeviceOn);
             myMachinePanel.Controls.AddRange(new Control[] { licensedTo, coordinates, machPosition, manualMove, reference, switches });
 
             myConnector.Enable(0);

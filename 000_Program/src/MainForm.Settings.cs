@@ -97,6 +97,11 @@ namespace De.Selmerex.Program
             form.ClientSize = new System.Drawing.Size(720, 600);
             form.Controls.Add(panel);
             form.Show(this);
+            // as wide as its widest panel, beside the scroll bar
+            foreach (Control control in aPanels)
+            {
+                form.ClientSize = new System.Drawing.Size(System.Math.Max(form.ClientSize.Width, control.Width + control.Margin.Horizontal + SystemInformation.VerticalScrollBarWidth), form.ClientSize.Height);
+            }
         }
     }
 }

@@ -451,8 +451,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// In Properties.Columns columns; without, one row where the group is wider than high,
-        /// else one column.
+        /// In Properties.Columns columns; without, as many columns as the widest item fits across
+        /// where the group is wider than high, else one column.
         /// </summary>
         private void LayoutButtons()
         {
@@ -461,11 +461,16 @@ namespace DevExpress.XtraEditors
             {
                 return;
             }
-            int columns = Properties.Columns > 0 ? Math.Min(Properties.Columns, count) : (Width > Height ? count : 1);
+            int widest = 1;
+            foreach (Control button in Controls)
+            {
+                widest = Math.Max(widest, button.PreferredSize.Width);
+            }
+            int columns = Properties.Columns > 0 ? Math.Min(Properties.Columns, count) : (Width > Height ? Math.Max(1, Math.Min(count, (Width - 4) / widest)) : 1);
             int rows = (count + columns - 1) / columns;
             for (int i = 0; i < count; i++)
             {
-                Controls[i].Location = new Point(2 + (i % columns) * (Width - 4) / columns, 2 + (i / columns) * (Height - 4) / rows);
+                Controls[i].Bounds = new Rectangle(new Point(2 + (i % columns) * (Width - 4) / columns, 2 + (i / columns) * (Height - 4) / rows), Controls[i].PreferredSize);
             }
         }
     }

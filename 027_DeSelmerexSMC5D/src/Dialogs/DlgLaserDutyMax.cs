@@ -80,6 +80,11 @@ namespace De.Selmerex.SMC5D.Dialogs
             this.comboBoxEditMaterialList.EditValueChanged += new System.EventHandler(this.comboBoxEditMaterialList_EditValueChanged);
             this.trackBarControlMaxPower.EditValueChanged += new System.EventHandler(this.trackBarControlMaxPower_EditValueChanged);
             this.trackBarControlStartPower.EditValueChanged += new System.EventHandler(this.trackBarControlStartPower_EditValueChanged);
+            // Where the current laser ID is none of the list's, the selected first entry applies.
+            if (this.comboBoxEditMaterialList.SelectedIndex >= 0 && this.myLaserPowerListSettings.List[this.comboBoxEditMaterialList.SelectedIndex].ID != this.myConnector.SMCSettings.INIT_LASER.ID)
+            {
+                this.comboBoxEditMaterialList_EditValueChanged(this, EventArgs.Empty);
+            }
         }
         
 

@@ -520,7 +520,6 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
             aSpeeds.ReferenceSpeedZ = mySMCSettings.AxisZ.ReferenceSpeed;
             aSpeeds.ReferenceSpeedA = mySMCSettings.AxisA.ReferenceSpeed;
             aSpeeds.ReferenceSpeedB = mySMCSettings.AxisB.ReferenceSpeed;
-            aSpeeds.ReferenceAcceleration = mySMCSettings.ReferenceAcceleration;
             aSpeeds.StartStopSpeedX = (decimal)mySMCSettings.AxisX.StartStopSpeed;
             aSpeeds.StartStopSpeedY = (decimal)mySMCSettings.AxisY.StartStopSpeed;
             aSpeeds.StartStopSpeedZ = (decimal)mySMCSettings.AxisZ.StartStopSpeed;
@@ -552,7 +551,6 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
             mySMCSettings.AxisZ.ReferenceSpeed = aSpeeds.ReferenceSpeedZ;
             mySMCSettings.AxisA.ReferenceSpeed = aSpeeds.ReferenceSpeedA;
             mySMCSettings.AxisB.ReferenceSpeed = aSpeeds.ReferenceSpeedB;
-            mySMCSettings.ReferenceAcceleration = aSpeeds.ReferenceAcceleration;
             mySMCSettings.AxisX.StartStopSpeed = (double)aSpeeds.StartStopSpeedX;
             mySMCSettings.AxisY.StartStopSpeed = (double)aSpeeds.StartStopSpeedY;
             mySMCSettings.AxisZ.StartStopSpeed = (double)aSpeeds.StartStopSpeedZ;
