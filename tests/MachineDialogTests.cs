@@ -225,6 +225,17 @@ namespace De.Selmerex.Tests
             Assert.Equal("Acrylic 3", left.Material);
             Assert.Equal(1001, left.ID);
         }
+
+        [Fact]
+        public void InputsAndOutputsOpenFromTheBar()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Inputs and outputs").Item.PerformClick();
+                Assert.Contains(form.OwnedForms, f => f.Text == "Inputs and outputs" && f.Visible);
+            }
+        }
     }
 
     /// <summary>
@@ -235,7 +246,7 @@ namespace De.Selmerex.Tests
     [Collection("Test collection for De.Selmerex.Tests.SmallPartsTests")]
     public class JoystickJogTests
     {
-        static Process StartBoard(out int aPort)
+        internal static Process StartBoard(out int aPort)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -287,13 +298,7 @@ namespace De.Selmerex.Tests
                 Joystick.JoystickAdmin joystick = MachineDialogTests.Field<Joystick.JoystickAdmin>(form, "myJoystick");
                 Assert.True(joystick.GetData() && joystick.State.X == 1000, "the window has no joystick reading " + stick);
 
-                // the settings dialog's way to the board: LAN settings, then reconnect
-                Connector connector = form.Connector;
-                connector.SMCSettings.ConnectionByUSB = false;
-                connector.SMCSettings.Lan.IP = "127.0.0.1";
-                connector.SMCSettings.Lan.Port = port;
-                connector.Reconnect();
-                connector.Enable(0);
+                Connector connector = Connect(form, port);
                 Assert.True(MachineTests.WaitFor(() => connector.Status == SMCStatus.Ready), "the connector did not reach Ready");
                 int x = connector.GlobPosition.X;
                 int y = connector.GlobPosition.Y;
@@ -309,6 +314,19 @@ namespace De.Selmerex.Tests
                 Thread.Sleep(500);
                 Assert.Equal(stopped, connector.GlobPosition.X);
                 Assert.Equal(y, connector.GlobPosition.Y);
+
+                // a new direction at once: stick right to button 0 (Z+), then to button 1 (Z-)
+                File.WriteAllText(stick, "X=1000\nY=0\nButtons=0,0,0,0\n");
+                poll.Invoke(form, null);
+                Assert.True(MachineTests.WaitFor(() => connector.GlobPosition.X > stopped + 10), "X did not move plus again");
+                int z = connector.GlobPosition.Z;
+                File.WriteAllText(stick, "X=0\nY=0\nButtons=1,0,0,0\n");
+                poll.Invoke(form, null);
+                Assert.True(MachineTests.WaitFor(() => connector.GlobPosition.Z > z + 10), "Z did not move plus");
+                z = connector.GlobPosition.Z;
+                File.WriteAllText(stick, "X=0\nY=0\nButtons=0,1,0,0\n");
+                poll.Invoke(form, null);
+                Assert.True(MachineTests.WaitFor(() => connector.GlobPosition.Z < z - 10), "Z did not move minus");
             }
             finally
             {
@@ -323,6 +341,90 @@ namespace De.Selmerex.Tests
                     board.WaitForExit(5000);
                 }
                 board.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The settings dialog's way to the board: LAN settings, then reconnect.
+        /// </summary>
+        internal static Connector Connect(MainForm aForm, int aPort)
+        {
+            Connector connector = aForm.Connector;
+            connector.SMCSettings.ConnectionByUSB = false;
+            connector.SMCSettings.Lan.IP = "127.0.0.1";
+            connector.SMCSettings.Lan.Port = aPort;
+            connector.Reconnect();
+            connector.Enable(0);
+            return connector;
+        }
+    }
+
+    /// <summary>
+    /// The main window's machine status and commands against the board stand-in.
+    /// </summary>
+    public class MainWindowBoardTests
+    {
+        [Fact]
+        public void ReadyBeforeTheWindowHasItsHandleShowsInTheTitleOnceItHas()
+        {
+            int port;
+            Process board = JoystickJogTests.StartBoard(out port);
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    Connector connector = JoystickJogTests.Connect(form, port);
+                    // the connector's first readings, before its timer's and before the window has its handle
+                    Assert.True(MachineTests.WaitFor(() => { connector.UpdateData(); return connector.Status == SMCStatus.Ready; }, 1), "the connector did not reach Ready");
+                    Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    Assert.Equal("Selmerex - Ready", form.Text);
+                    connector.Disable();
+                }
+            }
+            finally
+            {
+                board.Kill();
+                board.WaitForExit(5000);
+            }
+        }
+
+        [Fact]
+        public void ReferenceRunOnTheBarTakesXAndYToTheirSwitches()
+        {
+            int port;
+            Process board = JoystickJogTests.StartBoard(out port);
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    // 20 mm axes (4000 steps), so the run takes about a second an axis
+                    SMCSettings settings = form.Connector.SMCSettings;
+                    foreach (SMCAxis axis in new[] { settings.AxisX, settings.AxisY, settings.AxisZ })
+                    {
+                        axis.Length = 20;
+                    }
+                    Connector connector = JoystickJogTests.Connect(form, port);
+                    Assert.True(MachineTests.WaitFor(() => connector.Status == SMCStatus.Ready), "the connector did not reach Ready");
+
+                    // X and Y ticked on the panel, then the command
+                    ReferenceControl panel = MachineDialogTests.Field<FlowLayoutPanel>(form, "myMachinePanel").Controls.OfType<ReferenceControl>().Single();
+                    panel.ReferenceX = true;
+                    panel.ReferenceY = true;
+                    form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Reference run").Item.PerformClick();
+                    // X and Y left at their move-off from the switch (200 steps)
+                    Assert.True(MachineTests.WaitFor(() =>
+                    {
+                        Application.DoEvents();
+                        return panel.Status == SMCStatus.Ready && connector.ReferenceCreated && connector.GlobPosition.X == 200 && connector.GlobPosition.Y == 200;
+                    }), "at " + connector.GlobPosition.X + ", " + connector.GlobPosition.Y);
+                    connector.Disable();
+                }
+            }
+            finally
+            {
+                board.Kill();
+                board.WaitForExit(5000);
             }
         }
     }

@@ -272,10 +272,11 @@ namespace De.Selmerex.Tests
 
             Assert.Equal(SMCStatus.Ready, end);
             Assert.Equal(new[] { 2000, 2000, -200 }, new[] { maxX, maxY, minZ });
-            GlobPosition last = connector.GlobPosition;
-            Assert.Equal(new[] { 0, 0, 0 }, new[] { last.X, last.Y, last.Z });
+            // the simulator's last reading; its end hands the connector back to the board
+            object last = Member(sim, "OdczytajDane");
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { (int)Member(last, "X"), (int)Member(last, "Y"), (int)Member(last, "Z") });
+            Assert.Null(Member(connector, "myJobSim"));
             Assert.True(workTime > 0, "work time " + workTime);
-            sim.Abort();
         }
     }
 

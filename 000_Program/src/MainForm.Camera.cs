@@ -49,7 +49,7 @@ namespace De.Selmerex.Program
             myCameraMachine = new CameraMachine(myConnector);
             myCameraMachine.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
-                BeginInvoke(new Action(() => ShowStatus(e.Status)));
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowStatus(e.Status)));
             };
 
             myEasyMarker = Compose<IeMModule>();

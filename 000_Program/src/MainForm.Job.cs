@@ -48,7 +48,7 @@ namespace De.Selmerex.Program
             myJob = new Job(myConnector, CreateSteps(), RestrictedAreaExcept.Milling);
             myJob.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
-                BeginInvoke(new Action(() => ShowJobStatus(e, 0)));
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowJobStatus(e, 0)));
             };
             myJob.Start(100);
         }
@@ -61,7 +61,7 @@ namespace De.Selmerex.Program
             mySimulatedTime = 0;
             sim.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
-                BeginInvoke(new Action(() => ShowJobStatus(e, mySimulatedTime)));
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowJobStatus(e, mySimulatedTime)));
             };
             sim.Start(100);
         }

@@ -39,7 +39,7 @@ namespace De.Selmerex.Program
             myConnector.Load(SMCSettingsFile);
             myConnector.ConnectorStatus += delegate(SMCStatus aStatus, object aConnector)
             {
-                BeginInvoke(new Action(() => ShowStatus(aStatus)));
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowStatus(aStatus)));
             };
             myReference = new Reference(myConnector);
             myManualMove = new ManualMove(myConnector);
@@ -63,12 +63,15 @@ namespace De.Selmerex.Program
             manualMove.Init(myConnector);
             ReferenceControl reference = new ReferenceControl();
             reference.Init(myReference, true);
+            AddCommand("Reference run", reference.StartReference);
             MillSwitchesControl switches = new MillSwitchesControl();
             SMCSettings settings = myConnector.SMCSettings;
             switches.Init(myConnector, settings.Spindle, settings.Pump, settings.AutoToolChangeSettings.ClampingDevice, false, 0, settings.AutoToolChangeSettings.ClampingDeviceOn);
             myMachinePanel.Controls.AddRange(new Control[] { licensedTo, coordinates, machPosition, manualMove, reference, switches });
 
             myConnector.Enable(0);
+            // the connector reports only changes, and none while USB finds no board
+            HandleCreated += delegate { ShowStatus(myConnector.Status); };
             licensedTo.Check(true);
 
             myPositionTimer.Interval = 250;

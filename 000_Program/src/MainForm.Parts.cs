@@ -90,6 +90,8 @@ namespace De.Selmerex.Program
             if (myJog != "")
             {
                 myManualMove.Stop();
+                // the new move checks the board's status, which must no longer show the stopped one
+                myConnector.UpdateData();
             }
             myJog = aJog;
             if (aJog.Contains("Z"))

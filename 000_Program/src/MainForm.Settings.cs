@@ -65,19 +65,19 @@ namespace De.Selmerex.Program
             InputCon4Control input4 = new InputCon4Control();
             OutputCon3Control output3 = new OutputCon3Control();
             OutputCon4Control output4 = new OutputCon4Control();
+            ShowPanels("Inputs and outputs", input2, input3, input4, output3, output4);
             input2.Start(myConnector);
             input3.Start(myConnector);
             input4.Start(myConnector);
             output3.Start(myConnector);
             output4.Start(myConnector);
-            ShowPanels("Inputs and outputs", input2, input3, input4, output3, output4);
         }
 
         private void ShowLaser()
         {
             LaserSwitchesControl switches = new LaserSwitchesControl();
             switches.Init(myConnector, myManualMove, LaserMaterialFile, myConnector.SMCSettings.Spindle);
-            switches.LaserError += delegate(De.Selmerex.SMC5D.Basics.SMCStatus aStatus) { BeginInvoke(new System.Action(() => MessageBox.Show(this, aStatus.ToString(), Text))); };
+            switches.LaserError += delegate(De.Selmerex.SMC5D.Basics.SMCStatus aStatus) { if (IsHandleCreated) BeginInvoke(new System.Action(() => MessageBox.Show(this, aStatus.ToString(), Text))); };
             MaterialListControl materials = new MaterialListControl();
             materials.Init(myConnector, LaserMaterialFile);
             MaterialSelectionControl selection = new MaterialSelectionControl();

@@ -100,9 +100,10 @@ namespace De.Selmerex.SMC5D.Move
 					myStatus = SMCStatus.Ready;
 				}
 			} while (myStatus == SMCStatus.Run);
-			// The buffer is cleared before the status event, so listeners see an empty simulation
-			// buffer when they react to Ready or Abort.
+			// The buffer is cleared and the connector unlinked before the status event, so listeners
+			// see an empty simulation buffer and the board's own data when they react to Ready or Abort.
 			myPuffer.ResetSimPufferData();
+			myConnector.SetSimulation(null);
 			SendEvent();
 		}
 		
