@@ -51,7 +51,7 @@ namespace De.Selmerex.Program
             myCameraMachine.OnSMCStatusEventHandler += delegate(object aSource, SMCStatusEventArgs e)
             {
                 myCameraMachineStatus = e.Status;
-                BeginInvoke(new Action(() => ShowStatus(e.Status)));
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowStatus(e.Status)));
             };
 
             myEasyMarker = Compose<IeMModule>();
