@@ -163,7 +163,7 @@ namespace De.Selmerex.Tests
             int ticks = 0;
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog == null && ++ticks < 100)
                 {
                     return;
@@ -315,7 +315,8 @@ namespace De.Selmerex.Tests
             {
                 form.Show();
                 form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Inputs and outputs").Item.PerformClick();
-                Assert.Contains(form.OwnedForms, f => f.Text == "Inputs and outputs" && f.Visible);
+                Form window = Assert.Single(form.OwnedForms, f => f.Text == "Inputs and outputs" && f.Visible);
+                window.Close();
             }
         }
     }
