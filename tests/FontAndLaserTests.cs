@@ -79,6 +79,48 @@ namespace De.Selmerex.Tests
             Assert.Equal(62f, path.Max(v => v.Y), 3);
             Assert.Equal(100f, path.Min(v => v.X), 3);
             Assert.InRange(path.Max(v => v.X), 110f, 130f);
+
+            // 'H': two uprights and a bar, every cut on them and each of them cut whole
+            IList<HPGLVector> h = font.GetPath("H", 100f, 0f, 0f);
+            List<PointF[]> cuts = Enumerable.Range(1, h.Count - 1).Where(i => !h[i].PenUp)
+                .Select(i => new[] { new PointF(h[i - 1].X, h[i - 1].Y), new PointF(h[i].X, h[i].Y) }).ToList();
+            float left = h.Min(v => v.X), right = h.Max(v => v.X);
+            float bar = cuts.Where(c => Math.Min(c[0].X, c[1].X) < (left + right) / 2 && Math.Max(c[0].X, c[1].X) > (left + right) / 2)
+                .Select(c => (c[0].Y + c[1].Y) / 2).First();
+            Assert.InRange(bar, 40f, 60f);
+            foreach (PointF[] cut in cuts)
+            {
+                for (float t = 0; t <= 1; t += 0.1f)
+                {
+                    float x = cut[0].X + t * (cut[1].X - cut[0].X), y = cut[0].Y + t * (cut[1].Y - cut[0].Y);
+                    Assert.True(Math.Abs(x - left) < 4 || Math.Abs(x - right) < 4 || Math.Abs(y - bar) < 4, "a cut off the strokes at " + x + ", " + y);
+                }
+            }
+            for (float t = 0; t <= 1; t += 0.05f)
+            {
+                foreach (PointF p in new[] { new PointF(left, 100 * t), new PointF(right, 100 * t), new PointF(left + t * (right - left), bar) })
+                {
+                    Assert.True(cuts.Any(c => DistanceToCut(p, c) < 4), "no cut at " + p);
+                }
+            }
+        }
+
+        static float DistanceToCut(PointF aPoint, PointF[] aCut)
+        {
+            float dx = aCut[1].X - aCut[0].X, dy = aCut[1].Y - aCut[0].Y;
+            float t = dx * dx + dy * dy > 0 ? Math.Max(0, Math.Min(1, ((aPoint.X - aCut[0].X) * dx + (aPoint.Y - aCut[0].Y) * dy) / (dx * dx + dy * dy))) : 0;
+            return (float)Math.Sqrt(Math.Pow(aPoint.X - aCut[0].X - t * dx, 2) + Math.Pow(aPoint.Y - aCut[0].Y - t * dy, 2));
+        }
+
+        [Fact]
+        public void TextPathThatDoublesBackKeepsItsTurningPoint()
+        {
+            CNCPath path = new CNCPath();
+            foreach (float y in new[] { 0f, 10f, 20f, 5f })
+            {
+                path.AddPoint(new Vector2(0f, y));
+            }
+            Assert.Equal(20f, path.Points.Max(m => m.Destination.y));
         }
     }
 }

@@ -99,8 +99,8 @@ namespace CNCFont
             else if (_points.Count > 1)
             {
                 // Threshold for merging collinear moves: 1 - cos(0.5 degrees), about 0.000038, so
-                // a new segment within half a degree of the previous direction, either way along
-                // the line, replaces the last point.
+                // a new segment within half a degree of the previous direction replaces the last
+                // point.
                 float accepted_angle = 1.0f - (float)Math.Cos(0.5 * Math.PI / 180.0);
                 CNCMove lastPoint = _points[_points.Count - 1];
                 Vector3 difference = m.Destination - lastPoint.Destination;
@@ -110,9 +110,7 @@ namespace CNCFont
                 // after a reset never removes a point; it only records a direction.
                 if (_lastDir.LengthSquared > float.Epsilon && optimize)
                 {
-                    // Math.Abs treats a reversal as collinear, so a move that doubles back also
-                    // drops the previous point.
-                    if ((1 - Math.Abs(_lastDir.Dot(difference))) <= accepted_angle)
+                    if ((1 - _lastDir.Dot(difference)) <= accepted_angle)
                         RemoveLastPoint();
                 }
                 _lastDir = difference;
