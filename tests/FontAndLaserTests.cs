@@ -78,13 +78,13 @@ namespace De.Selmerex.Tests
             Assert.Equal(50f, path.Min(v => v.Y), 3);
             Assert.Equal(62f, path.Max(v => v.Y), 3);
             Assert.Equal(100f, path.Min(v => v.X), 3);
-            Assert.InRange(path.Max(v => v.X), 110f, 130f);
+            Assert.InRange(path.Where(v => !v.PenUp).Max(v => v.X), 110f, 130f);
 
             // 'H': two uprights and a bar, every cut on them and each of them cut whole
             IList<HPGLVector> h = font.GetPath("H", 100f, 0f, 0f);
             List<PointF[]> cuts = Enumerable.Range(1, h.Count - 1).Where(i => !h[i].PenUp)
                 .Select(i => new[] { new PointF(h[i - 1].X, h[i - 1].Y), new PointF(h[i].X, h[i].Y) }).ToList();
-            float left = h.Min(v => v.X), right = h.Max(v => v.X);
+            float left = h.Where(v => !v.PenUp).Min(v => v.X), right = h.Where(v => !v.PenUp).Max(v => v.X);
             float bar = cuts.Where(c => Math.Min(c[0].X, c[1].X) < (left + right) / 2 && Math.Max(c[0].X, c[1].X) > (left + right) / 2)
                 .Select(c => (c[0].Y + c[1].Y) / 2).First();
             Assert.InRange(bar, 40f, 60f);
@@ -103,6 +103,12 @@ namespace De.Selmerex.Tests
                     Assert.True(cuts.Any(c => DistanceToCut(p, c) < 4), "no cut at " + p);
                 }
             }
+
+            // "H H": the word space is wider than an 'H'; "IT": the T's bar keeps clear of the I
+            float[] uprights = font.GetPath("H H", 100f, 0f, 0f).Where(v => !v.PenUp).Select(v => v.X).Distinct().OrderBy(x => x).ToArray();
+            Assert.True(uprights.First(x => x > uprights[0] + right - left + 1f) - (uprights[0] + right - left) > right - left);
+            float[] it = font.GetPath("IT", 100f, 0f, 0f).Where(v => !v.PenUp).Select(v => v.X).Distinct().OrderBy(x => x).ToArray();
+            Assert.Single(it, x => x < it[0] + 5f);
         }
 
         static float DistanceToCut(PointF aPoint, PointF[] aCut)
