@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -48,6 +49,19 @@ namespace De.Selmerex.Tests
                 // as the window's own auto-load, started from its settings
                 typeof(MainForm).GetField("myAutoFileLoad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, autoFileLoad);
                 MethodInfo poll = typeof(MainForm).GetMethod("PollAutoLoad", BindingFlags.NonPublic | BindingFlags.Instance);
+                // a trigger naming a missing file is reported as a failed read, and the next opens
+                string missing = Path.Combine(folder, "missing.plt");
+                File.WriteAllText(autoTextFile, missing + "\r\n");
+                List<string> messages = ImportTests.WithDialogsClosed(delegate
+                {
+                    MachineTests.WaitFor(delegate
+                    {
+                        poll.Invoke(form, null);
+                        return autoFileLoad.File == missing;
+                    }, 10);
+                    poll.Invoke(form, null);
+                });
+                Assert.Contains(messages, m => m.Contains("missing.plt"));
                 foreach (string name in new[] { "first.grf5", "second.grf5" })
                 {
                     string job = Path.Combine(folder, name);

@@ -46,6 +46,11 @@ namespace De.Selmerex.Tests
         /// </summary>
         static List<string> Open(MainForm aForm, string aFile, int aChosenReader = -1)
         {
+            return WithDialogsClosed(() => aForm.OpenFile(aFile, aChosenReader));
+        }
+
+        internal static List<string> WithDialogsClosed(System.Action aAction)
+        {
             List<string> messages = new List<string>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -58,7 +63,7 @@ namespace De.Selmerex.Tests
                 }
             };
             timer.Start();
-            aForm.OpenFile(aFile, aChosenReader);
+            aAction();
             timer.Dispose();
             return messages;
         }
@@ -98,6 +103,26 @@ namespace De.Selmerex.Tests
             new HpglWirter(square, new Position(), properties, file, false).Save();
             down = Points(Read(new HpglReader(properties, Path.Combine(folder, "t2.tmp")), file, false)).Where(p => p.IsDown()).ToArray();
             Assert.Equal(Points(square).Skip(1).Select(p => System.Math.Round(p.X / properties.Unit) + "," + System.Math.Round(p.Y / properties.Unit)), down.Select(p => p.X + "," + p.Y));
+        }
+
+        [Fact]
+        public void HpglJobSavedAsGrf5AndReopenedExportsItsOwnCoordinates()
+        {
+            string file = Write("a.plt", "IN;SP1;PU0,0;PD8000,0;PD8000,4000;PU;");
+            string grf5 = Path.ChangeExtension(file, ".grf5");
+            string export = Path.ChangeExtension(file, ".out.plt");
+            using (MainForm form = new MainForm())
+            {
+                // the unit as the import dialog's OK leaves it, through a float
+                MachineDialogTests.Field<HpglProperties>(form, "myHpglProperties").Unit = 0.025f;
+                Open(form, file);
+                form.SaveFile(grf5);
+                Open(form, grf5);
+                form.ExportHpgl(export);
+            }
+            string hpgl = File.ReadAllText(export);
+            Assert.Contains("8000,0", hpgl);
+            Assert.Contains("8000,4000", hpgl);
         }
 
         [Fact]

@@ -309,7 +309,7 @@ namespace De.Selmerex.Tests
         }
 
         [Fact]
-        public void InputsAndOutputsOpenFromTheBar()
+        public void InputsAndOutputsAndConnectorInfoOpenFromTheBar()
         {
             using (MainForm form = new MainForm())
             {
@@ -317,6 +317,15 @@ namespace De.Selmerex.Tests
                 form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Inputs and outputs").Item.PerformClick();
                 Form window = Assert.Single(form.OwnedForms, f => f.Text == "Inputs and outputs" && f.Visible);
                 window.Close();
+
+                // Connector info's work times get a width that fits their text
+                form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Connector info").Item.PerformClick();
+                DlgConnectorInfo info = form.OwnedForms.OfType<DlgConnectorInfo>().Single();
+                foreach (string name in new[] { "barStaticItemTotalWorkTime", "barStaticItemInspectionWorkTime" })
+                {
+                    Assert.True(Field<DevExpress.XtraBars.BarStaticItem>(info, name).Width >= TextRenderer.MeasureText("99h 59min 59s", info.Font).Width, name);
+                }
+                info.Close();
             }
         }
     }
@@ -501,6 +510,23 @@ namespace De.Selmerex.Tests
                         Application.DoEvents();
                         return panel.Status == SMCStatus.Ready && connector.ReferenceCreated && connector.GlobPosition.X == 200 && connector.GlobPosition.Y == 200;
                     }), "at " + connector.GlobPosition.X + ", " + connector.GlobPosition.Y);
+                    Assert.True(File.Exists(Path.Combine(Program.Program.SettingsFolder, "Log", "Log_" + DateTime.Now.Year + "_" + DateTime.Now.Month + ".txt")));
+
+                    // the command after a run gives a new panel, whose ticks choose the next run: X alone
+                    form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Reference run").Item.PerformClick();
+                    ReferenceControl next = MachineDialogTests.Field<FlowLayoutPanel>(form, "myMachinePanel").Controls.OfType<ReferenceControl>().Single();
+                    Assert.NotSame(panel, next);
+                    Assert.True(MachineDialogTests.Field<CheckEdit>(next, "checkEditY").Enabled);
+                    next.ReferenceX = true;
+                    next.ReferenceY = false;
+                    form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Reference run").Item.PerformClick();
+                    SMC5D.Move.Reference reference = MachineDialogTests.Field<SMC5D.Move.Reference>(next, "myReference");
+                    Assert.True(reference.RX && !reference.RY);
+                    Assert.True(MachineTests.WaitFor(() =>
+                    {
+                        Application.DoEvents();
+                        return next.Status == SMCStatus.Ready;
+                    }), "the second run did not end");
                     connector.Disable();
                 }
             }

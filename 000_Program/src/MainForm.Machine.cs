@@ -18,6 +18,8 @@ namespace De.Selmerex.Program
         private Connector myConnector;
         private Reference myReference;
         private ManualMove myManualMove;
+        private ReferenceControl myReferenceControl;
+        private bool myReferenceStarted;
         private readonly FlowLayoutPanel myMachinePanel = new FlowLayoutPanel();
         private readonly Timer myPositionTimer = new Timer();
 
@@ -35,7 +37,7 @@ namespace De.Selmerex.Program
         {
             string logFolder = Path.Combine(Program.SettingsFolder, "Log");
             Directory.CreateDirectory(logFolder);
-            myConnector = new Connector(logFolder, new string[0]);
+            myConnector = new Connector(logFolder + Path.DirectorySeparatorChar, new string[0]);
             myConnector.Load(SMCSettingsFile);
             myConnector.ConnectorStatus += delegate(SMCStatus aStatus, object aConnector)
             {
@@ -61,13 +63,13 @@ namespace De.Selmerex.Program
             machPosition.SetPressed += SetZeroPoint;
             ManualMoveControl manualMove = new ManualMoveControl();
             manualMove.Init(myConnector);
-            ReferenceControl reference = new ReferenceControl();
-            reference.Init(myReference, true);
-            AddCommand("Reference run", reference.StartReference);
+            myReferenceControl = new ReferenceControl();
+            myReferenceControl.Init(myReference, true);
+            AddCommand("Reference run", RunReference);
             MillSwitchesControl switches = new MillSwitchesControl();
             SMCSettings settings = myConnector.SMCSettings;
             switches.Init(myConnector, settings.Spindle, settings.Pump, settings.AutoToolChangeSettings.ClampingDevice, settings.SpindleOn, SMCSettings.C_MAXSpindleSpeedOutput, settings.AutoToolChangeSettings.ClampingDeviceOn);
-            myMachinePanel.Controls.AddRange(new Control[] { licensedTo, coordinates, machPosition, manualMove, reference, switches });
+            myMachinePanel.Controls.AddRange(new Control[] { licensedTo, coordinates, machPosition, manualMove, myReferenceControl, switches });
 
             myConnector.Enable(0);
             // the connector reports only changes, and none while USB finds no board
@@ -84,6 +86,31 @@ namespace De.Selmerex.Program
             myPositionTimer.Stop();
             myConnector.Disable();
             myConnector.SMCSettings.Save(SMCSettingsFile);
+        }
+
+        /// <summary>
+        /// A reference control serves one run: the command starts the run its ticks choose; once
+        /// that run has ended, the command puts a new control with its own reference in its place,
+        /// whose ticks choose the next run.
+        /// </summary>
+        private void RunReference()
+        {
+            if (!myReferenceStarted)
+            {
+                myReferenceStarted = true;
+                myReferenceControl.StartReference();
+            }
+            else if (myReferenceControl.Status != SMCStatus.Run)
+            {
+                ReferenceControl used = myReferenceControl;
+                myReference = new Reference(myConnector);
+                myReferenceControl = new ReferenceControl();
+                myReferenceControl.Init(myReference, true);
+                myMachinePanel.Controls.Add(myReferenceControl);
+                myMachinePanel.Controls.SetChildIndex(myReferenceControl, myMachinePanel.Controls.GetChildIndex(used));
+                used.Dispose();
+                myReferenceStarted = false;
+            }
         }
 
         private void ShowStatus(SMCStatus aStatus)

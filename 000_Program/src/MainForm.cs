@@ -438,14 +438,15 @@ namespace De.Selmerex.Program
             aUnit = 1;
             CreateReaders();
             File.Delete(myTempFile);
-            I_FileReader reader = aChosenReader >= 0 && myReaders[aChosenReader].IsThis(aFile) ? myReaders[aChosenReader] : myReaders.Find(r => r.IsThis(aFile));
-            if (reader == null)
-            {
-                MessageBox.Show(this, "No reader takes " + aFile, Text);
-                return null;
-            }
+            I_FileReader reader;
             try
             {
+                reader = aChosenReader >= 0 && myReaders[aChosenReader].IsThis(aFile) ? myReaders[aChosenReader] : myReaders.Find(r => r.IsThis(aFile));
+                if (reader == null)
+                {
+                    MessageBox.Show(this, "No reader takes " + aFile, Text);
+                    return null;
+                }
                 reader.ShowProperties(this, myHelpSettings);
                 reader.Create(aFile);
             }
@@ -493,12 +494,21 @@ namespace De.Selmerex.Program
             dialog.Filter = "HPGL (*.plt)|*.plt";
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                HpglWirter writer = new HpglWirter(myEditor.Edit.Radius.GetMillPolygonList(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, dialog.FileName, myEditorSettings.Unit == myHpglProperties.Unit);
-                writer.Save();
-                if (!writer.Saved)
-                {
-                    MessageBox.Show(this, writer.Message, Text);
-                }
+                ExportHpgl(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the job as HPGL; a job whose unit is HPGL's (at a .grf5's float precision) is
+        /// already in plotter units.
+        /// </summary>
+        public void ExportHpgl(string aFile)
+        {
+            HpglWirter writer = new HpglWirter(myEditor.Edit.Radius.GetMillPolygonList(), myEditor.Edit.Positions.GetZeroMaterial(), myHpglProperties, aFile, (float)myEditorSettings.Unit == (float)myHpglProperties.Unit);
+            writer.Save();
+            if (!writer.Saved)
+            {
+                MessageBox.Show(this, writer.Message, Text);
             }
         }
 
