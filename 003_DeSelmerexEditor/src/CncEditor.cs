@@ -149,6 +149,7 @@ namespace De.Selmerex.Editor
 		{
 			// The mouse capture must exist before the view, which receives it. Each object is
 			// created only when missing, so a repeated call keeps the existing instances.
+			bool myFirstCall = (myMouseEventEditor == null);
 			if (myMouseCapture == null)
 				myMouseCapture = new MouseCapture(this);
 
@@ -168,8 +169,9 @@ namespace De.Selmerex.Editor
 			myCalculation.SetDrawMaxMinXY(myVectorList, myDrillList, mySettings.Unit, mySettings.Factor.GetSelectedFactor());
 
 			// Handlers are hooked last because they use the view, edit and mouse editor created
-			// above.
-			InitMyEvents();
+			// above. They are hooked only once.
+			if (myFirstCall)
+				InitMyEvents();
 		}
 
 		/// <summary>
@@ -451,6 +453,9 @@ namespace De.Selmerex.Editor
 		{
 			// The cross location in mm is converted to file units with the current unit. It has an
 			// effect only if no view exists yet; after InitializeEditor it is ignored.
+			if (myMouseCapture == null)
+				myMouseCapture = new MouseCapture(this);
+
 			if(myCncView == null)
 				myCncView = new CncView(this, myMouseCapture, myCalculation.GetPointFromMMToFile(mySettings.Unit, aCrossLocation.X, aCrossLocation.Y, aCrossLocation.Z));
 			
