@@ -262,7 +262,7 @@ namespace De.Selmerex.Editor.Edit {
 						}
 						last = polygon;
 					}
-					if(!isCase) {
+					if(!isCase || aList.Count < 2) {
 						break;
 					}
 					if(space > 0 && aList.Count > 0) {
