@@ -221,6 +221,8 @@ namespace De.Selmerex.Editor.Edit {
 								}
 							}
 							this.myList.Add(polygon.ToByteArray());
+						} else {
+							first = true;
 						}
 					}
 					last = current;
