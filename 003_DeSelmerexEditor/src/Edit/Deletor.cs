@@ -240,7 +240,7 @@ namespace De.Selmerex.Editor.Edit
                      {
                          aList.List.RemoveAt(i - 1);
                          
-                         i++;
+                         i--;
                      }
                      wasPU = true;
                  }
@@ -311,7 +311,7 @@ namespace De.Selmerex.Editor.Edit
                 myCncEditor.Edit.Undo.Save();
                 aDeleted = true;
             }
-            return aDeleted;
+            return true;
         }
     }
 }
