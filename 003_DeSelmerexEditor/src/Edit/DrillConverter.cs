@@ -142,9 +142,9 @@ namespace De.Selmerex.Editor.Edit
             {
                 System.Collections.Generic.List<De.Selmerex.Utility.CNC.Polygon> tempTwo = aList[i];
 
-                if (myCncEditor.Settings.DrillConverterSettings.OnlyTool && myCncEditor.Settings.DrillConverterSettings.Tool==tempTwo[1].T || ! myCncEditor.Settings.DrillConverterSettings.OnlyTool)
+                if (myCncEditor.Settings.DrillConverterSettings.OnlyTool && myCncEditor.Settings.DrillConverterSettings.Tool==tempTwo[1].T && myCncEditor.Settings.DrillConverterSettings.Tool==tempOne[1].T || ! myCncEditor.Settings.DrillConverterSettings.OnlyTool)
                 {
-                    if (tempOne.Count == 2 && tempTwo[1].IsDown() && myCut.Search(tempOne[0].GetPointF(), tempOne[1].GetPointF(), tempTwo[0].GetPointF(), tempTwo[1].GetPointF()))
+                    if (tempTwo.Count == 2 && tempTwo[1].IsDown() && myCut.Search(tempOne[0].GetPointF(), tempOne[1].GetPointF(), tempTwo[0].GetPointF(), tempTwo[1].GetPointF()))
                     {
                         return i;
                     }
