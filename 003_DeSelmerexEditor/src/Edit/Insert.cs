@@ -55,8 +55,8 @@ namespace De.Selmerex.Editor.Edit
                 if (poly2.IsDown() == false)
                 {   
                     // An up move just before the insert point is dropped and toolCounter moves
-                    // back one. InsertRange still uses aIndex, so at least aIndex entries must
-                    // remain afterwards.
+                    // back one. InsertRange uses toolCounter, so the list lands where the dropped
+                    // point stood.
                     aSource.List.RemoveAt(toolCounter=toolCounter-1);  
                 }  
           }
@@ -73,9 +73,9 @@ namespace De.Selmerex.Editor.Edit
             else if (De.Selmerex.Utility.CNC.Polygon.IsDown(aList[0]))
             {
 
-                // An open path starting down gets an up move at the source's first point in front
-                // of it; aSource must not be empty here.
-                De.Selmerex.Utility.CNC.Polygon mn=new De.Selmerex.Utility.CNC.Polygon (aSource.List[0]);
+                // An open path starting down gets an up move at its own first point in front
+                // of it.
+                De.Selmerex.Utility.CNC.Polygon mn=new De.Selmerex.Utility.CNC.Polygon (aList[0]);
                 mn.SetUp(); 
                 aList.Insert(0, mn.ToByteArray());
             }
@@ -100,7 +100,7 @@ namespace De.Selmerex.Editor.Edit
                     }
                 }  
           }
-           aSource.List.InsertRange(aIndex, aList); 
+           aSource.List.InsertRange(toolCounter, aList); 
         }
 
         public void AddToSet(De.Selmerex.Utility.CNC.PolygonList aList,DataType aType)
