@@ -138,6 +138,7 @@ namespace De.Selmerex.Editor.Edit
                     {
                         this.myUndo = false;
                         this.myCncEditor.Edit.Undo.Save();
+                        this.myCncEditor.RadiusListClear();
                     }
                     this.MirrorPolygon(aList.List[i], centre, aXAxis);
                 }
