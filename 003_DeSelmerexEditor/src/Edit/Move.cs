@@ -211,7 +211,7 @@ namespace De.Selmerex.Editor.Edit {
                 // The flat buffer holds records of 46 bytes; i is the offset of each record.
                 for (int i = 0; i < aList.Bytes.Length; i += 46)
                 {
-                    if (Polygon.GetX(aList.Bytes) != -1e+030f)
+                    if (Polygon.GetX(aList.Bytes, i) != -1e+030f)
                     {
                         Polygon.AddX(aList.Bytes,(float)aMMPoint.X, i);
                     }
@@ -337,7 +337,7 @@ namespace De.Selmerex.Editor.Edit {
             {
                 for (int i = 0; i < aList.Bytes.Length; i += 46)
                 {
-                    if (Polygon.GetX(aList.Bytes) != -1e+030f)
+                    if (Polygon.GetX(aList.Bytes, i) != -1e+030f)
                     {
                         Polygon.AddX(aList.Bytes, (float)aMMPoint.X, i);
                     }
