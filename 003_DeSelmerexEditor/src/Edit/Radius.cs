@@ -446,14 +446,18 @@ namespace De.Selmerex.Editor.Edit
       for (int i = aIndex; i < this.myCncEditor.GetVectors().List.Count; i++)
         if (Polygon.GetTx(this.myCncEditor.GetVectors().List[i]) == aTxx && Polygon.IsDown(this.myCncEditor.GetVectors().List[i]))
         {
-          // Because i never falls below aIndex, this branch is never taken and the previous entry
-          // is taken whenever i is above zero.
-          if (aIndex > i && !Polygon.IsDown(this.myCncEditor.GetVectors().List[i - 1]))
-            return i;
-          else if (i > 0)
-            return i - 1;
+          // Walk back over the pen-down entries of the path to its first pen-down entry.
+          int j = i;
+          while (j > 0 && Polygon.IsDown(this.myCncEditor.GetVectors().List[j - 1]))
+            j--;
+          // Because j never falls below aIndex, this branch is never taken and the previous entry
+          // (the path's pen-up move) is taken whenever j is above zero.
+          if (aIndex > j && !Polygon.IsDown(this.myCncEditor.GetVectors().List[j - 1]))
+            return j;
+          else if (j > 0)
+            return j - 1;
           else
-            return i;
+            return j;
         }
       return -1;
     }
