@@ -28,8 +28,9 @@ namespace De.Selmerex.Editor.Edit
             if (this.myCncEditor.GetVectors().List.Count > 0 || this.myCncEditor.GetDrills().List.Count > 0)
             {
                 this.OnUndo();
-                this.Create(this.myCncEditor.GetVectors(), aXAxis);
-                this.Create(this.myCncEditor.GetDrills(), aXAxis);
+                PointF centre = Rotate.GetCommonCentre(this.myCncEditor.GetVectors(), this.myCncEditor.GetDrills());
+                this.Create(this.myCncEditor.GetVectors(), centre, aXAxis);
+                this.Create(this.myCncEditor.GetDrills(), centre, aXAxis);
                 // Radius data comes from the old geometry and is cleared when any record is
                 // mirrored.
                 this.myCncEditor.RadiusListDeletedEvent();
@@ -80,9 +81,14 @@ namespace De.Selmerex.Editor.Edit
         }
 
         private void Create(PolygonList aList, bool aXAxis) {
-            // Each list is mirrored about its own centre, so in MirrorAll, vectors and drills each
-            // keep their own bounds.
-            PointF centre = MathEx.GetCentre(aList.Max.X, aList.Max.Y, aList.Min.X, aList.Min.Y);
+            this.Create(aList, MathEx.GetCentre(aList.Max.X, aList.Max.Y, aList.Min.X, aList.Min.Y), aXAxis);
+        }
+
+        /// <summary>
+        /// Mirrors about the given centre; MirrorAll gives both lists the centre of their common
+        /// bounds, so the drills keep their place in the vectors.
+        /// </summary>
+        private void Create(PolygonList aList, PointF aCentre, bool aXAxis) {
             for(int i = 0; i < aList.List.Count; ++i)
             {
                 if(this.myUndo)
@@ -92,7 +98,7 @@ namespace De.Selmerex.Editor.Edit
                     // The radius list is cleared only on the first record that is mirrored.
                     this.myCncEditor.RadiusListClear();
                 }
-                this.MirrorPolygon(aList.List[i], centre, aXAxis);
+                this.MirrorPolygon(aList.List[i], aCentre, aXAxis);
             }
             aList.UpdateMinMax();
         }

@@ -184,8 +184,14 @@ namespace De.Selmerex.Editor.Edit {
             if (this.myCncEditor.GetDrills().List.Count > 0 || this.myCncEditor.GetVectors().List.Count > 0 || this.myCncEditor.GetDrills().Bytes != null || this.myCncEditor.GetVectors().Bytes != null)
             {
                 this.Undo(true);
-                this.SetToCentre(true, aMaterial);
-                this.SetToCentre(false, aMaterial);
+                // The drills move by as much as the vectors, so they keep their place beside them;
+                // without vectors the drills themselves are centred.
+                PolygonList vectors = this.myCncEditor.GetVectors();
+                bool withVectors = vectors.List.Count > 0 || vectors.Bytes != null;
+                float x = vectors.Min.X, y = vectors.Min.Y;
+                this.SetToCentre(withVectors, aMaterial);
+                if (withVectors)
+                    this.MovePolygons(this.myCncEditor.GetDrills(), new PointD(vectors.Min.X - x, vectors.Min.Y - y), false);
                 this.myCncEditor.RadiusListDeletedEvent();
             }
         }

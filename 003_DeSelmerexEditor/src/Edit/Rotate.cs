@@ -24,10 +24,21 @@ namespace De.Selmerex.Editor.Edit
       {
         this.myCncEditor.Edit.Undo.Save();
         this.myCncEditor.RadiusListClear();
-        this.Create(this.myCncEditor.GetVectors(), aAngle, aRight);
-        this.Create(this.myCncEditor.GetDrills(), aAngle, aRight);
+        PointF centre = GetCommonCentre(this.myCncEditor.GetVectors(), this.myCncEditor.GetDrills());
+        this.Create(this.myCncEditor.GetVectors(), centre, aAngle, aRight);
+        this.Create(this.myCncEditor.GetDrills(), centre, aAngle, aRight);
         this.myCncEditor.RadiusListDeletedEvent();
       }
+    }
+
+    internal static PointF GetCommonCentre(PolygonList aFirst, PolygonList aSecond)
+    {
+      if (aFirst.List.Count == 0)
+        return MathEx.GetCentre(aSecond.Max.X, aSecond.Max.Y, aSecond.Min.X, aSecond.Min.Y);
+      if (aSecond.List.Count == 0)
+        return MathEx.GetCentre(aFirst.Max.X, aFirst.Max.Y, aFirst.Min.X, aFirst.Min.Y);
+      return MathEx.GetCentre(Math.Max(aFirst.Max.X, aSecond.Max.X), Math.Max(aFirst.Max.Y, aSecond.Max.Y),
+        Math.Min(aFirst.Min.X, aSecond.Min.X), Math.Min(aFirst.Min.Y, aSecond.Min.Y));
     }
 
     public void RotateDrills(float aAngle, bool aRight)
