@@ -100,10 +100,10 @@ namespace De.Selmerex.Editor.Settings {
 		}
 
 		/// <summary>
-		/// The getter returns a new zero point on every call and does not read myMaterialOffset.
+		/// The getter returns the stored myMaterialOffset.
 		/// </summary>
 		public PointD3D MaterialOffset {
-			get { return new PointD3D(0, 0, 0); }
+			get { return myMaterialOffset; }
 			set { myMaterialOffset = value; }
 		}
 
