@@ -94,7 +94,7 @@ namespace De.Selmerex.Editor.View.Basics
     /// </summary>
     private void UpdateIndex()
     {
-      // Requires Index inside the polygon list, so GetRange calls that read up to Index stay in
+      // Requires Index inside the polygon list, so GetRange calls that read up to LastIndex stay in
       // bounds.
       if (myProgData.Index - C_ReplayLines > myProgData.LastIndex && myProgData.PolygonList.Count > myProgData.Index && myProgData.Index - C_ReplayLines > 0)
       {
@@ -125,7 +125,7 @@ namespace De.Selmerex.Editor.View.Basics
           UpdateLastPosition();
           if (myVectors)
           {
-            myVector.Draw(aBitmap, myProgData.PolygonList.GetRange(0, myProgData.Index));
+            myVector.Draw(aBitmap, myProgData.PolygonList.GetRange(0, Math.Min(myProgData.Index, myProgData.PolygonList.Count)));
           }
           else
           {
@@ -157,7 +157,7 @@ namespace De.Selmerex.Editor.View.Basics
             myProgressRun = true;
             UpdateLastPosition();
 
-            int lCount = GetCount();
+            int lCount = Math.Min(GetCount(), myProgData.PolygonList.Count - myProgData.LastIndex);
             if (lCount > 0)
             {
               if (myVectors)
