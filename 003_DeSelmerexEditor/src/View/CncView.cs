@@ -186,7 +186,7 @@ namespace De.Selmerex.Editor.View
          // A redraw request that arrives while the previous redraw thread is still running is
          // dropped rather than queued, so the area or type set before this call only shows on the
          // next redraw.
-         if (myThread == null || myThread.ThreadState != ThreadState.Running)
+         if (myThread == null || !myThread.IsAlive)
          {
             // The lock is static, so it serialises thread start-up across every CncView instance,
             // not just this one.
@@ -211,9 +211,9 @@ namespace De.Selmerex.Editor.View
 
       public void KillThreadRedraw()
       {
-         // Only a thread in the Running state is aborted; a thread that is sleeping or blocked is
-         // left alone. Join waits for the abort to finish before returning.
-         if (myThread != null && myThread.ThreadState == ThreadState.Running)
+         // Any live thread is aborted, whether running, sleeping or blocked. Join waits for the
+         // abort to finish before returning.
+         if (myThread != null && myThread.IsAlive)
          {
             myThread.Abort();
             myThread.Join();
@@ -351,7 +351,7 @@ namespace De.Selmerex.Editor.View
       /// </summary>
       public void Draw(Drawing aDrawing, PointF aCentre)
       {
-         if (myThread == null || myThread.ThreadState != ThreadState.Running)
+         if (myThread == null || !myThread.IsAlive)
          {
             lock (myThisLock)
             {
