@@ -165,12 +165,18 @@ namespace De.Selmerex.Editor.View.Basics
                 myVector.Draw(aBitmap, myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
                 // Drawing straight onto the control shows the new lines before the next repaint
                 // copies the bitmap.
-                myVector.Draw(myCncEditor.PictureBox.CreateGraphics(), myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
+                using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+                {
+                  myVector.Draw(tGraphics, myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
+                }
               }
               else
               {
                 myDrill.Draw(Graphics.FromImage(aBitmap), myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
-                myDrill.Draw(myCncEditor.PictureBox.CreateGraphics(), myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
+                using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+                {
+                  myDrill.Draw(tGraphics, myProgData.PolygonList.GetRange(myProgData.LastIndex, lCount));
+                }
               }
               // Advances LastIndex after drawing, so the next pass starts near where this one
               // ended.

@@ -295,7 +295,10 @@ namespace De.Selmerex.Editor.View.Symbols
             // on a dead handle.
             if (!myCncEditor.PictureBox.Disposing && !myCncEditor.PictureBox.IsDisposed)
             {
-               mySpindleBitmap.Draw(myCncEditor.PictureBox.CreateGraphics(), aBitmap, myCross1.Create(aPoint, aRotate), tPoint, 1);
+               using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+               {
+                  mySpindleBitmap.Draw(tGraphics, aBitmap, myCross1.Create(aPoint, aRotate), tPoint, 1);
+               }
             }
          }
       }
@@ -307,7 +310,10 @@ namespace De.Selmerex.Editor.View.Symbols
             Point tPoint = myCncEditor.Calculation.GetPointFromFileToScreen(myCncEditor.Settings.Unit, new PointD(1.0, 1.0), aPoint.X, aPoint.Y);
             if (!myCncEditor.PictureBox.Disposing && !myCncEditor.PictureBox.IsDisposed)
             {
-               mySpindle2Bitmap.Draw(myCncEditor.PictureBox.CreateGraphics(), aBitmap, myCross2.Create(aPoint, aRotate), tPoint, 1);
+               using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+               {
+                  mySpindle2Bitmap.Draw(tGraphics, aBitmap, myCross2.Create(aPoint, aRotate), tPoint, 1);
+               }
             }
          }
       }
@@ -319,7 +325,10 @@ namespace De.Selmerex.Editor.View.Symbols
             Point tPoint = myCncEditor.Calculation.GetPointFromFileToScreen(myCncEditor.Settings.Unit, new PointD(1.0, 1.0), aPoint.X, aPoint.Y);
             if (!myCncEditor.PictureBox.Disposing && !myCncEditor.PictureBox.IsDisposed)
             {
-               myEmbossingBitmap.Draw(myCncEditor.PictureBox.CreateGraphics(), aBitmap, myEmbossing.Create(aPoint, aRotate), tPoint, 1);
+               using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+               {
+                  myEmbossingBitmap.Draw(tGraphics, aBitmap, myEmbossing.Create(aPoint, aRotate), tPoint, 1);
+               }
             }
          }
       }
@@ -331,7 +340,10 @@ namespace De.Selmerex.Editor.View.Symbols
             Point tPoint = myCncEditor.Calculation.GetPointFromFileToScreen(myCncEditor.Settings.Unit, new PointD(1.0, 1.0), aPoint.X, aPoint.Y);
             if (!myCncEditor.PictureBox.Disposing && !myCncEditor.PictureBox.IsDisposed)
             {
-               myTanBitmap.Draw(myCncEditor.PictureBox.CreateGraphics(), aBitmap, myTangential.Create(aPoint, aRotate), tPoint, 1);
+               using (Graphics tGraphics = myCncEditor.PictureBox.CreateGraphics())
+               {
+                  myTanBitmap.Draw(tGraphics, aBitmap, myTangential.Create(aPoint, aRotate), tPoint, 1);
+               }
             }
          }
       }
