@@ -354,8 +354,8 @@ namespace CNCFont
             gp.AddString(letter, new FontFamily(fontname), 0, 800.0f, new Point(0, -100), StringFormat.GenericDefault);
             _bounds = gp.GetBounds();
 
-            byte[] types = gp.PathTypes;
-            PointF[] points = gp.PathPoints;
+            byte[] types = gp.PointCount > 0 ? gp.PathTypes : new byte[0];
+            PointF[] points = gp.PointCount > 0 ? gp.PathPoints : new PointF[0];
             int beginPoint = -1;
 
             int bezierCounter = 0;
@@ -508,6 +508,10 @@ namespace CNCFont
 
         public void FilterPath()
         {
+            if (_pathPoints.Count == 0)
+            {
+                return;
+            }
             if (_curMedian < 0 || _curDeviation < 0)
             {
                 float avgDist = 0f;
@@ -640,7 +644,9 @@ namespace CNCFont
                     PathPoint customFrom = _pathPoints[connection.FromId];
                     PathPoint customTo = _pathPoints[connection.ToId];
 
-                    if (customFrom.Visible && customTo.Visible)
+                    // a connection back to a drawn point is followed only where that point has no
+                    // connection of its own, so connections that form a loop end
+                    if (customFrom.Visible && customTo.Visible && (visiblePts.ContainsKey(customTo.Id) || getConnection(customTo.Id) == null))
                     {
                         if (connection.ConnectionType == PathPointConnectionType.Normal)
                         {
@@ -751,7 +757,7 @@ namespace CNCFont
                 {
                     break;
                 }
-                cur.Visible = false;
+                vps.Remove(cur.Id);
                 vps.Remove(nextId);
                 cur = next;
             }
