@@ -403,7 +403,7 @@ namespace norraRia.easyMarker.Model
                 {
                     this.saveToStream(stream, true);
                     stream.Seek(0, SeekOrigin.Begin);
-                    string xmlDoc = Encoding.Default.GetString(stream.ToArray());
+                    string xmlDoc = Encoding.UTF8.GetString(stream.ToArray());
                     var doc = new XmlDocument();
                     doc.LoadXml(xmlDoc);
                     destElement = doc.DocumentElement;

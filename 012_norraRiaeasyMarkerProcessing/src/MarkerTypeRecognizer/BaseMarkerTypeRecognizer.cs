@@ -196,9 +196,8 @@ namespace norraRia.easyMarker.Processing.MarkerTypeRecognizer
                     // an XmlDocument and handed back as a bare element.
                     saveRecognizerSettingsToStream(_nonFileStream, settingsObj, true);
                     _nonFileStream.Seek(0, SeekOrigin.Begin);
-                    // Bytes were written as UTF-8 but are decoded with the system default code
-                    // page; text stays identical only while it is plain ASCII.
-                    string _xmlStr = Encoding.Default.GetString(_nonFileStream.ToArray());
+                    // Bytes were written as UTF-8 and are decoded as UTF-8.
+                    string _xmlStr = Encoding.UTF8.GetString(_nonFileStream.ToArray());
                     XmlDocument _xmlDoc = new XmlDocument();
                     _xmlDoc.LoadXml(_xmlStr);
 
