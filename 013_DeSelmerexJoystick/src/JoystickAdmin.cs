@@ -74,6 +74,9 @@ namespace De.Selmerex.Joystick
 				}
 				catch(SlimDX.DirectInput.DirectInputException)
 				{
+					if (myJoystick != null)
+						myJoystick.Dispose();
+					myJoystick = null;
 				}
 			}
 			if (myJoystick == null)
