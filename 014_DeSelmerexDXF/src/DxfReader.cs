@@ -9,6 +9,7 @@ namespace De.Selmerex.DXF
     using System;
     using System.Collections;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using Arc = De.Selmerex.GlView.Standard.Arc;
     using Point = De.Selmerex.GlView.Standard.Point;
@@ -281,11 +282,11 @@ namespace De.Selmerex.DXF
             tw.WriteLine(" 62");
             tw.WriteLine(this.BestMatch(realColor));
             tw.WriteLine(" 10");
-            tw.WriteLine(p1[0]);
+            tw.WriteLine(p1[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 20");
-            tw.WriteLine(p1[1]);
+            tw.WriteLine(p1[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 30");
-            tw.WriteLine(p1[2]);
+            tw.WriteLine(p1[2].ToString(CultureInfo.InvariantCulture));
         }
 
         public void WriteLINE(float x1, float y1, float z1, float x2, float y2, float z2, Color realColor, TextWriter tw)
@@ -297,17 +298,17 @@ namespace De.Selmerex.DXF
             tw.WriteLine(" 62");
             tw.WriteLine(this.BestMatch(realColor));
             tw.WriteLine(" 10");
-            tw.WriteLine(x1);
+            tw.WriteLine(x1.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 20");
-            tw.WriteLine(y1);
+            tw.WriteLine(y1.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 30");
-            tw.WriteLine(z1);
+            tw.WriteLine(z1.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 11");
-            tw.WriteLine(x2);
+            tw.WriteLine(x2.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 21");
-            tw.WriteLine(y2);
+            tw.WriteLine(y2.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 31");
-            tw.WriteLine(z2);
+            tw.WriteLine(z2.ToString(CultureInfo.InvariantCulture));
         }
 
         public void WriteARC(float xCenter, float yCenter, float zCenter, float radius, float startAngle, float endAngle, float[] extrusionDir, Color realColor, TextWriter tw)
@@ -319,23 +320,23 @@ namespace De.Selmerex.DXF
             tw.WriteLine(" 62");
             tw.WriteLine(this.BestMatch(realColor));
             tw.WriteLine(" 10");
-            tw.WriteLine(xCenter);
+            tw.WriteLine(xCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 20");
-            tw.WriteLine(yCenter);
+            tw.WriteLine(yCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 30");
-            tw.WriteLine(zCenter);
+            tw.WriteLine(zCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 40");
-            tw.WriteLine(radius);
+            tw.WriteLine(radius.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 50");
-            tw.WriteLine(startAngle);
+            tw.WriteLine(startAngle.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 51");
-            tw.WriteLine(endAngle);
+            tw.WriteLine(endAngle.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("210");
-            tw.WriteLine(extrusionDir[0]);
+            tw.WriteLine(extrusionDir[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("220");
-            tw.WriteLine(extrusionDir[1]);
+            tw.WriteLine(extrusionDir[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("230");
-            tw.WriteLine(extrusionDir[2]);
+            tw.WriteLine(extrusionDir[2].ToString(CultureInfo.InvariantCulture));
         }
 
         public void WriteCIRCLE(float xCenter, float yCenter, float zCenter, float radius, float[] extrusionDir, Color realColor, TextWriter tw)
@@ -347,19 +348,19 @@ namespace De.Selmerex.DXF
             tw.WriteLine(" 62");
             tw.WriteLine(this.BestMatch(realColor));
             tw.WriteLine(" 10");
-            tw.WriteLine(xCenter);
+            tw.WriteLine(xCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 20");
-            tw.WriteLine(yCenter);
+            tw.WriteLine(yCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 30");
-            tw.WriteLine(zCenter);
+            tw.WriteLine(zCenter.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 40");
-            tw.WriteLine(radius);
+            tw.WriteLine(radius.ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("210");
-            tw.WriteLine(extrusionDir[0]);
+            tw.WriteLine(extrusionDir[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("220");
-            tw.WriteLine(extrusionDir[1]);
+            tw.WriteLine(extrusionDir[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine("230");
-            tw.WriteLine(extrusionDir[2]);
+            tw.WriteLine(extrusionDir[2].ToString(CultureInfo.InvariantCulture));
         }
 
         public void Write3DFACE(float[] p1, float[] p2, float[] p3, float[] p4, Color realColor, TextWriter tw)
@@ -371,29 +372,29 @@ namespace De.Selmerex.DXF
             tw.WriteLine(" 62");
             tw.WriteLine(this.BestMatch(realColor));
             tw.WriteLine(" 10");
-            tw.WriteLine(p1[0]);
+            tw.WriteLine(p1[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 20");
-            tw.WriteLine(p1[1]);
+            tw.WriteLine(p1[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 30");
-            tw.WriteLine(p1[2]);
+            tw.WriteLine(p1[2].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 11");
-            tw.WriteLine(p2[0]);
+            tw.WriteLine(p2[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 21");
-            tw.WriteLine(p2[1]);
+            tw.WriteLine(p2[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 31");
-            tw.WriteLine(p2[2]);
+            tw.WriteLine(p2[2].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 12");
-            tw.WriteLine(p3[0]);
+            tw.WriteLine(p3[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 22");
-            tw.WriteLine(p3[1]);
+            tw.WriteLine(p3[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 32");
-            tw.WriteLine(p3[2]);
+            tw.WriteLine(p3[2].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 13");
-            tw.WriteLine(p4[0]);
+            tw.WriteLine(p4[0].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 23");
-            tw.WriteLine(p4[1]);
+            tw.WriteLine(p4[1].ToString(CultureInfo.InvariantCulture));
             tw.WriteLine(" 33");
-            tw.WriteLine(p4[2]);
+            tw.WriteLine(p4[2].ToString(CultureInfo.InvariantCulture));
         }
 
         public void WritePOLYLINE(float[,] points, Color realColor, TextWriter tw)
@@ -417,11 +418,11 @@ namespace De.Selmerex.DXF
                 tw.WriteLine("  0");
                 tw.WriteLine("VERTEX");
                 tw.WriteLine(" 10");
-                tw.WriteLine(points[i, 0]);
+                tw.WriteLine(points[i, 0].ToString(CultureInfo.InvariantCulture));
                 tw.WriteLine(" 20");
-                tw.WriteLine(points[i, 1]);
+                tw.WriteLine(points[i, 1].ToString(CultureInfo.InvariantCulture));
                 tw.WriteLine(" 30");
-                tw.WriteLine(points[i, 2]);
+                tw.WriteLine(points[i, 2].ToString(CultureInfo.InvariantCulture));
             }
             tw.WriteLine("  0");
             tw.WriteLine("SEQEND");
