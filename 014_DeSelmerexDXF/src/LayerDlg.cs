@@ -113,7 +113,7 @@ namespace De.Selmerex.DXF
 
 		/// <summary>
 		/// A tool named like the layer wins. Otherwise unmatched layers take slots 1, 2, 3 in call
-		/// order, and after slot 99 they always take slot 0.
+		/// order, and when that slot is empty or after slot 99 they take slot 0.
 		/// </summary>
 		private string GetTool(string layerName)
 		{
@@ -131,6 +131,10 @@ namespace De.Selmerex.DXF
 				property = MyToolList.GetTool(myCounter++);
 			}
 			else
+			{
+				property = MyToolList.GetTool(0);
+			}
+			if (property == null)
 			{
 				property = MyToolList.GetTool(0);
 			}
