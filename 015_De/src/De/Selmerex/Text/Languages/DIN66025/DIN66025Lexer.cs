@@ -148,7 +148,7 @@ namespace De.Selmerex.Text.Languages.DIN66025
 			
 			patternGroup = new DynamicLexicalPatternGroup(DynamicLexicalPatternType.Regex, "Wildcards", classificationTypeProvider.Wildcards);
 			// A $ placeholder also needs at least one digit after it, so "$" alone stays plain.
-			patternGroup.Patterns.Add(new DynamicLexicalPattern("$ {Digit}+"));
+			patternGroup.Patterns.Add(new DynamicLexicalPattern("\\$ {Digit}+"));
 			state.LexicalPatternGroups.Add(patternGroup);
 			
 			// Initialize Comment
