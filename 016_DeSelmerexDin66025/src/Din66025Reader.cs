@@ -635,8 +635,8 @@ namespace De.Selmerex.Din66025 {
             myIndex = aLine.IndexOf(GetLxxName());
             // Only a bare call counts, such as "L" or "L123". A line with more text after the name
             // is not a call.
-            if (myIndex != -1 && aLine.Length <= myIndex + 3) { // only L or L123
-                myNumber = DllString.StrToL(aLine.Substring(myIndex + 1));
+            if (myIndex != -1 && aLine.Length <= myIndex + GetLxxName().Length + 3) { // only L or L123
+                myNumber = DllString.StrToL(aLine.Substring(myIndex + GetLxxName().Length));
                 myLxx = new Lxx();
                 myLxx.ReadLxx(myDin66025Parser);
                 myLxxList = myLxx.GetLxx(myNumber);
