@@ -66,7 +66,14 @@ namespace De.Selmerex.Din66025
             }
             else if ( sub )
             {
-              subProgram.Add( aDin66025Parser.Current );
+              if ( aDin66025Parser.Current.IndexOf( "L0" ) != -1 )
+              {
+                if ( subProgram.Count > 1 )
+                  mySubPrograms.Add( subProgram );
+                sub = false;
+              }
+              else
+                subProgram.Add( aDin66025Parser.Current );
             }
           }
         }
