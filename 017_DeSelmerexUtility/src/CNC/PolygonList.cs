@@ -189,9 +189,9 @@ namespace De.Selmerex.Utility.CNC
 
         public object Clone()
         {
-            // The copy gets only the temp file path and the unit flag. Dimension, layer count,
-            // 4th-axis mode, the fail-safe lists other than FailedTools, and any packed myBytes
-            // are not carried over, so a clone of a packed list starts with no points.
+            // The copy gets the temp file path, the unit flag, layer count, 4th-axis mode and any
+            // packed myBytes. Dimension and the fail-safe lists other than FailedTools are not
+            // carried over.
             PolygonList l1= new PolygonList(myTempFile, this.myKnowUnit);
             foreach(byte[] l2 in myLines)
             {
@@ -212,6 +212,12 @@ namespace De.Selmerex.Utility.CNC
                 l1.Tools.List[i] = (ToolProperty)((ToolProperty)myToolList.List[i]).Clone();
             }
             l1.LoadExactly = myLoadExactly;
+            if (myBytes != null)
+            {
+                l1.myBytes = (byte[])myBytes.Clone();
+            }
+            l1.myLayerCount = myLayerCount;
+            l1.myAxis4InGrad = myAxis4InGrad;
             // Recomputes bounds and speeds from the copied rows instead of copying them, so Min,
             // Max and Dimension reflect the clone's own data.
             l1.UpdateMinMax();
@@ -691,14 +697,13 @@ namespace De.Selmerex.Utility.CNC
 
 
         /// <summary>
-        /// Returns the index of the first paused record, or -1. In packed form the loop bound skips
-        /// the last record, so a pause set only there is reported only in row form.
+        /// Returns the index of the first paused record, or -1.
         /// </summary>
         public int IsPause()
         {
             if (myBytes != null)
             {
-                for (int i = 0; i < myBytes.Length - 46; i += 46)
+                for (int i = 0; i < myBytes.Length; i += 46)
                 {
                     if (Polygon.IsPause(myBytes, i)) return i / 46;
                 }
@@ -720,14 +725,13 @@ namespace De.Selmerex.Utility.CNC
             return -1;
         }
         /// <summary>
-        /// Tool number of the first paused record, or -1 if none. The packed form has the same
-        /// last-record limit as IsPause.
+        /// Tool number of the first paused record, or -1 if none.
         /// </summary>
         public int GetPauseTxx()
         {
             if (myBytes != null)
             {
-                for (int i = 0; i < myBytes.Length - 46; i += 46)
+                for (int i = 0; i < myBytes.Length; i += 46)
                 {
                     if (Polygon.IsPause(myBytes, i)) return Polygon.GetTx(myBytes, i);
                 }
@@ -768,14 +772,13 @@ namespace De.Selmerex.Utility.CNC
         }
 
         /// <summary>
-        /// Renumbers every record using tool aOldNumber, then refreshes the active tool list. In
-        /// packed form the loop bound leaves the last record unchanged.
+        /// Renumbers every record using tool aOldNumber, then refreshes the active tool list.
         /// </summary>
         public void ChangeToolNumber(byte aOldNumber, byte aNewNumber)
         {
             if (myBytes != null)
             {
-                for (int i = 0; i < myBytes.Length - 46; i += 46)
+                for (int i = 0; i < myBytes.Length; i += 46)
                 {
                     if (Polygon.GetTx(myBytes, i) == aOldNumber)
                     {
@@ -810,7 +813,7 @@ namespace De.Selmerex.Utility.CNC
         {
             if (myBytes != null)
             {
-                for (int i = 0; i < myBytes.Length - 46; i += 46)
+                for (int i = 0; i < myBytes.Length; i += 46)
                 {
                     for (int z = 0; z < aNumbers.Count; z++)
                     {
@@ -975,15 +978,14 @@ namespace De.Selmerex.Utility.CNC
         }
 
         /// <summary>
-        /// Numbers records in sequence for either form; in packed form the loop bound leaves the
-        /// last record without a new ID.
+        /// Numbers records in sequence for either form.
         /// </summary>
         public void CreateID()
         {
             int l1 = 0;
             if (myBytes != null)
             {
-                for (int l2 = 0; l2 < myBytes.Length - 46; l2 += 46)
+                for (int l2 = 0; l2 < myBytes.Length; l2 += 46)
                 {
                     Polygon.SetID(myBytes, l2, l1++);
                 }
