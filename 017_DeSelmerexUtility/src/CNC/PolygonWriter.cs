@@ -129,6 +129,10 @@ namespace De.Selmerex.Utility.CNC
                 // written to the file.
                 this.myLastPolygon = aPolygon.Clone();
 
+                if (!this.myWrited)
+                {
+                    this.myPolygonSize.SetBegin();
+                }
                 this.myPolygonSize.SetMinMax(aPolygon);
                 this.myWrited = true;
             }
@@ -180,6 +184,10 @@ namespace De.Selmerex.Utility.CNC
                 myBinaryWriter.Write(aPolygon.B);
                 this.myLastPolygon = aPolygon.Clone();
 
+                if (!this.myWrited)
+                {
+                    this.myPolygonSize.SetBegin();
+                }
                 this.myPolygonSize.SetMinMax(aPolygon);
                 this.myWrited = true;
             }
