@@ -120,7 +120,7 @@ namespace De.Selmerex.Utility.CNC
 			tStartIndex+=sizeof(double);
 			myRadiusType = (RadiusType)BitConverter.ToInt32(aBytes,tStartIndex);
 
-			if(aBytes.Length > tStartIndex+1)
+			if(aBytes.Length > tStartIndex+4)
 			{
 				tStartIndex+=sizeof(int);
 			
@@ -194,7 +194,7 @@ namespace De.Selmerex.Utility.CNC
 				myToolLength = BitConverter.ToDouble(aBytes,tStartIndex);
 			}	
 			
-			if(aBytes.Length > tStartIndex+1)
+			if(aBytes.Length > tStartIndex+8)
 			{
 				tStartIndex+=sizeof(double);
 			

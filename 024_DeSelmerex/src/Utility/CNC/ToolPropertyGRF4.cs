@@ -101,7 +101,7 @@ namespace De.Selmerex.Utility.CNC
       // so shorter records keep the defaults. The checks compare against aBytes.Length, not
       // against aStartIndex+aCount.
       myRadiusType               = (RadiusType)System.BitConverter.ToInt32(aBytes,i);
-      if (aBytes.Length>i+1)
+      if (aBytes.Length>i+4)
       {
       i+=4;
       if (aBytes[i]==1)myRadiusCorrection = true;
