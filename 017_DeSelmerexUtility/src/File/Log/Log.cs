@@ -54,7 +54,7 @@ namespace De.Selmerex.Utility.File.Log
 
 		public static string GetLogFile()
 		{
-			string tFile = "Log" + DateTime.Now;
+			string tFile = "Log" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
 			
 			return tFile;
 		}
