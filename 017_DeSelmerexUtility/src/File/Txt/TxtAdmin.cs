@@ -147,7 +147,7 @@ namespace De.Selmerex.Utility.File.Txt
 				{
 					if(myData[tIndex-1] >= '0' && myData[tIndex-1] <= '9')
 					{
-						return -1;
+						return SearchNumbet(aNumber,tIndex+1);
 					}
 				}
 
@@ -155,7 +155,7 @@ namespace De.Selmerex.Utility.File.Txt
 				{
 					if(myData[tIndex+aNumber.ToString().Length] >= '0' && myData[tIndex+aNumber.ToString().Length] <= '9')
 					{
-						return -1;
+						return SearchNumbet(aNumber,tIndex+1);
 					}
 				}
 			}
