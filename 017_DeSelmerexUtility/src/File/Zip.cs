@@ -119,6 +119,10 @@ namespace De.Selmerex.Utility.File
                 ZipEntry theEntry;
                 while ((theEntry = ZipStream.GetNextEntry()) != null)
                 {
+                    if (FileStreamZipOutput != null)
+                    {
+                        FileStreamZipOutput.Close();
+                    }
                     FileStreamZipOutput = System.IO.File.Create(aUnZipFile);
                     int size = 2048;
                     byte[] data = new byte[2048];
