@@ -217,6 +217,7 @@ namespace De.Selmerex.Utility.Formulary
             myY = 0;
             myZ = 0;
             myIsK = 0;
+            myFullArc = false;
             myDeltaxyz = 0;
         }
 
@@ -249,7 +250,7 @@ namespace De.Selmerex.Utility.Formulary
 
             if (myParser.ParseToFloatNumber(aString, C_K, false))
             {
-                if (!isI)
+                if (!isI && isJ)
                 {
                     myIsK = 1;
                     myI = myParser.FloatNumber;
