@@ -57,9 +57,11 @@ namespace De.Selmerex.Utility.Formulary
             try
             {
                 byte[] lBytes = StringToByteArray(aValue);
-                // Exactly aLength bytes are copied. A string whose encoded form is shorter than
-                // aLength makes BlockCopy throw instead of padding.
-                Buffer.BlockCopy(lBytes, 0, aBytes, aStartIndex, aLength);
+                // At most aLength bytes are copied. A string whose encoded form is shorter than
+                // aLength is padded with NUL bytes up to aLength.
+                int lCount = Math.Min(lBytes.Length, aLength);
+                Buffer.BlockCopy(lBytes, 0, aBytes, aStartIndex, lCount);
+                Array.Clear(aBytes, aStartIndex + lCount, aLength - lCount);
             }
             catch (Exception ex)
             {

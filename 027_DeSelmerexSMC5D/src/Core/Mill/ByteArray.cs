@@ -63,15 +63,16 @@ namespace De.Selmerex.SMC5D.Core.Mill
             }
         }
         /// <summary>
-        /// Copies exactly aLength bytes, so the string must be at least that long or BlockCopy
-        /// throws; it is never padded.
+        /// Copies at most aLength bytes; a shorter string is padded with NUL bytes up to aLength.
         /// </summary>
         public static void Set(Int32 aStartIndex, string aValue, byte[] aBytes, int aLength)
         {
             try
             {
                 byte[] bytes = StringToByteArray(aValue);
-                Buffer.BlockCopy(bytes, 0, aBytes, aStartIndex, aLength);
+                int count = Math.Min(bytes.Length, aLength);
+                Buffer.BlockCopy(bytes, 0, aBytes, aStartIndex, count);
+                Array.Clear(aBytes, aStartIndex + count, aLength - count);
             }
             catch (Exception kE)
             {
