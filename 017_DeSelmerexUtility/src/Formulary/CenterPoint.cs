@@ -19,7 +19,7 @@ namespace De.Selmerex.Utility.Formulary
 			double myE = 2 * aY3 - 2 * aY2; // Cx
 			double myF = aX2 * aX2 + aY2 * aY2 - aX3 * aX3 - aY3 * aY3; // Cy        
 			myCentre.Y = (myD * myC - myF * myA) / (myE * myA - myB * myD);
-            if (myA < 1)
+            if (System.Math.Abs(myA) < System.Math.Abs(myD))
             {
                 myCentre.X = (-myF - myCentre.Y * myE) / myD;
             }
