@@ -218,7 +218,7 @@ namespace bildlaserControl
 
             // The lead-in moves from pixels to plotter units. The cast truncates faktor first, so
             // 3.387 multiplies by 3, not 3.387.
-            vorlauf = vorlauf * (int)faktor;
+            vorlauf = (int)spinEditVorNachlauf.Value * (int)faktor;
 
             // colors is filled only by getTemp during the black pass below, so it must be cleared
             // before that pass. penColor must be black for that first pass.
@@ -1169,14 +1169,12 @@ namespace bildlaserControl
         }
 
         /// <summary>
-        /// Only a user click toggles nagativ. When the dithering box is unchecked, its handler sets
-        /// Checked and nagativ to false itself, and that programmatic change must not flip the flag
-        /// back.
+        /// nagativ follows the Checked state of the box. When the dithering box is unchecked, its
+        /// handler sets Checked and nagativ to false itself, and both stay false.
         /// </summary>
         private void checkEditNagativ_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkEditNegativ.Focused)
-                nagativ = !nagativ;
+            nagativ = checkEditNegativ.Checked;
             dithering();
         }
 
