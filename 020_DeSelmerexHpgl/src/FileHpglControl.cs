@@ -456,6 +456,7 @@ namespace De.Selmerex.Hpgl
             // 
             resources.ApplyResources(this.checkBoxHpglPumpAlwaysOn, "checkBoxHpglPumpAlwaysOn");
             this.checkBoxHpglPumpAlwaysOn.Name = "checkBoxHpglPumpAlwaysOn";
+            this.checkBoxHpglPumpAlwaysOn.CheckedChanged += new System.EventHandler(this.checkBoxHpglPumpAlwaysOn_CheckedChanged);
             // 
             // label4
             // 
