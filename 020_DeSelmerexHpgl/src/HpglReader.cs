@@ -327,7 +327,7 @@ namespace De.Selmerex.Hpgl
 				// PU, unless the element holds any other motion command.
 				if (!myPolygon.IsDown() && myPUSaved && aLine.IndexOf("PD") == -1 && 
 					aLine.IndexOf("AA") == -1 && aLine.IndexOf("AR") == -1 &&
-					aLine.IndexOf("PR") == -1 && aLine.IndexOf("CI") == -1)
+					aLine.IndexOf("PR") == -1 && aLine.IndexOf("CI") == -1 && aLine.IndexOf("PA") == -1)
 				{
 					CreatePolygons(aLine, 0, false);
 				}
