@@ -176,17 +176,25 @@ namespace De.Selmerex.Grf
                 // The temp file must be closed before it is zipped or moved.
                 myUnCompress.Close();
 
-                // The target is deleted first because MoveTo fails when the destination exists.
-                System.IO.File.Delete(myFile);
+                // The new content is built beside the target and then swapped in, so the target
+                // stays intact when a step fails.
+                string newFile = TempFile;
 
                 if (myCompression)
                 {
+                    newFile = Path.ChangeExtension(myFile, ".$z$");
+                    System.IO.File.Delete(newFile);
                     Zip zip = new Zip();
-                    zip.CreateZip(TempFile, myFile);
+                    zip.CreateZip(TempFile, newFile, Path.GetFileName(myFile));
+                }
+
+                if (System.IO.File.Exists(myFile))
+                {
+                    System.IO.File.Replace(newFile, myFile, null);
                 }
                 else
                 {
-                    FileInfo fi = new FileInfo(TempFile);
+                    FileInfo fi = new FileInfo(newFile);
                     fi.MoveTo(myFile);
                 }
 

@@ -22,10 +22,10 @@ namespace De.Selmerex.Grf
         }
 
 		/// <summary>
-		/// Reads the whole source file into memory and writes it as a single entry named after the
-		/// zip file, with its size and CRC set before PutNextEntry.
+		/// Reads the whole source file into memory and writes it as a single entry named aEntryName,
+		/// or after the zip file when none is given, with its size and CRC set before PutNextEntry.
 		/// </summary>
-		public void CreateZip(string aSourceFile, string aZipFile)
+		public void CreateZip(string aSourceFile, string aZipFile, string aEntryName = null)
 		{
             ZipOutputStream zipOut = null;
             FileStream fs = null;
@@ -45,7 +45,7 @@ namespace De.Selmerex.Grf
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, buffer.Length);
 
-                ZipEntry entry = new ZipEntry(Path.GetFileName(aZipFile));
+                ZipEntry entry = new ZipEntry(aEntryName ?? Path.GetFileName(aZipFile));
                 entry.DateTime = DateTime.Now;
                 entry.Size = fs.Length;
 
