@@ -90,7 +90,7 @@ namespace De.Selmerex.Grf.V100
 			}
 		}
 
-		[XmlElement("ActiveTools", Type=typeof(De.Selmerex.Grf.Txx))]
+		[XmlElement("ActiveTools", Type=typeof(Txx))]
 		public ArrayList ActiveToolNumbers
 		{
 			set
@@ -103,7 +103,7 @@ namespace De.Selmerex.Grf.V100
 			}
 		}
 
-		[XmlElement("FailedTools", Type=typeof(De.Selmerex.Grf.Txx))]
+		[XmlElement("FailedTools", Type=typeof(Txx))]
 		public ArrayList FailedToolNumbers
 		{
 			set
