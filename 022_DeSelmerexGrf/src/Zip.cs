@@ -123,8 +123,10 @@ namespace De.Selmerex.Grf
                 while ((entry = zipIn.GetNextEntry()) != null)
                 {
 
-                    // A new stream is opened per entry, while only the last one is closed in
-                    // finally.
+                    // A new stream is opened per entry; the previous one is closed first and the
+                    // last one is closed in finally.
+                    if (fs != null)
+                        fs.Close();
                     fs = File.Create(aUnZipFile);
 
                     int size = 2048;
