@@ -269,10 +269,11 @@ namespace De.Selmerex.Grf4
           { countAutorProductVersion++; }
         }
         // Returns as soon as the third header element is seen; reaching end of file without three
-        // makes IsThis still return true, since no exception is thrown.
+        // throws, so IsThis returns false.
         if (countAutorProductVersion >= 3)
         { return; }
       }
+      throw new Exception("Header elements missing");
     }
     public long MaxCount
     {
