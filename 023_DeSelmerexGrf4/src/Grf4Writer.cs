@@ -34,17 +34,20 @@ namespace De.Selmerex.Grf4
     /// </summary>
     public void Save()
     { if (myFullPath.Length > 0)
-      { myXmlTextWriter = new XmlTextWriter(myFullPath, System.Text.Encoding.ASCII);
-        myXmlTextWriter.Formatting = Formatting.Indented;
+      { myXmlTextWriter = null;
         mySaved = false;
         try
-        { Write();
+        { myXmlTextWriter = new XmlTextWriter(myFullPath, System.Text.Encoding.ASCII);
+          myXmlTextWriter.Formatting = Formatting.Indented;
+          Write();
           mySaved = true;
         }
         catch (Exception Exc)
         { myMessage = Exc.Message; }
         finally
-        { myXmlTextWriter.Close(); }
+        { if (myXmlTextWriter != null)
+          { myXmlTextWriter.Close(); }
+        }
       }
     }
 

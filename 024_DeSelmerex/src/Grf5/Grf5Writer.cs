@@ -40,18 +40,19 @@ namespace De.Selmerex.Grf5
       {
          if (myFullPath.Length > 0)
          {
-         myXmlTextWriter = new XmlTextWriter(myFullPath, Encoding.ASCII);
-         myXmlTextWriter.Formatting = Formatting.Indented;
+         myXmlTextWriter = null;
          mySaved        = false;    
          try
          {
+            myXmlTextWriter = new XmlTextWriter(myFullPath, Encoding.ASCII);
+            myXmlTextWriter.Formatting = Formatting.Indented;
             Write();
             mySaved     =true;
          }
          catch (Exception err)
          {myMessage = err.Message;}
          finally
-         {myXmlTextWriter.Close();}
+         {if (myXmlTextWriter != null) myXmlTextWriter.Close();}
       }
       }
 
