@@ -176,6 +176,10 @@ namespace De.Selmerex.Grf4
       { myPolygon.SetUp(); }
       myPolygon.ID    = myPolygonGrf4.ID;
       myPolygon.Wait  = myPolygonGrf4.Wait;
+      if (myPolygonGrf4.GetG4142() == 1)
+      { myPolygon.SetG41(); }
+      if (myPolygonGrf4.GetG4142() == 2)
+      { myPolygon.SetG42(); }
       myPolygon.Speed = myPolygonGrf4.Speed;
       myPolygon.SpindleSpeed = myPolygonGrf4.SpindleSpeed;
       myPolygon.Pause(myPolygonGrf4.IsPause());
