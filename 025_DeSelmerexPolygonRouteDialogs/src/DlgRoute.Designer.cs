@@ -17,6 +17,7 @@ namespace De.Selmerex.PolygonRoute.Dialogs
 
     private void InitializeComponent()
     {
+      this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DlgRoute));
       this.buttonOK = new System.Windows.Forms.Button();
       this.buttonAbort = new System.Windows.Forms.Button();
@@ -25,7 +26,7 @@ namespace De.Selmerex.PolygonRoute.Dialogs
       this.checkBoxBezier = new System.Windows.Forms.CheckBox();
       this.numericUpDownSmooth = new System.Windows.Forms.NumericUpDown();
       this.buttonHelp = new System.Windows.Forms.Button();
-      this.timer = new System.Windows.Forms.Timer();
+      this.timer = new System.Windows.Forms.Timer(this.components);
       this.groupBoxSettings = new System.Windows.Forms.GroupBox();
       this.checkBoxConnect = new System.Windows.Forms.CheckBox();
       this.labelMMWay = new System.Windows.Forms.Label();

@@ -24,6 +24,7 @@ namespace De.Selmerex.PolygonRoute.Dialogs
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DlgThread));
             this.groupBoxParameters = new System.Windows.Forms.GroupBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -45,7 +46,7 @@ namespace De.Selmerex.PolygonRoute.Dialogs
             this.labelSafetyDistance = new System.Windows.Forms.Label();
             this.buttonClose = new System.Windows.Forms.Button();
             this.buttonSet = new System.Windows.Forms.Button();
-            this.timer = new System.Windows.Forms.Timer();
+            this.timer = new System.Windows.Forms.Timer(this.components);
             this.labelWithDividerInfo = new System.Windows.Forms.LabelWithDivider();
             this.panelControlIcon = new DevExpress.XtraEditors.PanelControl();
             this.notePanel3 = new DevExpress.Utils.Frames.NotePanel();
