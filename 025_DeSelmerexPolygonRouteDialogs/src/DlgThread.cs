@@ -20,6 +20,8 @@ namespace  De.Selmerex.PolygonRoute.Dialogs
 
         private ThreadListSettings myThreadListSettings;
 
+        private bool mySetAllowed = true;
+
         /// <summary>
         /// delegaten zum aktualisieren der Thread Listbox 
         /// </summary>
@@ -193,8 +195,9 @@ namespace  De.Selmerex.PolygonRoute.Dialogs
         /// </summary>
         public void EnableSet(bool aEnable)
         {
-            // The timer tick rewrites buttonSet.Enabled every 50 ms from the text fields, so a
-            // value set here lasts only until the next tick.
+            // The timer tick rewrites buttonSet.Enabled every 50 ms from the text fields and this
+            // stored value together.
+            this.mySetAllowed = aEnable;
             this.buttonSet.Enabled = aEnable;
         }
 
@@ -223,7 +226,7 @@ namespace  De.Selmerex.PolygonRoute.Dialogs
                 // dann dürfen die S, Pitch und D Angaben und auch die Buttons benutzt werden.
                 buttonAdd.Enabled = true;
                 // Only non-empty text is checked here, not whether the values parse as numbers.
-                buttonSet.Enabled = true;
+                buttonSet.Enabled = this.mySetAllowed;
             }
             else
             {
