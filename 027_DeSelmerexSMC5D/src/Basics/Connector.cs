@@ -69,8 +69,6 @@ namespace De.Selmerex.SMC5D.Basics
 		private bool myJobCompression = true;
 		private bool myLaserMainSwitchOn = true;	// Optional for the job
 
-		private readonly object ThisLock = new object();
-
 		private TimerState myTimerState = new TimerState();
 
 		private readonly object myThisLock = new object();
@@ -115,7 +113,7 @@ namespace De.Selmerex.SMC5D.Basics
 			// The timer is stopped before the lock so no poll uses myPic32 while it is being
 			// replaced.
 			StopTimer();
-			lock (ThisLock)
+			lock (myThisLock)
 			{
 				if (mySMCSettings != null)
 				{
@@ -256,7 +254,7 @@ namespace De.Selmerex.SMC5D.Basics
 
 		public SMCStatus Enable(byte aInstance)
 		{
-			lock (ThisLock)
+			lock (myThisLock)
 			{
 				// Forces NotFound so the next tick connects and writes the settings; the method
 				// always returns NotFound, and the result arrives later through ConnectorStatus.
@@ -276,7 +274,7 @@ namespace De.Selmerex.SMC5D.Basics
 		}
 		public void Disable()
 		{
-			lock (ThisLock)
+			lock (myThisLock)
 			{
 				StopTimer();
 				if (myEnableStarted)
