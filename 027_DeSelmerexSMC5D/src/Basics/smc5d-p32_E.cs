@@ -2,7 +2,7 @@ namespace De.Selmerex.SMC5D.Basics
 {
     /// <summary>
     /// Reports a change only after a differing input value has been seen on more than aRequestCount
-    /// consecutive calls; a matching value returns false without clearing the counter.
+    /// consecutive calls; a matching value returns false and clears the counter.
     /// </summary>
     class InputChanged
     {
@@ -20,6 +20,7 @@ namespace De.Selmerex.SMC5D.Basics
             {
                 myInputs = aInputs;
                 myIgnoreFirstInputChanged = false;
+                myQueriesCounter = 0;
                 return false;
             }
             else

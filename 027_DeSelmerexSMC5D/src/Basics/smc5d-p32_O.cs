@@ -17,6 +17,7 @@ namespace De.Selmerex.SMC5D.Basics
             {
                 myOutputs = aOutput;
                 myIgnoreFirstOutputChanged = false;
+                myQueriesCounter = 0;
                 return false;
             }
             else
