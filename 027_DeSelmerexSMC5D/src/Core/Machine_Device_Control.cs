@@ -33,6 +33,7 @@ namespace De.Selmerex.SMC5D.Core
         {
             if (myListenThread == null && !Connected)
             {
+                myCloseListenForClient = false;
                 myListenThread = new Thread(new ThreadStart(ListenForClient));
                 myListenThread.Name = "TCP Client";
                 myListenThread.Start();
@@ -61,12 +62,6 @@ namespace De.Selmerex.SMC5D.Core
         private void ListenForClient()
         {
             Boolean tConnected = false;
-            myCloseListenForClient = false;
-            myTCPClient = new TcpClient();
-            // Timeout is given in tenths of a second, so a value of 30 gives 3000 ms for both send
-            // and receive.
-            myTCPClient.SendTimeout = (int)((float)myTimeout / 10f * 1000f); // Timeout value = float( C_COMMUNICATE_TIMEOUT) / 10 * 1000ms
-            myTCPClient.ReceiveTimeout = (int)((float)myTimeout / 10f * 1000f); // Timeout value = float( C_COMMUNICATE_TIMEOUT) / 10 * 1000ms
             // Retries until a connect succeeds or Close sets the stop flag; the flag is checked
             // only between attempts, so a blocking Connect delays shutdown until it returns or
             // fails.
@@ -76,6 +71,11 @@ namespace De.Selmerex.SMC5D.Core
                 {
                     return;
                 }
+                myTCPClient = new TcpClient();
+                // Timeout is given in tenths of a second, so a value of 30 gives 3000 ms for both send
+                // and receive.
+                myTCPClient.SendTimeout = (int)((float)myTimeout / 10f * 1000f); // Timeout value = float( C_COMMUNICATE_TIMEOUT) / 10 * 1000ms
+                myTCPClient.ReceiveTimeout = (int)((float)myTimeout / 10f * 1000f); // Timeout value = float( C_COMMUNICATE_TIMEOUT) / 10 * 1000ms
                 try
                 {
                     // A non-empty IP takes precedence over the hostname.
@@ -93,12 +93,13 @@ namespace De.Selmerex.SMC5D.Core
                     myTCPClient.ReceiveBufferSize = mySize;
                     myClientStream = myTCPClient.GetStream();
                     // Only set after the stream is obtained, so a failure anywhere above leads to
-                    // another attempt with the same TcpClient instance.
+                    // another attempt with a new TcpClient instance.
                     tConnected = true;
                 }
                 catch (Exception e)
                 {
                     Console.WriteLine("Error " + e.Message + " " + e.InnerException);
+                    myTCPClient.Close();
                 }
             } while (tConnected == false);
         }
