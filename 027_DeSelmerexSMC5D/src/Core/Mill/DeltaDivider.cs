@@ -59,13 +59,18 @@ namespace De.Selmerex.SMC5D.Core.Mill
         private ushort CreateDelta(long aDelta, int aAxis)
         {
             // The share of this chunk may be fractional.
-            decimal vDeltaValue = Math.Abs((decimal)aDelta / (decimal)myDivider);
-            // The carried remainder is added before truncating. For 5 steps in 2 chunks: 2.5 gives
-            // 2 with 0.5 carried, then 2.5+0.5 gives 3, for a total of 5.
-            ushort uDelta = (ushort)(vDeltaValue + myComma[aAxis]);
-            myComma[aAxis] = myComma[aAxis] + vDeltaValue - (int)vDeltaValue;
-            // Only the fractional part is kept, so the carry stays in the range [0, 1).
-            myComma[aAxis] = myComma[aAxis] - (int)myComma[aAxis];
+            long vAbsDelta = Math.Abs(aDelta);
+            // The division's remainders are summed; once the sum reaches the chunk count, the chunk
+            // gets one more step. For 5 steps in 2 chunks: 2 with 1 carried, then 2 and, as the
+            // carry reaches 2, one more gives 3, for a total of 5.
+            ushort uDelta = (ushort)(vAbsDelta / myDivider);
+            myComma[aAxis] = myComma[aAxis] + vAbsDelta % myDivider;
+            // The carry is kept in whole steps times the chunk count, so it stays in the range [0, myDivider).
+            if (myComma[aAxis] >= myDivider)
+            {
+                uDelta++;
+                myComma[aAxis] = myComma[aAxis] - myDivider;
+            }
             return uDelta;
         }
 
