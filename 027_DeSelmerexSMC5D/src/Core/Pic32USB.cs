@@ -268,7 +268,7 @@ namespace De.Selmerex.SMC5D.Core
 
 
         /// <summary>
-        /// A failed write is reported, yet the "ESC" success message still follows.
+        /// A failed write is reported to the listener, and no success message follows.
         /// </summary>
         public void ESC()
         {
@@ -285,6 +285,7 @@ namespace De.Selmerex.SMC5D.Core
                     {
                         Pic32Command("Error: ESC  command not sented", lArray[63], null);
                     }
+                    return;
                 }
                 if (Pic32Command != null)
                 {
@@ -876,29 +877,31 @@ namespace De.Selmerex.SMC5D.Core
         }
 
         /// <summary>
-        /// Unlike the other commands it takes no lock, so it may run between another thread's write
-        /// and read.
+        /// Takes the same lock as the other commands, so it cannot run between another thread's
+        /// write and read.
         /// </summary>
         public void CONTINUE_JOB()
         {
-
-            int lBytesWritten = 0;
-
-            Byte[] lArray = StructByteArray.RawSerializeEx(new DOPISZ_DANE() { });
-            lArray = StructByteArray.CopyTo(lArray, 64);
-            lArray[63] = 40;
-            IntPtr lReturn = _MPUSBWrite(myOutPipe, lArray, lArray.Length, ref lBytesWritten, C_DwMilliseconds);
-            if (lReturn.ToInt32() != 1)
+            lock (myThisLock)
             {
+                int lBytesWritten = 0;
+
+                Byte[] lArray = StructByteArray.RawSerializeEx(new DOPISZ_DANE() { });
+                lArray = StructByteArray.CopyTo(lArray, 64);
+                lArray[63] = 40;
+                IntPtr lReturn = _MPUSBWrite(myOutPipe, lArray, lArray.Length, ref lBytesWritten, C_DwMilliseconds);
+                if (lReturn.ToInt32() != 1)
+                {
+                    if (Pic32Command != null)
+                    {
+                        Pic32Command("Error: JOB_CONTINUE  command not sented", lArray[63], lArray);
+                    }
+                    return;
+                }
                 if (Pic32Command != null)
                 {
-                    Pic32Command("Error: JOB_CONTINUE  command not sented", lArray[63], lArray);
+                    Pic32Command("JOB_CONTINUE", lArray[63], lArray);
                 }
-                return;
-            }
-            if (Pic32Command != null)
-            {
-                Pic32Command("JOB_CONTINUE", lArray[63], lArray);
             }
         }
 
