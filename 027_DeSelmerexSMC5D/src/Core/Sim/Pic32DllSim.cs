@@ -591,12 +591,13 @@ namespace De.Selmerex.SMC5D.Core.Sim
         }
 
         /// <summary>
-        /// Restarts from block 0 and forces the next read to load a new block. myLSave and the
-        /// queue are not reset here; Init clears the queue.
+        /// Restarts from block 0, resets myLSave and forces the next read to load a new block. The
+        /// queue is not reset here; Init clears the queue.
         /// </summary>
         public void START()
         {
             myNext = false;
+            myLSave = 0;
             myOdczytajDane.L_Wekt = 0;
             myOdczytajDane.JobMode = 4;
 
