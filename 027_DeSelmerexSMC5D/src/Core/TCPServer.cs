@@ -69,7 +69,10 @@ namespace De.Selmerex.SMC5D.Core
                 }
                 do
                 {
-
+                    if (myListener != null)
+                    {
+                        myListener.Stop();
+                    }
                 } while (myListenThread.ThreadState != System.Threading.ThreadState.Stopped);
                 myListener = null;
             }
