@@ -44,9 +44,21 @@ namespace De.Selmerex.SMC5D.Core
             myRemoteEndPoint = new IPEndPoint(IPAddress.Parse(myIP), myConnectPort);
             mySendClient = new UdpClient();
             myReceiveRun = true;
-            myReceiveThread = new Thread(new ThreadStart(ReceiveThreadData));
-            myReceiveThread.IsBackground = true;
-            myReceiveThread.Start();
+            try
+            {
+                myReceiveClient = new UdpClient(mylocalPort);
+            }
+            catch (Exception e)
+            {
+                myReceiveClient = null;
+                System.Console.WriteLine(e.ToString());
+            }
+            if (myReceiveClient != null)
+            {
+                myReceiveThread = new Thread(new ThreadStart(ReceiveThreadData));
+                myReceiveThread.IsBackground = true;
+                myReceiveThread.Start();
+            }
             myInited = true;
         }
 
@@ -55,7 +67,10 @@ namespace De.Selmerex.SMC5D.Core
             myReceiveRun = false;
             if (myReceiveThread != null)
             {
-                myReceiveClient.Close();
+                if (myReceiveClient != null)
+                {
+                    myReceiveClient.Close();
+                }
                 // Busy-waits until the receive thread has ended; closing the receive client is
                 // what makes a blocked Receive return.
                 do { } while (myReceiveThread.ThreadState != ThreadState.Stopped) ;
@@ -64,7 +79,6 @@ namespace De.Selmerex.SMC5D.Core
 
         private void ReceiveThreadData()
         {
-            myReceiveClient = new UdpClient(mylocalPort);
             // Errors, including the one thrown when the client is closed, are written to the
             // console and the loop checks the flag again.
             while (myReceiveRun)
