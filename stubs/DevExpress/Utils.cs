@@ -178,6 +178,14 @@ namespace DevExpress.Utils
             Images = new ImageCollectionImages();
         }
 
+        public ImageCollection(IContainer container) : this()
+        {
+            if (container != null)
+            {
+                container.Add(this);
+            }
+        }
+
         public ImageCollectionImages Images { get; private set; }
 
         public ImageCollectionStreamer ImageStream

@@ -29,7 +29,8 @@ namespace De.Selmerex.SMC5D.Dialogs
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DlgConnectorInfo));
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.components = new System.ComponentModel.Container();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.bar3 = new DevExpress.XtraBars.Bar();
             this.barStaticItemTwText = new DevExpress.XtraBars.BarStaticItem();
             this.barStaticItemTotalWorkTime = new DevExpress.XtraBars.BarStaticItem();
@@ -40,12 +41,12 @@ namespace De.Selmerex.SMC5D.Dialogs
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.barStaticItem2 = new DevExpress.XtraBars.BarStaticItem();
             this.barStaticItem3 = new DevExpress.XtraBars.BarStaticItem();
             this.barStaticItemOutputsValue = new DevExpress.XtraBars.BarStaticItem();
-            this.timer = new System.Windows.Forms.Timer();
+            this.timer = new System.Windows.Forms.Timer(this.components);
             this.labelControlOutput = new DevExpress.XtraEditors.LabelControl();
             this.labelControlInput = new DevExpress.XtraEditors.LabelControl();
             this.pictureEditOut1 = new DevExpress.XtraEditors.PictureEdit();
