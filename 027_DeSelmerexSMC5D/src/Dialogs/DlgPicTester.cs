@@ -76,10 +76,10 @@ namespace De.Selmerex.SMC5D.Dialogs {
         private void DlgTestControlPic32DLLCommand(string aText, short aCommand63, byte[] aBytes) {
             if (!IsDisposed) {
                 // The handler can fire off the UI thread; the pool hop plus BeginInvoke keeps the
-                // caller from blocking and moves every control access onto the UI thread. The
-                // IsDisposed check runs only at queue time, so a close in between can still reach
-                // BeginInvoke.
+                // caller from blocking and moves every control access onto the UI thread. A close
+                // in between makes BeginInvoke throw, which is caught and the entry dropped.
                 ThreadPool.QueueUserWorkItem(o => {
+                    try {
                     BeginInvoke(new Action(() => {
                         myInfo = aText;
                         if (aCommand63 != -1) {
@@ -105,6 +105,8 @@ namespace De.Selmerex.SMC5D.Dialogs {
                         listBoxControlComands.MakeItemVisible(listBoxControlComands.Items.Count - 1);
                      }
                     ));
+                    } catch (InvalidOperationException) {
+                    }
                 });
             }
         }
@@ -227,8 +229,10 @@ namespace De.Selmerex.SMC5D.Dialogs {
             for (int i = 0; i < this.listBoxControlComands.Items.Count; i++ ) {
                 s.Append(this.listBoxControlComands.GetItemText(i) + "\n");
             }
-            // SetText throws on an empty string, so copying an empty list fails.
-            Clipboard.SetText(s.ToString());
+            // SetText throws on an empty string, so an empty list copies nothing.
+            if (s.Length > 0) {
+                Clipboard.SetText(s.ToString());
+            }
         }
 
         private void CheckBoxJobCompressCheckedChanged(object sender, EventArgs e) {
