@@ -121,7 +121,7 @@ namespace De.Selmerex.SMC5D.Dialogs
         if (this.trackBarControl.Value > 0)
         {
           this.trackBarControl.Value--;
-          mySwitch.SetPin(mySpindle, myOn, (byte)trackBarControl.Value); 
+          mySwitch.SetPin(mySpindle, myOn, GetSMCLevel((byte)trackBarControl.Value)); 
         }
      }
     }
@@ -134,7 +134,7 @@ namespace De.Selmerex.SMC5D.Dialogs
         {
           this.trackBarControl.Value++;
 
-          mySwitch.SetPin(mySpindle, myOn, (byte)trackBarControl.Value); 
+          mySwitch.SetPin(mySpindle, myOn, GetSMCLevel((byte)trackBarControl.Value)); 
         }
       }
     }
