@@ -63,12 +63,16 @@ namespace De.Selmerex.SMC5D.Dialogs {
             // on another thread.
             ThreadPool.QueueUserWorkItem(
                 (param0) => {
-                    BeginInvoke(new Action(
-                        () => {
-                            this.SetInputs();
-                        }
-                        )
-                    );
+                    try {
+                        BeginInvoke(new Action(
+                            () => {
+                                this.SetInputs();
+                            }
+                            )
+                        );
+                    } catch (InvalidOperationException) {
+                        // No handle yet or already disposed; nothing to draw.
+                    }
                 }
             );
         }
