@@ -62,7 +62,7 @@ namespace De.Selmerex.SMC5D.Dialogs
                 {
                     // The hood and emergency inputs are checked only when switching on. Switching
                     // off is never blocked.
-                    if (!this.mySwitch.IsOutputOn(this.myLaserPin))
+                    if (!this.myManualMove.IsOn(this.myLaserPin))
                     {
                         try
                         {
@@ -81,8 +81,8 @@ namespace De.Selmerex.SMC5D.Dialogs
                             return;
                         }
                     }
-                    // Toggles according to the move object's view of the pin, which can differ
-                    // from the switch's output check above.
+                    // Toggles according to the move object's view of the pin, the same view
+                    // used by the check above.
                     this.myManualMove.SetPin(this.myLaserPin, !this.myManualMove.IsOn(this.myLaserPin));
                 }
                 this.SetIconAndLaser();
