@@ -82,10 +82,12 @@ namespace De.Selmerex.SMC5D.Dialogs
             // Subscription lives exactly as long as the window handle, so the connector holds no
             // reference to a destroyed control.
             myConnector.OutputChanged += OutputChanged;
+            base.OnHandleCreated(e);
         }
 
         protected override void OnHandleDestroyed(EventArgs e) {
             myConnector.OutputChanged -= OutputChanged;
+            base.OnHandleDestroyed(e);
         }
 
         private void OutputChanged() {
