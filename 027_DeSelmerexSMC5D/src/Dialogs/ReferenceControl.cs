@@ -536,8 +536,11 @@ namespace De.Selmerex.SMC5D.Dialogs
         /// </summary>
         protected override void OnHandleCreated(EventArgs e)
         {
+            base.OnHandleCreated(e);
             if (this.myReference != null)
             {
+                this.myReference.OnSMCRunRefenceEventHandler -= new Reference.SMCAxisEventHandler(myReference_OnSMCRefenceEventHandler);
+                this.myReference.OnSMCReferencedEventHandler -= new Reference.SMCAxisEventHandler(myReference_OnSMCReferencedEventHandler);
                 this.myReference.OnSMCRunRefenceEventHandler += new Reference.SMCAxisEventHandler(myReference_OnSMCRefenceEventHandler);
                 this.myReference.OnSMCReferencedEventHandler += new Reference.SMCAxisEventHandler(myReference_OnSMCReferencedEventHandler);
             }
@@ -553,15 +556,18 @@ namespace De.Selmerex.SMC5D.Dialogs
         }
 
         /// <summary>
-        /// Runs on whichever thread raises the event. The event args are stored in a field because
-        /// ViewStepErrors takes no parameters and reads them later, once BeginInvoke has moved the
-        /// work to the UI thread. BeginInvoke needs a window handle, so this handler is only
+        /// Runs on whichever thread raises the event. The event args are stored in a field on the UI
+        /// thread, just before ViewStepErrors reads them, because ViewStepErrors takes no
+        /// parameters. BeginInvoke needs a window handle, so this handler is only
         /// subscribed in OnHandleCreated.
         /// </summary>
         private void myReference_OnSMCReferencedEventHandler(object source, SMCRefEventArgs e)
         {
-            this.mySMCRefEventArgs = e;
-            this.BeginInvoke(new InvokeDelegate(this.ViewStepErrors));
+            this.BeginInvoke(new Action(() =>
+            {
+                this.mySMCRefEventArgs = e;
+                this.ViewStepErrors();
+            }));
             // Sets the done icon from a thread-pool item that posts back to the UI thread. Nothing
             // orders this post against the ViewStepErrors post above, so neither step may depend
             // on the other having run first.
