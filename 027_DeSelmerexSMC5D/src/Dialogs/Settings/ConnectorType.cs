@@ -60,8 +60,8 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
                     string nIPString = nIP.ToString();
                     comboBoxEditIP.Properties.Items.Add(nIPString);
 
-                    // Selects the resolved address equal to the current IP, if there is one.
-                    if (IP == nIPString)
+                    // Selects the resolved address equal to aIPn, if there is one.
+                    if (aIPn == nIPString)
                     {
                         comboBoxEditIP.SelectedIndex = comboBoxEditIP.Properties.Items.Count - 1;
                     }
@@ -130,7 +130,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
             // The getter expects a decimal from the spin editor. The editor caps the value at
             // 10000.
             get { return (int)((decimal)this.spinEditConnectPort.EditValue); }
-            set { this.spinEditConnectPort.EditValue = value; }
+            set { this.spinEditConnectPort.EditValue = (decimal)value; }
         }
 
         #region Events
