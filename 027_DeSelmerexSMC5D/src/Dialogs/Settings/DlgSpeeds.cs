@@ -39,7 +39,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
 
         public int ReduceFromMinSteps
         {
-            set { spinEditReduceFromDistance.EditValue = value; }
+            set { spinEditReduceFromDistance.EditValue = (decimal)value; }
             // Decimal is unboxed first because EditValue holds a boxed decimal; casting it
             // straight to int would throw.
             get { return (int)(decimal)spinEditReduceFromDistance.EditValue; }
