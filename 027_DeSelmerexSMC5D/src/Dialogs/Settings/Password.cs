@@ -135,7 +135,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
             {
                 DlgLogin dlg = new DlgLogin(mySMCSettings.Password);
                 res = dlg.ShowDialog(this);
-                if (res == DialogResult.Abort)
+                if (res != DialogResult.OK)
                 {
                     return;
                 }
