@@ -376,7 +376,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings {
         /// </summary>
         public byte Slope {
             get {
-                return (byte)(decimal)spinEditCurve.EditValue;
+                return (byte)Convert.ToDecimal( spinEditCurve.EditValue );
             }
             set {
                 if ( value == 0 ) {
@@ -392,7 +392,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings {
         /// </summary>
         public byte PauseSlope {
             get {
-                return (byte)(decimal)spinEditPauseSlope.EditValue;
+                return (byte)Convert.ToDecimal( spinEditPauseSlope.EditValue );
             }
             set {
                 if ( value == 0 ) {
@@ -1822,7 +1822,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings {
         /// trackbar stops at 300.
         /// </summary>
         private void spinEditMillNumber_EditValueChanged( object sender, EventArgs e ) {
-            zoomTrackBarControlJobAcceleration.Value = (int)(decimal)spinEditMillNumber.EditValue;
+            zoomTrackBarControlJobAcceleration.Value = (int)Convert.ToDecimal( spinEditMillNumber.EditValue );
         }
         /// <summary>
         /// Same pairing as the job acceleration: the reference trackbar and spinEditMoveNumber
@@ -1836,7 +1836,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings {
         /// 300 cannot be held by the trackbar.
         /// </summary>
         private void spinEditMoveNumber_EditValueChanged( object sender, EventArgs e ) {
-            zoomTrackBarControlReferenceAcceleration.Value = (int)(decimal)spinEditMoveNumber.EditValue;
+            zoomTrackBarControlReferenceAcceleration.Value = (int)Convert.ToDecimal( spinEditMoveNumber.EditValue );
         }
         /// <summary>
         /// Loads the smoothing and max-speed reduction settings into DlgSpeeds. After the dialog
