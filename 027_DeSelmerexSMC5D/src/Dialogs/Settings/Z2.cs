@@ -191,7 +191,7 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
                 // AUsed is re-read each time the panel becomes visible, because it may have
                 // changed since Axis was assigned.
                 checkEditOnOff.Enabled = myAxis.AUsed;
-                SetZ2(checkEditOnOff.Checked);
+                SetZ2(checkEditOnOff.Enabled && checkEditOnOff.Checked);
             }
         }
 
