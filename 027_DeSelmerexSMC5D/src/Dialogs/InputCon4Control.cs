@@ -44,6 +44,7 @@ namespace De.Selmerex.SMC5D.Dialogs {
             if (myConnector != null) {
                 myConnector.InputChanged -= new Connector.InputStatusDelegate(ConnectorInputChanged);
             }
+            base.OnHandleDestroyed(e);
         }
 
         public void Stop() {

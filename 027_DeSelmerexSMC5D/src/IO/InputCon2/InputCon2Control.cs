@@ -43,6 +43,7 @@ namespace De.Selmerex.SMC5D.IO.InputCon2
     {
       if (myConnector != null)
         myConnector.InputChanged -= ConnectorInputChanged;
+      base.OnHandleDestroyed(e);
     }
 
 
