@@ -63,7 +63,17 @@ namespace De.Selmerex.SMC5D.IO.InputCon2
 				  return;
 		  // InputChanged may be raised on any thread. The pool hop returns at once to the raiser,
 		  // and BeginInvoke changes the labels only on the UI thread.
-		  ThreadPool.QueueUserWorkItem(param0 => BeginInvoke(new Action(SetInputs)));
+		  ThreadPool.QueueUserWorkItem(param0 =>
+		  {
+			  try
+			  {
+				  BeginInvoke(new Action(SetInputs));
+			  }
+			  catch (InvalidOperationException)
+			  {
+				  // No handle yet or already disposed; nothing to draw.
+			  }
+		  });
 	  }
 
     private void SetInputs()

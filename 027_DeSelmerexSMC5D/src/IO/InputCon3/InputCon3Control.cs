@@ -45,6 +45,7 @@ namespace De.Selmerex.SMC5D.IO.InputCon3
     {
       if (myConnector != null)
         myConnector.InputChanged -= ConnectorInputChanged;
+      base.OnHandleDestroyed(e);
     }
 
     public void Stop()
@@ -63,7 +64,17 @@ namespace De.Selmerex.SMC5D.IO.InputCon3
 				  return;
 		  // InputChanged may be raised on any thread. BeginInvoke changes the labels only on the
 		  // UI thread.
-		  ThreadPool.QueueUserWorkItem(param0 => BeginInvoke(new Action(SetInputs)));
+		  ThreadPool.QueueUserWorkItem(param0 =>
+		  {
+			  try
+			  {
+				  BeginInvoke(new Action(SetInputs));
+			  }
+			  catch (InvalidOperationException)
+			  {
+				  // No handle yet or already disposed; nothing to draw.
+			  }
+		  });
 	  }
 
 	  private void SetInputs()
