@@ -443,6 +443,8 @@ namespace De.Selmerex.SMC5D.Move {
 						ThreadUpdate();
 					} else {
 						myConnector.AutoLimitingMotorCurrent.Start();
+						myStatus = SMCStatus.Error;
+						SendEvent();
 					}
 				}
 			} catch (SMCException e) {
