@@ -123,7 +123,7 @@ namespace De.Selmerex.SMC5D.Move
 		public void Step(Basics.MoveAxis aAxis, System.Boolean aPlus, float aSpeed)
 		{
 			// The lock is static, so steps from all instances are serialised.
-			lock(myStepThisLock)
+			lock(ThisLock)
 			{
 				mySlantwise = false;
 				myStepByStep = true;
@@ -173,13 +173,12 @@ namespace De.Selmerex.SMC5D.Move
 
 		public void StepXY(System.Boolean aXPlus, System.Boolean aYPlus, float aSpeed)
 		{
-			// The direction flags are written before the lock is taken, so a concurrent call can
-			// change them while another move is being prepared.
-			myMoveXPlus = aXPlus;
-			myMoveYPlus = aYPlus;
-			myStepByStep = true;
-			lock(myStepThisLock)
+			// The direction flags are written under the same lock that the timer tick takes.
+			lock(ThisLock)
 			{
+				myMoveXPlus = aXPlus;
+				myMoveYPlus = aYPlus;
+				myStepByStep = true;
 				try {
 					// Laserfehler überwachen, wenn Laser im Job On
 					myInputChecker.CheckInputEmergency(false);
@@ -240,7 +239,7 @@ namespace De.Selmerex.SMC5D.Move
 		
 		private void Move(Core.Axis aAxis, ManualMoveAxis aAxisDirection, float aSpeed)
 		{
-			lock(myStepThisLock)
+			lock(ThisLock)
 			{
 				// A jog is ignored while a job is running on the controller.
 				if (!myConnector.IsRun())
@@ -336,12 +335,15 @@ namespace De.Selmerex.SMC5D.Move
 					{
 						SStop();
 					}
-				} catch {}
+				} catch (SMCException ex) {
+					SendEvent(ex);
+					SStop();
+				} catch {
+					SStop();
+				}
 			}
 		}
 		
-		private static object myStepThisLock= new object();
-
 		/// <summary>
 		/// Lässt die Begrenzungsbereiche aus, stattdessen wird die Referenzposition des Connectors verwendet.
 		/// </summary>
