@@ -208,9 +208,9 @@ namespace De.Selmerex.SMC5D.Move
         internal void ResetCounters()
         {
             SetSequence();
-            // Iterates over the whole array. Only axis markers change a counter; other values fall
+            // Iterates up to the C_End marker. Only axis markers change a counter; other values fall
             // to the default case.
-            while (myCounter < mySequence.Length)
+            while (myCounter < mySequence.Length && mySequence[myCounter] != C_End)
             {
                 ResetLastCounter(false);
                 myCounter++;
