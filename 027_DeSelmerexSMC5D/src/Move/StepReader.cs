@@ -52,6 +52,8 @@ namespace De.Selmerex.SMC5D.Move
             // positioniere auf das letzte Objekt
             if (myBinaryReader == null)
                 Open();
+            if (Info.Length < myStepLenght)
+                return null;
             var data = new byte[myStepLenght];
             if (myBinaryReader != null)
             {
