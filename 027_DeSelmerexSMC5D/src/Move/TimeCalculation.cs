@@ -33,6 +33,11 @@ namespace De.Selmerex.SMC5D.Move
         public void Start()
         {
             // Each Start builds a fresh Puffer from the file, so earlier totals are discarded.
+            if (myThread != null && myThread.IsAlive)
+            {
+                myThread.Abort();
+                myThread.Join();
+            }
             myPuffer = new Puffer(myConnector);
             myPuffer.SetList(myStepFile);
 
@@ -74,6 +79,11 @@ namespace De.Selmerex.SMC5D.Move
 
         public void Dispose()
         {
+            if (myThread != null && myThread.IsAlive)
+            {
+                myThread.Abort();
+                myThread.Join();
+            }
             if (myPuffer != null)
                 myPuffer = null;
         }
