@@ -169,7 +169,7 @@ namespace De.Selmerex.SMC5D.Settings
             { 
                 aOffset = AutoToolOffset[aTxx];
             }
-            else if (AutoToolOffset.Count > (aTxx - 1) && aTxx > 0)
+            else if (!UseT0 && AutoToolOffset.Count > (aTxx - 1) && aTxx > 0)
             {
                 aOffset = AutoToolOffset[aTxx - 1];
             }
