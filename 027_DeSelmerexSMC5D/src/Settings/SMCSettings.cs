@@ -1465,11 +1465,11 @@ namespace De.Selmerex.SMC5D.Settings
         /// <returns></returns>
         public double GetAStepsMM()
         {
-            // Tangential mode again takes precedence. The value is steps per radian, divided by
-            // the AxisA step count.
+            // Tangential mode again takes precedence. The value is steps per radian, the tangential
+            // step count divided by 2π.
             if (AxisA.Tangential.On)
             {
-                return AxisA.StepsTurn / (2 * Math.PI);
+                return AxisA.Tangential.StepsTurn / (2 * Math.PI);
             }
             if (this.AxisA.Rotate.On && this.AxisA.On && this.AxisA.Rotate.Diameter != 0 && this.AxisA.On)
             { // Achtung ist ein Achsen angehakt
@@ -1513,7 +1513,7 @@ namespace De.Selmerex.SMC5D.Settings
             // 0.
             if (AxisB.Tangential.On)
             {
-                return AxisB.StepsTurn / (2 * Math.PI);
+                return AxisB.Tangential.StepsTurn / (2 * Math.PI);
             }
             if (AxisB.WayTurn != 0)
             {

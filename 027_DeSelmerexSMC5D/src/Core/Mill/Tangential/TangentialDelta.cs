@@ -4,8 +4,8 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
 {
     /// <summary>
     /// A tangential knife may turn endlessly, so its delta is taken the short way round: a delta
-    /// of more than half a turn is replaced by the one in the other direction. A turn is the axis'
-    /// StepsTurn, the unit the A and B steps are counted in.
+    /// of more than half a turn is replaced by the one in the other direction. A turn is the
+    /// knife's Tangential.StepsTurn, the unit the A and B steps are counted in.
     /// </summary>
     class TangentialDelta
     {
@@ -22,7 +22,7 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
             {
                 return aDelta;
             }
-            return GetShortDelta(aDelta, mySettings.AxisA.StepsTurn);
+            return GetShortDelta(aDelta, mySettings.AxisA.Tangential.StepsTurn);
         }
 
         public double GetDeltaB(double aDelta)
@@ -31,7 +31,7 @@ namespace De.Selmerex.SMC5D.Core.Mill.Tangential
             {
                 return aDelta;
             }
-            return GetShortDelta(aDelta, mySettings.AxisB.StepsTurn);
+            return GetShortDelta(aDelta, mySettings.AxisB.Tangential.StepsTurn);
         }
 
         /// <summary>
