@@ -68,6 +68,7 @@ namespace De.Selmerex.SVG {
             if(myDocument.LoadFromFile(aFile)) {
                 // Groups from a previous file are dropped before the new document is converted.
                 myGroups.clear();
+                myPolygonList.List.Clear();
                 SvgElement root=myDocument.GetSvgRoot();
                 myGroups=SvgHelper.convertSVGDocument(root,50,0.02,0.02);
                 SetToPolylist();
