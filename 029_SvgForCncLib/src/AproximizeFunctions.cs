@@ -246,11 +246,12 @@ namespace SvgForCncLib
                     cpx1 = 0;
                     cpy1 = 0;
                     PathPoint pt;
-                    // For a first smooth quadratic, pt is the end point of the previous command
-                    // read from parameters 2 and 3, which assumes that command has at least four
-                    // parameters.
+                    // For a first smooth quadratic, pt is the current point, which is the end point
+                    // of the previous command.
                     if (prevcommand.getType() != PathCommandType.SmoothQuadraticCurveTo) {
-                        pt = new PathPoint(prevcommand.getParameters()[2].Value, prevcommand.getParameters()[3].Value);
+                        pt = new PathPoint(px, py);
+                        if (prevcommand.getType() != PathCommandType.QuadraticCurveTo && prevcommand.getType() != PathCommandType.RelativeQuadraticCurveTo && prevcommand.getType() != PathCommandType.RelativeSmoothQuadraticCurveTo)
+                            rp = pt;
                     }
                     else {
                         pt = new PathPoint(prevcommand.getParameters()[0].Value, prevcommand.getParameters()[1].Value);
@@ -272,7 +273,7 @@ namespace SvgForCncLib
                         }
                         else {
                             cpx1 = rp.X;
-                            cpy1 = rp.Y + (rp.Y - pt.Y);
+                            cpy1 = pt.Y - (rp.Y - pt.Y);
                         }
                         rp = new PathPoint(cpx1, cpy1);
                     }
@@ -286,14 +287,16 @@ namespace SvgForCncLib
                     cpx1 = 0.0;
                     cpy1 = 0.0;
                     PathPoint pt;
-                    // In a chain of relative smooth quadratics, pt is rebuilt from the previous
-                    // offsets added to the current point.
+                    // In a chain of relative smooth quadratics, pt is the current point, which the
+                    // previous offsets have already advanced.
                     if (prevcommand.getType() != PathCommandType.RelativeSmoothQuadraticCurveTo) {
                         pt = new PathPoint(px, py);
+                        if (prevcommand.getType() != PathCommandType.QuadraticCurveTo && prevcommand.getType() != PathCommandType.RelativeQuadraticCurveTo && prevcommand.getType() != PathCommandType.SmoothQuadraticCurveTo)
+                            rp = pt;
                     }
                     else {
                         pt = new PathPoint
-                            (px + prevcommand.getParameters()[0].Value, py + prevcommand.getParameters()[1].Value);
+                            (px, py);
                     }
                     if (rp.X != pt.X) {
                         double k = MathHelper.getCoefficientA(rp, pt);
@@ -309,7 +312,7 @@ namespace SvgForCncLib
                         }
                         else {
                             cpx1 = rp.X;
-                            cpy1 = rp.Y + (rp.Y - pt.Y);
+                            cpy1 = pt.Y - (rp.Y - pt.Y);
                         }
                         rp = new PathPoint(cpx1, cpy1);
                     }
@@ -339,9 +342,14 @@ namespace SvgForCncLib
                     // which is the end of the previous curve.
                     if (prevcommand.getType() != PathCommandType.SmoothCurveTo) {
                         pt = new PathPoint(px, py);
+                        if (prevcommand.getType() == PathCommandType.RelativeSmoothCurveTo)
+                            rp = new PathPoint(px - prevcommand.getParameters()[2].Value + prevcommand.getParameters()[0].Value, py - prevcommand.getParameters()[3].Value + prevcommand.getParameters()[1].Value);
+                        else if (prevcommand.getType() != PathCommandType.CurveTo && prevcommand.getType() != PathCommandType.RelativeCurveTo)
+                            rp = pt;
                     }
                     else {
-                        pt = new PathPoint(prevcommand.getParameters()[0].Value, prevcommand.getParameters()[1].Value);
+                        pt = new PathPoint(px, py);
+                        rp = new PathPoint(prevcommand.getParameters()[0].Value, prevcommand.getParameters()[1].Value);
                     }
                     if (rp.X != pt.X) {
                         double k = MathHelper.getCoefficientA(rp, pt);
@@ -357,7 +365,7 @@ namespace SvgForCncLib
                         }
                         else {
                             cpx2 = rp.X;
-                            cpy2 = rp.Y + (rp.Y - pt.Y);
+                            cpy2 = pt.Y - (rp.Y - pt.Y);
                         }
                         rp = new PathPoint(cpx2, cpy2);
                     }
@@ -379,9 +387,14 @@ namespace SvgForCncLib
                     PathPoint pt;
                     if (prevcommand.getType() != PathCommandType.RelativeSmoothCurveTo) {
                         pt = new PathPoint(px, py);
+                        if (prevcommand.getType() == PathCommandType.SmoothCurveTo)
+                            rp = new PathPoint(prevcommand.getParameters()[0].Value, prevcommand.getParameters()[1].Value);
+                        else if (prevcommand.getType() != PathCommandType.CurveTo && prevcommand.getType() != PathCommandType.RelativeCurveTo)
+                            rp = pt;
                     }
                     else {
-                        pt = new PathPoint(px + prevcommand.getParameters()[0].Value, py + prevcommand.getParameters()[1].Value);
+                        pt = new PathPoint(px, py);
+                        rp = new PathPoint(px - prevcommand.getParameters()[2].Value + prevcommand.getParameters()[0].Value, py - prevcommand.getParameters()[3].Value + prevcommand.getParameters()[1].Value);
                     }
                     if (rp.X != pt.X) {
                         double k = MathHelper.getCoefficientA(rp, pt);
@@ -397,7 +410,7 @@ namespace SvgForCncLib
                         }
                         else {
                             cpx2 = rp.X;
-                            cpy2 = rp.Y + (rp.Y - pt.Y);
+                            cpy2 = pt.Y - (rp.Y - pt.Y);
                         }
                         rp = new PathPoint(cpx2, cpy2);
                     }
@@ -468,6 +481,8 @@ namespace SvgForCncLib
                     path = null;
                     isclosed = true;
                 }
+                if (path != null)
+                    isclosed = false;
                 // The previous command is kept so the smooth commands can find their reflection
                 // point.
                 prevcommand.setType(commands[i].getType());
