@@ -53,6 +53,8 @@ namespace SvgForCncLib
                 // Puts a space before each function name so splitting on spaces yields one token
                 // per function. "scale " is joined back to "scale(" so its parameters stay in the
                 // same token.
+                // Parameters inside parentheses are rejoined with single commas.
+                transform = System.Text.RegularExpressions.Regex.Replace(transform, @"\(([^)]*)\)", mt => "(" + System.Text.RegularExpressions.Regex.Replace(mt.Groups[1].Value.Trim(), @"\s*,\s*|\s+", ",") + ")");
                 string r1 = transform.Replace("scale", " scale").
                  Replace("scale ", "scale").
                  Replace("rotate", " rotate").
@@ -105,7 +107,24 @@ namespace SvgForCncLib
                         {
                             tf = new TransformFunction(TransformType.Rotation);
                             tf.addParameter(Double.Parse(parameters[0].Replace('.', ',')));
+                            // A centre point rotates about (cx, cy) instead of the origin: the
+                            // functions apply in the order added, so the shape moves from the centre
+                            // to the origin, turns and moves back.
+                            if (parameters.Length == 3)
+                            {
+                                TransformFunction fromCentre = new TransformFunction(TransformType.Translation);
+                                fromCentre.addParameter(-Double.Parse(parameters[1].Replace('.', ',')));
+                                fromCentre.addParameter(-Double.Parse(parameters[2].Replace('.', ',')));
+                                tfs.addFunction(fromCentre);
+                            }
                             tfs.addFunction(tf);
+                            if (parameters.Length == 3)
+                            {
+                                TransformFunction toCentre = new TransformFunction(TransformType.Translation);
+                                toCentre.addParameter(Double.Parse(parameters[1].Replace('.', ',')));
+                                toCentre.addParameter(Double.Parse(parameters[2].Replace('.', ',')));
+                                tfs.addFunction(toCentre);
+                            }
                         }
                         else if (type == "translate")
                         {
@@ -288,10 +307,14 @@ namespace SvgForCncLib
 
                             if (element == "rect")
                             {
-                                // rect needs x, y, width and height to be present. The corners are
-                                // added in order, starting at the top-left.
-                                double x = Double.Parse(getElementAttribute("x", valueNames, attributeValues).ToString().Replace('.', ','));
-                                double y = Double.Parse(getElementAttribute("y", valueNames, attributeValues).ToString().Replace('.', ','));
+                                // rect needs width and height to be present; x and y default to 0.
+                                // The corners are added in order, starting at the top-left.
+                                double x = 0;
+                                double y = 0;
+                                if (getElementAttribute("x", valueNames, attributeValues) != null)
+                                    x = Double.Parse(getElementAttribute("x", valueNames, attributeValues).ToString().Replace('.', ','));
+                                if (getElementAttribute("y", valueNames, attributeValues) != null)
+                                    y = Double.Parse(getElementAttribute("y", valueNames, attributeValues).ToString().Replace('.', ','));
                                 double width = Double.Parse(getElementAttribute("width", valueNames, attributeValues).ToString().Replace('.', ','));
                                 double height = Double.Parse(getElementAttribute("height", valueNames, attributeValues).ToString().Replace('.', ','));
                                 Path p = new Path(PathType.Rect);
@@ -312,10 +335,18 @@ namespace SvgForCncLib
 
                             if (element == "line")
                             {
-                                double x1 = Double.Parse(getElementAttribute("x1", valueNames, attributeValues).ToString().Replace('.', ','));
-                                double y1 = Double.Parse(getElementAttribute("y1", valueNames, attributeValues).ToString().Replace('.', ','));
-                                double x2 = Double.Parse(getElementAttribute("x2", valueNames, attributeValues).ToString().Replace('.', ','));
-                                double y2 = Double.Parse(getElementAttribute("y2", valueNames, attributeValues).ToString().Replace('.', ','));
+                                double x1 = 0;
+                                double y1 = 0;
+                                double x2 = 0;
+                                double y2 = 0;
+                                if (getElementAttribute("x1", valueNames, attributeValues) != null)
+                                    x1 = Double.Parse(getElementAttribute("x1", valueNames, attributeValues).ToString().Replace('.', ','));
+                                if (getElementAttribute("y1", valueNames, attributeValues) != null)
+                                    y1 = Double.Parse(getElementAttribute("y1", valueNames, attributeValues).ToString().Replace('.', ','));
+                                if (getElementAttribute("x2", valueNames, attributeValues) != null)
+                                    x2 = Double.Parse(getElementAttribute("x2", valueNames, attributeValues).ToString().Replace('.', ','));
+                                if (getElementAttribute("y2", valueNames, attributeValues) != null)
+                                    y2 = Double.Parse(getElementAttribute("y2", valueNames, attributeValues).ToString().Replace('.', ','));
 
                                 Matrix tm = getTransformMatrix(t + transform);
                                 Path p = AproximizeFunctions.aproximizeLine(new PathPoint(x1, y1), new PathPoint(x2, y2), tm, resolution,deltaL);
@@ -342,8 +373,12 @@ namespace SvgForCncLib
 
                             if (element == "ellipse")
                             {
-                                double x = Double.Parse(getElementAttribute("cx", valueNames, attributeValues).ToString().Replace('.', ','));
-                                double y = Double.Parse(getElementAttribute("cy", valueNames, attributeValues).ToString().Replace('.', ','));
+                                double x = 0;
+                                double y = 0;
+                                if (getElementAttribute("cx", valueNames, attributeValues) != null)
+                                    x = Double.Parse(getElementAttribute("cx", valueNames, attributeValues).ToString().Replace('.', ','));
+                                if (getElementAttribute("cy", valueNames, attributeValues) != null)
+                                    y = Double.Parse(getElementAttribute("cy", valueNames, attributeValues).ToString().Replace('.', ','));
                                 double rx = Double.Parse(getElementAttribute("rx", valueNames, attributeValues).ToString().Replace('.', ','));
                                 double ry = Double.Parse(getElementAttribute("ry", valueNames, attributeValues).ToString().Replace('.', ','));
 
@@ -358,9 +393,9 @@ namespace SvgForCncLib
                                 // Commas become spaces, so "1,2 3,4" and "1 2 3 4" parse the same.
                                 // Tokens are then consumed as x, y pairs.
                                 string points = getElementAttribute("points", valueNames, attributeValues).ToString().Trim().Replace(',', ' ').Replace('.', ',');
-                                string[] p = points.Split(' ');
+                                string[] p = points.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Path poly = new Path(PathType.PolyLine);
-                                for (int i = 0; i < p.Length; i += 2)
+                                for (int i = 0; i + 1 < p.Length; i += 2)
                                 {
                                     poly.addPoint(new PathPoint(Double.Parse(p[i]), Double.Parse(p[i + 1])));
                                 }
@@ -462,8 +497,8 @@ namespace SvgForCncLib
                                         int j = i + 1;
                                         bool break_out = false;
                                         // Finds the next command letter or close command. The scan
-                                        // stops at the last token, so j never passes count - 1.
-                                        while(break_out==false && j!=count-1)
+                                        // stops after the last token, so j never passes count.
+                                        while(break_out==false && j<count)
                                         {
                                             if (p[j] == "L" ||
                                         p[j] == "l" ||
