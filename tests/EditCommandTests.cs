@@ -31,6 +31,10 @@ namespace De.Selmerex.Tests
         public void RotateRight90TurnsTheSquareAboutItsCentre()
         {
             CncEditor editor = Editor();
+            PolygonList drills = new PolygonList(Dimension.Level2D);
+            drills.List.Add(new Polygon(2f, 2f, 0f, 2).ToByteArray());
+            drills.UpdateMinMax();
+            editor.SetDrills(drills);
             editor.Edit.Rotate.RotateAll(90, true);
 
             // Clockwise: the corner at 10,0 goes to 0,0 and the one at 10,10 to 10,0.
@@ -38,6 +42,8 @@ namespace De.Selmerex.Tests
             Assert.Equal(0f, Points(editor)[1].Y, 3);
             Assert.Equal(10f, Points(editor)[2].X, 3);
             Assert.Equal(0f, Points(editor)[2].Y, 3);
+            // the drill turns with the square, from 2,2 to 2,8
+            Assert.Equal(8f, Polygon.GetY(editor.GetDrills().List[0]), 3);
         }
 
         [Fact]

@@ -138,7 +138,7 @@ namespace De.Selmerex.Tests
         [Fact]
         public void BridgeCutsAGapOfTheSetWidth()
         {
-            CncEditor editor = NewEditor(3, Diamond(0, 100));
+            CncEditor editor = NewEditor(3, Diamond(0, 100), Diamond(200, 1));
             editor.Settings.BridgeSettings.BridgeDiameterPlus1mm = false;
             editor.Settings.BridgeSettings.BridgeDiameterPlus = 2;
 
@@ -151,6 +151,11 @@ namespace De.Selmerex.Tests
             double width = Math.Sqrt(Math.Pow(points[gap].X - points[gap - 1].X, 2) + Math.Pow(points[gap].Y - points[gap - 1].Y, 2));
             Assert.Equal(5, width, 2);
             Assert.Equal(points[gap].X - 50, points[gap].Y, 2);
+
+            // a contour shorter than the bridge is cut away whole
+            editor.Edit.Bridge.NextSet(Screen(editor, 200.75, 0.25));
+            points = editor.GetVectors().List.Select(b => new Polygon(b)).ToArray();
+            Assert.DoesNotContain(Enumerable.Range(1, points.Length - 1), i => points[i].X > 150 && points[i].IsDown() && points[i - 1].IsDown());
 
             // closing the dialog ends bridge mode
             Application.OpenForms.OfType<DlgBridge>().Single().Close();
