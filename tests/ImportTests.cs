@@ -145,7 +145,8 @@ namespace De.Selmerex.Tests
                 "0", "LINE", "8", "0", "10", "500" }));
             string file = Write("a.svg", "<?xml version=\"1.0\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"100\" height=\"100\">" +
                 "<rect x=\"10.5\" y=\"10\" width=\"30\" height=\"20\" stroke=\"#ff0000\" fill=\"none\"/>" +
-                "<path d=\"M 50 50 L 90 50 L 90 90 Z\" stroke=\"#0000ff\" fill=\"none\"/></svg>");
+                "<path d=\"M 50 50 L 90 50 L 90 90 Z\" stroke=\"#0000ff\" fill=\"none\"/>" +
+                "<rect width=\"5\" height=\"5\" stroke=\"#ff0000\"/><path d=\"M 90 95 H 97\" stroke=\"#0000ff\"/></svg>");
             using (MainForm form = new MainForm())
             {
                 Open(form, dxf);
@@ -155,6 +156,9 @@ namespace De.Selmerex.Tests
                 Assert.Equal(new byte[] { 1, 2 }, Points(list).Select(p => p.T).Distinct().OrderBy(t => t));
                 Assert.Contains(Points(list), p => System.Math.Abs(p.X - 10.5) < 0.01);
                 Assert.DoesNotContain(Points(list), p => p.X > 100);
+                // a rect without x and y starts at 0, 0; a path's closing H is drawn
+                Assert.Contains(Points(list), p => p.IsDown() && p.X < 1);
+                Assert.Contains(Points(list), p => p.IsDown() && System.Math.Abs(p.X - 97) < 0.5);
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), list.Tools.GetTool(1).Argb);
                 Assert.Equal(System.Drawing.Color.Blue.ToArgb(), list.Tools.GetTool(2).Argb);
             }
@@ -214,8 +218,8 @@ namespace De.Selmerex.Tests
             string folder = TestFiles.NewFolder();
             string file = Write("a.nc", string.Join("\r\n", new[] {
                 "%", "N10 G90 G00 X0 Y0 Z5", "N20 G01 Z-1 F100", "N30 G01 X10 Y0", "N40 G02 X20 Y10 I0 J10",
-                "N50 G91", "N60 G25 L3", "N70 G01 X5", "N80 G26", "N90 G90", "N100 L5", "N110 M30",
-                "G98 L5", "G01 X99 Y99", "G98 L0", "" }));
+                "N50 G91", "N60 G25 L3", "N70 G01 X5", "N80 G26", "N90 G90", "N100 L5", "N105 L123", "N110 M30",
+                "G98 L5", "G01 X99 Y99", "G98 L0", "G98 L123", "G01 X77 Y77", "L0", "" }));
             PolygonList list = Read(new Din66025Reader(new DinProperties(), Path.Combine(folder, "t.tmp")), file, false);
 
             Polygon[] points = Points(list);
@@ -223,6 +227,7 @@ namespace De.Selmerex.Tests
             Assert.Contains(points, p => System.Math.Abs(p.X - 20) < 0.01 && System.Math.Abs(p.Y - 10) < 0.01);
             Assert.Equal(new float[] { 25, 30, 35 }, points.Where(p => p.Y == 10 && p.X > 20 && p.X < 40).Select(p => p.X).Distinct());
             Assert.Contains(points, p => p.X == 99 && p.Y == 99);
+            Assert.Contains(points, p => p.X == 77 && p.Y == 77);
         }
 
         [Fact]
