@@ -228,6 +228,13 @@ namespace De.Selmerex.Tests
             Assert.Equal(new float[] { 25, 30, 35 }, points.Where(p => p.Y == 10 && p.X > 20 && p.X < 40).Select(p => p.X).Distinct());
             Assert.Contains(points, p => p.X == 99 && p.Y == 99);
             Assert.Contains(points, p => p.X == 77 && p.Y == 77);
+
+            // with relative centres, an arc given by K alone turns about X0 Z4 (its I is 0)
+            file = Write("b.nc", "%\r\nG01 X0 Y0 Z-1 F100\r\nG02 X0 Z9 K5\r\nM30\r\n");
+            list = Read(new Din66025Reader(new DinProperties { G0203Relativ = true }, Path.Combine(folder, "u.tmp")), file, false);
+            Polygon[] arc = Points(list).Where(p => p.Z > -0.99).ToArray();
+            Assert.True(arc.Length > 2);
+            Assert.All(arc, p => Assert.Equal(5, System.Math.Sqrt(p.X * p.X + (p.Z - 4) * (p.Z - 4)), 2));
         }
 
         [Fact]

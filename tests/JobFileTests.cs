@@ -176,6 +176,12 @@ namespace De.Selmerex.Tests
 
             zip.UnZip(Path.Combine(folder, "a.zip"), Path.Combine(folder, "b.txt"));
             Assert.Equal("G01 X10 Y20", File.ReadAllText(Path.Combine(folder, "b.txt")));
+
+            // an archive of two files unzips to the last one
+            File.WriteAllText(Path.Combine(folder, "c.txt"), "G00 Z5");
+            Zip.CreateZip(new System.Collections.Generic.List<string> { source, Path.Combine(folder, "c.txt") }, Path.Combine(folder, "two.zip"), 1);
+            zip.UnZip(Path.Combine(folder, "two.zip"), Path.Combine(folder, "b.txt"));
+            Assert.Equal("G00 Z5", File.ReadAllText(Path.Combine(folder, "b.txt")));
         }
     }
 }
