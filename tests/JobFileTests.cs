@@ -77,6 +77,11 @@ namespace De.Selmerex.Tests
             Assert.Equal(25, reader.Grf5Data.Vectors.Tools.GetTool(1).WorkingSpeedXY);
             Assert.Equal(1.5, reader.Grf5Data.Drills.Tools.GetTool(2).Diameter);
             Assert.Equal(10f, reader.Grf5Data.Vectors.Max.X);
+
+            // a folder that is missing is told in Message
+            writer = new Grf5Writer(Path.Combine(Path.GetDirectoryName(file), "missing", "job.grf5"), data);
+            writer.Save();
+            Assert.False(writer.Saved);
         }
 
         [Fact]
@@ -89,6 +94,14 @@ namespace De.Selmerex.Tests
             Grf4Writer writer = new Grf4Writer(file, data);
             writer.Save();
             Assert.True(writer.Saved, writer.Message);
+            // a grf4 file of an older writer marks the corner with G41
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(file);
+            System.Xml.XmlNode node = xml.GetElementsByTagName("Polygon")[2];
+            PolygonGRF4 record = new PolygonGRF4(System.Runtime.Remoting.Metadata.W3cXsd2001.SoapHexBinary.Parse(node.InnerText).Value);
+            record.SetG41();
+            node.InnerText = new System.Runtime.Remoting.Metadata.W3cXsd2001.SoapHexBinary(record.ToByteArray()).ToString();
+            xml.Save(file);
 
             Grf5Reader grf5Reader = new Grf5Reader(true);
             Assert.True(grf5Reader.IsThis(file));
@@ -104,6 +117,7 @@ namespace De.Selmerex.Tests
                 Assert.Equal(15f, corner.X);
                 Assert.Equal(15f, corner.Y);
                 Assert.True(corner.IsDown());
+                Assert.Equal(1, corner.GetG4142());
                 Assert.Equal("Mill 3", vectors.Tools.GetTool(1).Name);
                 Assert.Equal(3, vectors.Tools.GetTool(1).Diameter);
                 Assert.Equal(25, vectors.Tools.GetTool(1).WorkingSpeedXY);
