@@ -197,6 +197,19 @@ namespace De.Selmerex.Tests
             Assert.Equal(new long[] { 0, 0, 200 }, moves[7]);
             // the board stops after the last record
             Assert.Equal(1, (byte)Member(Member(records[records.Count - 1], "DOPISZ_DANE"), "dane_Status") & 1);
+
+            // a move of more than 65535 steps is cut into records of at most that many, and the
+            // other axes' steps still add up: to 700, 5.005 the 1001 of Y beside 140000 of X
+            steps = JobSteps.Create(Square(700, 5.005f), 1, connector.SMCSettings, connector.GlobPosition);
+            puffer = Activator.CreateInstance(Internal("Core.Mill.Puffer"), connector);
+            puffer.GetType().GetMethod("SetList", new[] { typeof(List<Step>) }).Invoke(puffer, new object[] { steps });
+            Assert.True((bool)puffer.GetType().GetMethod("Charge").Invoke(puffer, null));
+            long y = 0;
+            foreach (object record in (IList)puffer.GetType().GetMethod("GetSimPufferData").Invoke(puffer, null))
+            {
+                y += ((Step)Member(record, "Step")).LineIndex == 1 ? (ushort)Member(Member(record, "DOPISZ_DANE"), "Y") : 0;
+            }
+            Assert.Equal(1001, y);
         }
 
         [Fact]
