@@ -326,6 +326,13 @@ namespace De.Selmerex.Tests
                     Assert.True(Field<DevExpress.XtraBars.BarStaticItem>(info, name).Width >= TextRenderer.MeasureText("99h 59min 59s", info.Font).Width, name);
                 }
                 info.Close();
+
+                // Pic tester's copy with no command listed copies nothing
+                form.CommandBar.LinksPersistInfo.Single(l => l.Item.Caption == "Pic tester").Item.PerformClick();
+                DlgPicTester tester = form.OwnedForms.OfType<DlgPicTester>().Single();
+                Click(tester, "SimpleButtonResetClick");
+                Click(tester, "SimpleButtonCopyClick");
+                tester.Close();
             }
         }
     }
