@@ -95,6 +95,12 @@ namespace De.Selmerex.Tests
             // no way or no steps a turn: 0, not a division by zero
             Assert.Equal(0, StepCalc.GetSteps(1000, 0, 12.5));
             Assert.Equal(0, StepCalc.GetMM(0, 5, 2500));
+
+            // a tangential knife on A turns once in its own steps a turn
+            SMCSettings settings = new SMCSettings();
+            settings.AxisA.Tangential.On = true;
+            settings.AxisA.Tangential.StepsTurn = 200;
+            Assert.Equal(200, settings.GetAStepsMM() * 2 * Math.PI, 9);
         }
 
         [Fact]
