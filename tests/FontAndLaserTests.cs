@@ -63,6 +63,14 @@ namespace De.Selmerex.Tests
                 Polygon[] red = down.Where(p => p.T == 5).ToArray();
                 Assert.Equal(new float[] { 100, 128, 52, 80 }, new[] { red.Min(p => p.X), red.Max(p => p.X), red.Min(p => p.Y), red.Max(p => p.Y) });
                 Assert.Equal(down.Length, black.Length + red.Length);
+
+                // a lead-in of 10 pixels is 40 units before the first row, on every run
+                Field<SpinEdit>(control, "spinEditVorNachlauf").Value = 10;
+                for (int run = 0; run < 2; run++)
+                {
+                    control.GetType().GetMethod("simpleButtonStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+                    Assert.Contains("PU-40 ", File.ReadAllText(control.getOutputFile()));
+                }
             }
         }
 
@@ -109,6 +117,24 @@ namespace De.Selmerex.Tests
             Assert.True(uprights.First(x => x > uprights[0] + right - left + 1f) - (uprights[0] + right - left) > right - left);
             float[] it = font.GetPath("IT", 100f, 0f, 0f).Where(v => !v.PenUp).Select(v => v.X).Distinct().OrderBy(x => x).ToArray();
             Assert.Single(it, x => x < it[0] + 5f);
+        }
+
+        [Fact]
+        public void LetterWithATwoWayConnectionOrWithoutOutlineIsMade()
+        {
+            Assert.Empty(new CNCLetter(" ", "DejaVu Sans").PathPoints);
+            CNCLetter letter = new CNCLetter("I", "DejaVu Sans");
+            int[] ids = letter.PathPoints.Values.Where(p => p.Visible).Select(p => p.Id).ToArray();
+            letter.StartPointId = ids[0];
+            letter.AddTwoWayConnection(ids[0], ids[1], PathPointConnectionType.Normal);
+            System.Threading.Thread run = new System.Threading.Thread(letter.GenerateCNCPath) { IsBackground = true };
+            run.Start();
+            bool ended = run.Join(3000);
+            if (!ended)
+            {
+                run.Abort();
+            }
+            Assert.True(ended);
         }
 
         static float DistanceToCut(PointF aPoint, PointF[] aCut)
