@@ -20,7 +20,7 @@ using Xunit;
 namespace De.Selmerex.Tests
 {
     /// <summary>
-    /// 027's dialogs as the main window opens them: the settings dialog with its pages and
+    /// SMC5D's dialogs as the main window opens them: the settings dialog with its pages and
     /// password, and the laser material list.
     /// </summary>
     public class MachineDialogTests

@@ -18,7 +18,7 @@ using Xunit;
 namespace De.Selmerex.Tests
 {
     /// <summary>
-    /// The controller library (027) without a board: the records exchanged with the board, step
+    /// The controller library (SMC5D) without a board: the records exchanged with the board, step
     /// calculation, settings file, and a job from the editor's drawing to the prepared records and
     /// the simulation.
     /// </summary>
@@ -27,7 +27,7 @@ namespace De.Selmerex.Tests
         static readonly Assembly Program = typeof(Connector).Assembly;
 
         /// <summary>
-        /// A type of 027 the program keeps internal.
+        /// A type of SMC5D the program keeps internal.
         /// </summary>
         internal static Type Internal(string aName)
         {

@@ -1,5 +1,5 @@
 // Makes DejaVuSans.cncfont, the single-line font of the Text command, from the system font
-// DejaVu Sans with 004's own authoring calls (README, Data files). Not part of the program.
+// DejaVu Sans with CNCFont's own authoring calls (README, Data files). Not part of the program.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

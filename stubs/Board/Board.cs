@@ -1,4 +1,4 @@
-// Stand-in for the controller board (a device): the board's state and its answers to 027's LAN
+// Stand-in for the controller board (a device): the board's state and its answers to SMC5D's LAN
 // driver; started by Program.cs in this folder. Not the board's firmware.
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ using System.Threading;
 namespace Board
 {
 	/// <summary>
-	/// The board's state and its answers to 027's LAN driver (Core/Pic32LAN.cs over TCPClient):
+	/// The board's state and its answers to SMC5D's LAN driver (Core/Pic32LAN.cs over TCPClient):
 	/// every command is one 64-byte packet with its code in byte 63; the read commands get one
 	/// 64-byte packet back. Positions are step counters. The axes move at the speeds the commands
 	/// give (timer periods, Pic32Speed), scaled by the speed percent of CHANGE_SPEED, without ramps.
@@ -490,7 +490,7 @@ namespace Board
 		#region Axes
 
 		/// <summary>
-		/// Axis directions of a move code (027 Core/_.cs ManualMoveAxis). The corner codes of the
+		/// Axis directions of a move code (SMC5D Core/_.cs ManualMoveAxis). The corner codes of the
 		/// XY reference run go where Move/Axis.RunToXY sends them: XYPlus left below (LU), XYMinus
 		/// right below (RU), XYPlus2 left above (LO), XYMinus2 right above (RO). XY2Plus/XY2Minus
 		/// (DoublePlus/DoubleMinus) and XPlus2/XMinus2 move the second motor alone.

@@ -1,6 +1,6 @@
-// Stand-in for the controller board (a device): the SMC5D board that 027's LAN driver
+// Stand-in for the controller board (a device): the SMC5D board that the program's LAN driver
 // (Core/Pic32LAN.cs over TCPClient in Core/Machine_Device_Control.cs) talks to. It listens on
-// 127.0.0.1, answers the driver's commands with the records 027 reads (position, status, inputs
+// 127.0.0.1, answers the driver's commands with the records SMC5D reads (position, status, inputs
 // and outputs, job state, laser record, flash with a serial number), and moves its axes by the
 // manual, reference and switch moves and the job data it receives. Its serial number is in no
 // list of free numbers: the program finds no licence for it.
@@ -16,7 +16,7 @@ namespace Board
 	internal static class Program
 	{
 		/// <summary>
-		/// LanSettings.Port's default in 027's Settings/GeneralSettings.cs.
+		/// LanSettings.Port's default in SMC5D's Settings/GeneralSettings.cs.
 		/// </summary>
 		private const int C_DefaultPort = 5000;
 

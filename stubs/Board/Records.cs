@@ -1,17 +1,17 @@
 // Stand-in for the controller board (a device): the records the board stand-in exchanges with the
-// program over LAN, laid out as 027 lays them out.
+// program over LAN, laid out as SMC5D lays them out.
 using System;
 using System.Runtime.InteropServices;
 
 namespace Board
 {
-	// The records the board exchanges with the program, byte for byte as 027 lays them out
+	// The records the board exchanges with the program, byte for byte as SMC5D lays them out
 	// (packed, little-endian, the command code in byte 63 of each 64-byte packet). Only the fields
-	// are repeated here; what each one means is taken from 027's Core/Records.cs, Core/_.cs and the
+	// are repeated here; what each one means is taken from SMC5D's Core/Records.cs, Core/_.cs and the
 	// code that fills or reads them.
 
 	/// <summary>
-	/// Reply to READ_DATA (code 5), 027 Core/Records.cs.
+	/// Reply to READ_DATA (code 5), SMC5D Core/Records.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct OdczytajDane
@@ -44,7 +44,7 @@ namespace Board
 
 	/// <summary>
 	/// One job record (code 6 data) and the payload of the manual, speed and relay commands,
-	/// 027 Core/Records.cs.
+	/// SMC5D Core/Records.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct DOPISZ_DANE
@@ -64,7 +64,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// Reply to READ_LASER_ONLINE (code 21), 027 Core/Records.cs.
+	/// Reply to READ_LASER_ONLINE (code 21), SMC5D Core/Records.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct LASER_ODCZYTAJ_DANE
@@ -75,7 +75,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// Reply to READ_DEBUG_JOB_DATA (code 48), 027 Core/Records.cs.
+	/// Reply to READ_DEBUG_JOB_DATA (code 48), SMC5D Core/Records.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct DEBUG_JOB
@@ -85,7 +85,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT (10), READ_INIT (11) and SET_COUNTER (17), 027 Core/_.cs.
+	/// WRITE_INIT (10), READ_INIT (11) and SET_COUNTER (17), SMC5D Core/_.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT
@@ -117,7 +117,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT_LASER_GRANIT (19) and READ_INIT_LASER (20), 027 Core/_.cs.
+	/// WRITE_INIT_LASER_GRANIT (19) and READ_INIT_LASER (20), SMC5D Core/_.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT_LASER
@@ -136,7 +136,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT_REFERENCJA_WEJSCIA (33) and its read (34), 027 Core/_.cs.
+	/// WRITE_INIT_REFERENCJA_WEJSCIA (33) and its read (34), SMC5D Core/_.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT_REFERENCE
@@ -164,7 +164,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// Reference and switch moves (13, 14, 36, 37, 68), 027 Core/_.cs.
+	/// Reference and switch moves (13, 14, 36, 37, 68), SMC5D Core/_.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct JAZDA_NA_I_OD_LACZNIKA
@@ -176,7 +176,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// JustXY (64), 027 Core/_.cs.
+	/// JustXY (64), SMC5D Core/_.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct JUST_XY
@@ -186,7 +186,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// Record to bytes and back, as 027's Core/StructByteArray does.
+	/// Record to bytes and back, as SMC5D's Core/StructByteArray does.
 	/// </summary>
 	internal static class Raw
 	{

@@ -1,6 +1,6 @@
-/* Stand-in for the Basler GigE camera libraries norraRia.easyMarker.BaslerGigENative (008) and
- * norraRia.easyMarker.BaslerGigENative3_2 (009), built from this one file under both names.
- * There is no pylon runtime and no Basler camera here: it reports no device. (008 and 009 hide
+/* Stand-in for the Basler GigE camera libraries norraRia.easyMarker.BaslerGigENative and
+ * norraRia.easyMarker.BaslerGigENative3_2, built from this one file under both names.
+ * There is no pylon runtime and no Basler camera here: it reports no device. (Both camera interfaces hide
  * these cameras anyway when their probe for the pylon libraries fails, as it does here.) */
 
 struct RawImageInfo

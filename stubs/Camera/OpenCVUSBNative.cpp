@@ -1,4 +1,4 @@
-// Stand-in for norraRia.easyMarker.OpenCVUSBNative, the USB camera library that 011's
+// Stand-in for norraRia.easyMarker.OpenCVUSBNative, the USB camera library that OpenCVUSBCameraInterface's
 // OpenCVUSBCameraInterface P/Invokes (Cdecl, 1 = success). There is no camera here: camera 0
 // serves the image file named by the environment variable SELMEREX_CAMERA_IMAGE, decoded with
 // OpenCV, as its every frame (at the file's own size, 24-bit BGR). With the variable unset or

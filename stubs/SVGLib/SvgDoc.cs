@@ -1,5 +1,5 @@
 // Stand-in for the SVGLib document library (SvgDoc, SvgElement), which no registry serves. Written
-// from its callers (028 SVGReader, 029 SvgHelper) over System.Xml, with only the members they call.
+// from its callers (SVGReader, SvgHelper) over System.Xml, with only the members they call.
 using System;
 using System.Collections;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for SlimDX's DirectInput (SlimDX.DirectInput), which 013's JoystickAdmin reads a game
+// Stand-in for SlimDX's DirectInput (SlimDX.DirectInput), which Joystick's JoystickAdmin reads a game
 // controller with; no registry serves it for this. A device: one game controller is attached only
 // while the environment variable SELMEREX_JOYSTICK names an existing text file, which holds the
 // controller's axes and buttons and is read again at each Poll:

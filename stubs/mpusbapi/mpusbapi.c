@@ -1,4 +1,4 @@
-/* Stand-in for mpusbapi.dll, Microchip's USB driver library that 027's Core/Pic32USB.cs
+/* Stand-in for mpusbapi.dll, Microchip's USB driver library that SMC5D's Core/Pic32USB.cs
  * P/Invokes (Cdecl). There is no USB board here: no device is attached. The device count is 0,
  * so Pic32USB.CONNECT gives false; an open gives INVALID_HANDLE_VALUE, and reads and writes
  * fail (MPUSB_FAIL, nothing transferred), which Pic32USB reports or throws as NotFound. */

@@ -5,7 +5,7 @@ using norraRia.easyMarker.Interop;
 namespace De.Selmerex.Program
 {
     /// <summary>
-    /// The machine as the camera plug-in (easyMarker) moves it, over 027's connector: a move to an
+    /// The machine as the camera plug-in (easyMarker) moves it, over SMC5D's connector: a move to an
     /// absolute position in mm runs as a job of one step from the current position (so the
     /// board's licence and the restricted areas apply as to every move to a position), and the
     /// position is the machine's X and Y in mm.

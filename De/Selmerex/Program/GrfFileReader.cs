@@ -5,7 +5,7 @@ using De.Selmerex.Utility.CNC;
 namespace De.Selmerex.Program
 {
     /// <summary>
-    /// Offers the old .grf reader (022) in the Open list: its 26-byte polygons and tool records
+    /// Offers the old .grf reader (De.Selmerex.Grf) in the Open list: its 26-byte polygons and tool records
     /// are turned into the editor's polygons and tools.
     /// </summary>
     public class GrfFileReader : I_FileReader, I_CncData

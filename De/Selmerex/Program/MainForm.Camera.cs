@@ -20,8 +20,8 @@ using norraRia.OBVAVIA.Interop.Settings;
 namespace De.Selmerex.Program
 {
     /// <summary>
-    /// The camera marker plug-ins: easyMarker (007) finds the markers around the job with the
-    /// camera and places the job onto them; OBVAVIA (005) turns the job by the angle between two
+    /// The camera marker plug-ins: easyMarker finds the markers around the job with the
+    /// camera and places the job onto them; OBVAVIA turns the job by the angle between two
     /// marker positions taken from the machine. Both come from a MEF container over the program's
     /// assembly, which the plug-ins reach as ServiceLocator.Instance. Their licence checks (trial,
     /// key file in the settings folder) are their own.

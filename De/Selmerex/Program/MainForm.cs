@@ -247,7 +247,7 @@ namespace De.Selmerex.Program
         }
 
         /// <summary>
-        /// 018's bitmap-to-HPGL control in its own window; each HPGL file it finishes is read into
+        /// bildlaserControl's bitmap-to-HPGL control in its own window; each HPGL file it finishes is read into
         /// the editor.
         /// </summary>
         private void BitmapToLaser()
@@ -267,7 +267,7 @@ namespace De.Selmerex.Program
         }
 
         /// <summary>
-        /// Asks for a text and its height and inserts it in 004's CNC font as paths of tool 1.
+        /// Asks for a text and its height and inserts it in CNCFont's CNC font as paths of tool 1.
         /// </summary>
         private void InsertText()
         {

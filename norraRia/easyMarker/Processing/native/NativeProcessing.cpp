@@ -1,4 +1,4 @@
-// norraRia.easyMarker.NativeProcessing: the marker image processing that 012's MarkerRecognizer
+// norraRia.easyMarker.NativeProcessing: the marker image processing that easyMarker.Processing's MarkerRecognizer
 // and ImageProcessor classes P/Invoke, written over OpenCV.
 // Protocol (all Cdecl, 1 = success, 0 = failure): XX_ProcessImage processes the image imgInfo
 // describes (8-bit, 1, 3 or 4 channels, BGR), keeps its results here and returns their counts;
