@@ -490,7 +490,7 @@ namespace Board
 		#region Axes
 
 		/// <summary>
-		/// Axis directions of a move code (SMC5D Core/_.cs ManualMoveAxis). The corner codes of the
+		/// Axis directions of a move code (SMC5D Core/BoardTypes.cs ManualMoveAxis). The corner codes of the
 		/// XY reference run go where Move/Axis.RunToXY sends them: XYPlus left below (LU), XYMinus
 		/// right below (RU), XYPlus2 left above (LO), XYMinus2 right above (RO). XY2Plus/XY2Minus
 		/// (DoublePlus/DoubleMinus) and XPlus2/XMinus2 move the second motor alone.

@@ -7,7 +7,7 @@ namespace Board
 {
 	// The records the board exchanges with the program, byte for byte as SMC5D lays them out
 	// (packed, little-endian, the command code in byte 63 of each 64-byte packet). Only the fields
-	// are repeated here; what each one means is taken from SMC5D's Core/Records.cs, Core/_.cs and the
+	// are repeated here; what each one means is taken from SMC5D's Core/Records.cs, Core/BoardTypes.cs and the
 	// code that fills or reads them.
 
 	/// <summary>
@@ -85,7 +85,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT (10), READ_INIT (11) and SET_COUNTER (17), SMC5D Core/_.cs.
+	/// WRITE_INIT (10), READ_INIT (11) and SET_COUNTER (17), SMC5D Core/BoardTypes.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT
@@ -117,7 +117,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT_LASER_GRANIT (19) and READ_INIT_LASER (20), SMC5D Core/_.cs.
+	/// WRITE_INIT_LASER_GRANIT (19) and READ_INIT_LASER (20), SMC5D Core/BoardTypes.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT_LASER
@@ -136,7 +136,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// WRITE_INIT_REFERENCJA_WEJSCIA (33) and its read (34), SMC5D Core/_.cs.
+	/// WRITE_INIT_REFERENCJA_WEJSCIA (33) and its read (34), SMC5D Core/BoardTypes.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct INIT_REFERENCE
@@ -164,7 +164,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// Reference and switch moves (13, 14, 36, 37, 68), SMC5D Core/_.cs.
+	/// Reference and switch moves (13, 14, 36, 37, 68), SMC5D Core/BoardTypes.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct JAZDA_NA_I_OD_LACZNIKA
@@ -176,7 +176,7 @@ namespace Board
 	}
 
 	/// <summary>
-	/// JustXY (64), SMC5D Core/_.cs.
+	/// JustXY (64), SMC5D Core/BoardTypes.cs.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	internal struct JUST_XY
