@@ -860,7 +860,5 @@ namespace De.Selmerex.SMC5D.Dialogs
                 }
             }
         }
-
-        private delegate void InvokeDelegate();
     }
 }
