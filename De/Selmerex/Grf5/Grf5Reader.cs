@@ -216,8 +216,7 @@ namespace De.Selmerex.Grf5
          }
       myPolygon.ID             = myPolygonGrf4.ID;
       myPolygon.Wait           = myPolygonGrf4.Wait;
-      // The G code is taken from the GRF4 record; values other
-      // than 1 or 2 give G40.
+      // The G code is taken from the GRF4 record; values other than 1 or 2 give G40.
       switch (myPolygonGrf4.GetG4142())
       {
          case 1:myPolygon.SetG41();break;
