@@ -1,7 +1,7 @@
 /* Stand-in for the Basler GigE camera libraries norraRia.easyMarker.BaslerGigENative and
  * norraRia.easyMarker.BaslerGigENative3_2, built from this one file under both names.
- * There is no pylon runtime and no Basler camera here: it reports no device. (Both camera interfaces hide
- * these cameras anyway when their probe for the pylon libraries fails, as it does here.) */
+ * There is no pylon runtime and no Basler camera here: it reports no device. (Both camera
+ * interfaces hide these cameras anyway when their probe for the pylon libraries fails, as it does here.) */
 
 struct RawImageInfo
 {
