@@ -78,7 +78,7 @@ namespace De.Selmerex.Tests
             Assert.Equal(1.5, reader.Grf5Data.Drills.Tools.GetTool(2).Diameter);
             Assert.Equal(10f, reader.Grf5Data.Vectors.Max.X);
 
-            // a folder that is missing is told in Message
+            // saving into a folder that is missing fails without throwing
             writer = new Grf5Writer(Path.Combine(Path.GetDirectoryName(file), "missing", "job.grf5"), data);
             writer.Save();
             Assert.False(writer.Saved);

@@ -58,14 +58,14 @@ namespace De.Selmerex.SMC5D.Core.Mill
 
         private ushort CreateDelta(long aDelta, int aAxis)
         {
-            // The share of this chunk may be fractional.
+            // The share of this chunk may be fractional; its remainder is carried.
             long vAbsDelta = Math.Abs(aDelta);
             // The division's remainders are summed; once the sum reaches the chunk count, the chunk
             // gets one more step. For 5 steps in 2 chunks: 2 with 1 carried, then 2 and, as the
             // carry reaches 2, one more gives 3, for a total of 5.
             ushort uDelta = (ushort)(vAbsDelta / myDivider);
             myComma[aAxis] = myComma[aAxis] + vAbsDelta % myDivider;
-            // The carry is kept in whole steps times the chunk count, so it stays in the range [0, myDivider).
+            // The carry holds the remainders in whole steps, so it stays in the range [0, myDivider).
             if (myComma[aAxis] >= myDivider)
             {
                 uDelta++;
