@@ -163,8 +163,12 @@ namespace De.Selmerex.Tests
                 settings.StartAngle = 10f;
                 settings.Offset = 0.1f;
                 settings.Align = false;
+                MethodInfo dragKnife = typeof(MainForm).GetMethod("DragKnife", BindingFlags.NonPublic | BindingFlags.Instance);
+                // with nothing open, the command does nothing
+                dragKnife.Invoke(form, null);
+                Assert.Empty(form.Editor.GetVectors().List);
                 form.Editor.SetVectors(Square(0, 0));
-                typeof(MainForm).GetMethod("DragKnife", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                dragKnife.Invoke(form, null);
                 result = form.Editor.GetVectors().List.ConvertAll(b => new Polygon(b));
             }
 

@@ -213,6 +213,10 @@ namespace De.Selmerex.Program
         /// </summary>
         private void DragKnife()
         {
+            if (myEditor.GetVectors().List.Count == 0)
+            {
+                return;
+            }
             float offset = (float)myEditor.Calculation.GetNumberFromMMToFile(myEditorSettings.Unit, myEditorSettings.Factor.GetSelectedFactor().Y, mySkalpSettings.Offset);
             SkalpCorrection correction = new SkalpCorrection(myEditor.GetVectors(), mySkalpSettings.StartAngle, offset, mySkalpSettings.Scale);
             if (mySkalpSettings.Align)
