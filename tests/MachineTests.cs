@@ -222,6 +222,8 @@ namespace De.Selmerex.Tests
         public void SimulatedSquareEndsAtItsStartWithAWorkTime()
         {
             Connector connector = NewConnector();
+            // as with no board found: the read data's Z at the axis length, the display's at 0
+            connector.GetType().GetMethod("ResetCounters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(connector, null);
             List<Step> steps = JobSteps.Create(Square(0, 0), 1, connector.SMCSettings, connector.GlobPosition);
             JobSim sim = new JobSim(connector, steps);
             SMCStatus end = SMCStatus.None;

@@ -28,16 +28,15 @@ namespace De.Selmerex.SMC5D.Move
 		public JobSim(Basics.Connector aConnector)
 		{
 			myConnector = aConnector;
-			// The simulator is created from the connector's current read data, so it starts from
-			// the controller's last known state.
-			myPic32DLLSim = new Core.Sim.Pic32DllSim(myConnector.ODCZYTAJ_DANE);
+			// The simulator starts from the position the steps start from, the one the display shows.
+			myPic32DLLSim = new Core.Sim.Pic32DllSim(GetStartData(aConnector));
 			myPuffer = new Core.Mill.Puffer(aConnector); 
 		}
 		
 		public JobSim(Basics.Connector aConnector, System.String aFile)
 		{
 			myConnector = aConnector;
-			myPic32DLLSim = new Core.Sim.Pic32DllSim(myConnector.ODCZYTAJ_DANE);
+			myPic32DLLSim = new Core.Sim.Pic32DllSim(GetStartData(aConnector));
 			myPuffer = new Core.Mill.Puffer(aConnector); 
 			myPuffer.SetList(aFile);
 		}
@@ -45,9 +44,24 @@ namespace De.Selmerex.SMC5D.Move
 		public JobSim(Basics.Connector aConnector, System.Collections.Generic.List<Step> aList)
 		{
 			myConnector = aConnector;
-			myPic32DLLSim = new Core.Sim.Pic32DllSim(myConnector.ODCZYTAJ_DANE);
+			myPic32DLLSim = new Core.Sim.Pic32DllSim(GetStartData(aConnector));
 			myPuffer = new Core.Mill.Puffer(aConnector); 
 			myPuffer.SetList(aList);
+		}
+		
+		/// <summary>
+		/// The connector's read data with the position of GlobPosition, which the steps start from.
+		/// </summary>
+		private static OdczytajDane GetStartData(Basics.Connector aConnector)
+		{
+			OdczytajDane data = aConnector.ODCZYTAJ_DANE;
+			Basics.GlobPosition position = aConnector.GlobPosition;
+			data.X = position.X;
+			data.Y = position.Y;
+			data.Z = position.Z;
+			data.A = position.A;
+			data.B = position.B;
+			return data;
 		}
 		
 		private void ThreadUpdate()
