@@ -57,6 +57,17 @@ namespace De.Selmerex.Tests
             Assert.Equal(0f, Points(editor)[1].Y, 3);
             editor.Edit.Undo.Redo();
             Assert.Equal(10f, Points(editor)[1].Y, 3);
+            // back at the newest state, the step that Back saved for Redo is gone again
+            Assert.Equal(1, editor.Edit.Undo.GetUndoNumbers());
+        }
+
+        [Fact]
+        public void CentreOnTheZeroPointWithoutOneCentresOnTheOrigin()
+        {
+            CncEditor editor = Editor();
+            editor.Edit.Move.SetVectorsToCentreOfZeroPoint(false);
+            Assert.Equal(-5f, editor.GetVectors().Min.X, 3);
+            Assert.Equal(5f, editor.GetVectors().Max.Y, 3);
         }
 
         [Fact]

@@ -57,8 +57,8 @@ namespace De.Selmerex.Editor.Edit {
             {
                 this.Undo(aUndo);
                 this.SetList(true);
-                // Assumes GetZero returns a position here; it is not checked for null.
-                Position position = this.myCncEditor.Edit.Positions.GetZero();
+                // Without a zero point, the machine origin is taken.
+                Position position = this.myCncEditor.Edit.Positions.GetZeroMaterial();
                 this.SetToCentre(new PointD(position.X, position.Y), true);
                 this.myCncEditor.RadiusListDeletedEvent();
             }
@@ -113,7 +113,7 @@ namespace De.Selmerex.Editor.Edit {
             {
                 this.Undo(aUndo);
                 this.SetList(false);
-                Position position = this.myCncEditor.Edit.Positions.GetZero();
+                Position position = this.myCncEditor.Edit.Positions.GetZeroMaterial();
                 this.SetToCentre(new PointD(position.X, position.Y), false);
                 this.myCncEditor.RadiusListDeletedEvent();
             }

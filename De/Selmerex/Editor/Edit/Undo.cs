@@ -115,8 +115,8 @@ namespace De.Selmerex.Editor.Edit
         if (this.myList.Count == this.myIndex)
         {
           this.Save("", true);
-          this.mySavedIndex = myIndex;
           this.myIndex--;
+          this.mySavedIndex = myIndex;
         }
         this.myIndex--;
 
