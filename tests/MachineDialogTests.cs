@@ -72,6 +72,14 @@ namespace De.Selmerex.Tests
                 speeds.MaximalSpeedXY = 30;
                 laser.On = false;
                 sensor.ScanOffsetX = -1.25m;
+
+                // the backlash page takes the retraction position in the unit it shows
+                connector.GlobPosition.X = 98;
+                Backlash backlash = Field<Backlash>(dialog, "myBacklash");
+                backlash.On = true;
+                backlash.UnitMM = false;
+                Click(backlash, "simpleButtonSetRXY_Click");
+                Assert.Equal(98m, backlash.X);
                 Click(dialog, "ButtonOkClick");
             }
 
@@ -284,6 +292,7 @@ namespace De.Selmerex.Tests
                 Assert.Equal(200, Field<TrackBarControl>(dialog, "trackBarControlStartPower").Value);
                 Assert.Equal(800, Field<TrackBarControl>(dialog, "trackBarControlMaxPower").Value);
                 Assert.Equal("80%", Field<Label>(dialog, "labelMaxPower").Text);
+                Assert.Equal(800, Convert.ToInt32(dialog.GetType().GetProperty("Speed").GetValue(dialog)));
                 window.Close();
             }
         }

@@ -253,6 +253,26 @@ namespace De.Selmerex.Tests
             Assert.Null(Member(connector, "myJobSim"));
             Assert.True(workTime > 0, "work time " + workTime);
         }
+
+        [Fact]
+        public void ARecordThatArrivesInTwoPartsIsReadWhole()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            SMC5D.Core.TCPClient client = new SMC5D.Core.TCPClient("", ((IPEndPoint)listener.LocalEndpoint).Port, IPAddress.Loopback.ToString(), 8, 30);
+            client.Init();
+            using (TcpClient board = listener.AcceptTcpClient())
+            {
+                NetworkStream stream = board.GetStream();
+                stream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+                new Thread(() => { Thread.Sleep(300); stream.Write(new byte[] { 4, 5, 6, 7, 8 }, 0, 5); }).Start();
+                Assert.True(SpinWait.SpinUntil(() => client.Connected, 3000));
+                Thread.Sleep(100);
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, client.ReceiveData(8));
+            }
+            client.Close();
+            listener.Stop();
+        }
     }
 
     /// <summary>

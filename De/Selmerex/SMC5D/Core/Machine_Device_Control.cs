@@ -127,10 +127,16 @@ namespace De.Selmerex.SMC5D.Core
             {
                 try
                 {
-                    // Always returns a full buffer of the configured block size, even when fewer
-                    // bytes arrived; callers cannot tell the received count from the result.
+                    // Reads until a full block of the configured size has arrived, as TCP may hand
+                    // a record over in several parts.
                     Byte[] tDestinationBytes = new Byte[mySize];
-                    Int32 Bytes = myClientStream.Read(tDestinationBytes, 0, tDestinationBytes.Length);
+                    Int32 Bytes = 0;
+                    Int32 tReceived = 0;
+                    do
+                    {
+                        Bytes = myClientStream.Read(tDestinationBytes, tReceived, tDestinationBytes.Length - tReceived);
+                        tReceived += Bytes;
+                    } while (Bytes > 0 && tReceived < tDestinationBytes.Length);
                     // A read of zero bytes means the peer ended the connection.
                     if (Bytes == 0) // Wenn die Anzahl Bytes null ist, dann wurde die Verbindung beendet
                     {

@@ -89,14 +89,13 @@ namespace De.Selmerex.SMC5D.Dialogs
         
 
         /// <summary>
-        /// The slider value is returned cast to byte, while the slider itself ranges from 1 to
-        /// 1000.
+        /// The slider value, from 1 to 1000, of the same type as INIT_LASER.MaxPower.
         /// </summary>
-        public byte Speed
+        public ushort Speed
         {
             get
             {
-                return (byte)(this.trackBarControlMaxPower.Value);
+                return (ushort)(this.trackBarControlMaxPower.Value);
             }
             set
             {

@@ -586,13 +586,24 @@ namespace De.Selmerex.SMC5D.Dialogs.Settings
     /// </summary>
     private void simpleButtonSetRXY_Click(object sender, EventArgs e)
     {
-      // Copies the retraction position converted to millimetres into all five fields, whatever
-      // unit the radio group shows, so in step mode these numbers are still millimetres.
-      this.calcEditX.EditValue = myRPosition.GetMMX(myConnector.SMCSettings);
-      this.calcEditY.EditValue = myRPosition.GetMMY(myConnector.SMCSettings);
-      this.calcEditZ.EditValue = myRPosition.GetMMZ(myConnector.SMCSettings);
-      this.calcEditA.EditValue = myRPosition.GetMMA(myConnector.SMCSettings);
-      this.calcEditB.EditValue = myRPosition.GetMMB(myConnector.SMCSettings);
+      // Copies the retraction position into all five fields in the unit the radio group shows:
+      // millimetres, or the position's own step counts; a disabled A or B axis reads 0 in both.
+      if (UnitMM)
+      {
+        this.calcEditX.EditValue = myRPosition.GetMMX(myConnector.SMCSettings);
+        this.calcEditY.EditValue = myRPosition.GetMMY(myConnector.SMCSettings);
+        this.calcEditZ.EditValue = myRPosition.GetMMZ(myConnector.SMCSettings);
+        this.calcEditA.EditValue = myRPosition.GetMMA(myConnector.SMCSettings);
+        this.calcEditB.EditValue = myRPosition.GetMMB(myConnector.SMCSettings);
+      }
+      else
+      {
+        this.calcEditX.EditValue = myRPosition.X;
+        this.calcEditY.EditValue = myRPosition.Y;
+        this.calcEditZ.EditValue = myRPosition.Z;
+        this.calcEditA.EditValue = myConnector.SMCSettings.AxisA.On ? myRPosition.A : 0;
+        this.calcEditB.EditValue = myConnector.SMCSettings.AxisB.On ? myRPosition.B : 0;
+      }
     }
   }
 }
