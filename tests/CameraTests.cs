@@ -213,6 +213,16 @@ namespace De.Selmerex.Tests
             };
             OBVAVIATransformationSettings settings = new OBVAVIATransformationSettings(new List<OBVAVIAVectorIdxList> { job });
 
+            // the corners follow a change of the list
+            Near(20, job.MaxXMaxY.X, 1e-9);
+            job.Add(new OBVAVIAVectorIdx(new OBVAVIAVector(30, 40), 6));
+            Near(40, job.MinXMaxY.Y, 1e-9);
+            job.RemoveAt(2);
+            OBVAVIAVectorList corners = new OBVAVIAVectorList(job.Select(p => p.Point));
+            Near(20, corners.BottomRight.X, 1e-9);
+            corners.Add(new OBVAVIAVector(30, 40));
+            Near(40, corners.BottomLeft.Y, 1e-9);
+
             OBVAVIATransformationResult result = module.Transform(settings);
 
             Near(30, result.Angle, 1e-3);

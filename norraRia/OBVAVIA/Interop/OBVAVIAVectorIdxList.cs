@@ -5,8 +5,8 @@ using System.Linq;
 namespace norraRia.OBVAVIA.Interop
 {
     /// <summary>
-    /// A list of indexed points with cached bounding-box corners; the cache is never cleared, so
-    /// corners computed before the list changes go stale.
+    /// A list of indexed points with bounding-box corners, found again at each read of a corner
+    /// so that they follow changes to the list.
     /// </summary>
     public class OBVAVIAVectorIdxList : List<OBVAVIAVectorIdx>
     {
@@ -23,8 +23,7 @@ namespace norraRia.OBVAVIA.Interop
             {
                 // Throws InvalidOperationException on an empty list, because Min has no elements
                 // to compare.
-                if (!_minXY.HasValue)
-                    findExtends();
+                findExtends();
 
                 return _minXY ?? OBVAVIAVector.Zero;
             }
@@ -37,8 +36,8 @@ namespace norraRia.OBVAVIA.Interop
         {
             get
             {
-                // A bounding-box corner built from the cached extents, not necessarily an element
-                // of the list.
+                // A bounding-box corner built from the extents, not necessarily an element of the
+                // list.
                 return new OBVAVIAVector(MaxXMaxY.X, MinXMinY.Y);
             }
         }
@@ -50,8 +49,7 @@ namespace norraRia.OBVAVIA.Interop
         {
             get
             {
-                if (!_maxXY.HasValue)
-                    findExtends();
+                findExtends();
 
                 return _maxXY ?? OBVAVIAVector.Zero;
             }

@@ -10,8 +10,8 @@ namespace norraRia.OBVAVIA.Interop
     public class OBVAVIAVectorList : List<OBVAVIAVector>
     {
         /// <summary>
-        /// The extents are cached on first read and never cleared, so adding or removing items
-        /// afterwards leaves TopLeft and BottomRight stale.
+        /// The extents, found again at each read of a corner, as items may have been added or
+        /// removed since the last one.
         /// </summary>
         private OBVAVIAVector? _topLeft;
 
@@ -26,8 +26,7 @@ namespace norraRia.OBVAVIA.Interop
             {
                 // On an empty list, findExtends throws InvalidOperationException from Min, so no
                 // Zero fallback is reached.
-                if (!_topLeft.HasValue)
-                    findExtends();
+                findExtends();
 
                 return _topLeft ?? OBVAVIAVector.Zero;
             }
@@ -40,7 +39,7 @@ namespace norraRia.OBVAVIA.Interop
         {
             get
             {
-                // Composed from the cached corners, not from an actual element of the list.
+                // Composed from the corners, not from an actual element of the list.
                 return new OBVAVIAVector(BottomRight.X, TopLeft.Y);
             }
         }
@@ -52,8 +51,7 @@ namespace norraRia.OBVAVIA.Interop
         {
             get
             {
-                if (!_bottomRight.HasValue)
-                    findExtends();
+                findExtends();
 
                 return _bottomRight ?? OBVAVIAVector.Zero;
             }
