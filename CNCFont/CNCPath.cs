@@ -49,17 +49,17 @@ namespace CNCFont
         public float OutMaterialHeight
         {
             get { return _outMaterialHeight; }
-            set {_outMaterialHeight=value;}
+            set {_outMaterialHeight=value; _recreateVectors = true;}
         }
         public float TopLeftX
         {
             get { return _topLeftX; }
-            set { _topLeftX = value; }
+            set { _topLeftX = value; _recreateVectors = true; }
         }
         public float TopLeftY
         {
             get { return _topLeftY; }
-            set { _topLeftY = value; }
+            set { _topLeftY = value; _recreateVectors = true; }
         }
         public CNCPath()
             : base()
@@ -73,6 +73,7 @@ namespace CNCFont
         {
             _points.Clear();
             _lastDir = new Vector3();
+            _recreateVectors = true;
         }
         public void AddPoint(Vector2 v2)
         {
@@ -143,7 +144,9 @@ namespace CNCFont
         public IList<HPGLVector> GetVectors()
         {
             // Only clears the cache; the Count check below then rebuilds it, while an unchanged
-            // path returns the cached list.
+            // path returns the cached list. A deserialized path has no cache yet.
+            if (_vectors == null)
+                _vectors = new List<HPGLVector>();
             if (_recreateVectors)
                 _vectors.Clear();
             if(_points == null || _points.Count == 0)

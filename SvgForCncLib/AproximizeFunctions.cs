@@ -70,14 +70,14 @@ namespace SvgForCncLib
                     AproximizeHelpers.aproximizeLineFunction(_poly[i], _poly[i + 1], resolution, deltaL, ref p);
                 }
             }
-            // The closing edge from the last vertex back to the first is added separately; an
-            // empty polygon gives m = -1 and the indexer then returns default points instead of
-            // throwing.
+            // The closing edge from the last vertex back to the first is added separately, except
+            // for an open polyline; an empty polygon gives m = -1 and the indexer then returns
+            // default points instead of throwing.
             int m = _poly.getPointsCount() - 1;
-            if (_poly[m].X == _poly[0].X) {
+            if (_poly.getType() != PathType.PolyLine && _poly[m].X == _poly[0].X) {
                 AproximizeHelpers.aproximizeXFunction(_poly[m], _poly[0], resolution, deltaL, ref p);
             }
-            else {
+            else if (_poly.getType() != PathType.PolyLine) {
                 AproximizeHelpers.aproximizeLineFunction(_poly[m], _poly[0], resolution, deltaL, ref p);
             }
             return applyTransform(p, mat);

@@ -148,12 +148,8 @@ namespace SvgForCncLib {
             list.Add(p);
         }
 
-        /// <summary>
-        /// Elements are stored as PathGroup, so this cast to Path throws InvalidCastException
-        /// whenever the list holds any entry.
-        /// </summary>
-        public Path getPathGroup(int ndx) {
-            return (Path)list[ndx];
+        public PathGroup getPathGroup(int ndx) {
+            return (PathGroup)list[ndx];
         }
 
         public int getPathGroupsCount() {

@@ -388,13 +388,13 @@ namespace SvgForCncLib
                                 g.addPath(p);
                             }
 
-                            if (element == "polygon")
+                            if (element == "polygon" || element == "polyline")
                             {
                                 // Commas become spaces, so "1,2 3,4" and "1 2 3 4" parse the same.
-                                // Tokens are then consumed as x, y pairs.
+                                // Tokens are then consumed as x, y pairs. A polyline stays open.
                                 string points = getElementAttribute("points", valueNames, attributeValues).ToString().Trim().Replace(',', ' ').Replace('.', ',');
                                 string[] p = points.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                                Path poly = new Path(PathType.PolyLine);
+                                Path poly = new Path(element == "polygon" ? PathType.Polygon : PathType.PolyLine);
                                 for (int i = 0; i + 1 < p.Length; i += 2)
                                 {
                                     poly.addPoint(new PathPoint(Double.Parse(p[i]), Double.Parse(p[i + 1])));

@@ -153,6 +153,20 @@ namespace De.Selmerex.Tests
                 path.AddPoint(new Vector2(0f, y));
             }
             Assert.Equal(20f, path.Points.Max(m => m.Destination.y));
+
+            // the vectors follow a move, a copy read back from a stream, and emptying
+            Assert.Equal(0f, path.GetVectors()[0].X);
+            path.TopLeftX = 100f;
+            Assert.Equal(100f, path.GetVectors()[0].X);
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, path);
+                stream.Position = 0;
+                CNCPath read = (CNCPath)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream);
+                Assert.Equal(path.GetVectors().Count, read.GetVectors().Count);
+            }
+            path.Clear();
+            Assert.Empty(path.GetVectors());
         }
     }
 }

@@ -146,7 +146,8 @@ namespace De.Selmerex.Tests
             string file = Write("a.svg", "<?xml version=\"1.0\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"100\" height=\"100\">" +
                 "<rect x=\"10.5\" y=\"10\" width=\"30\" height=\"20\" stroke=\"#ff0000\" fill=\"none\"/>" +
                 "<path d=\"M 50 50 L 90 50 L 90 90 Z\" stroke=\"#0000ff\" fill=\"none\"/>" +
-                "<rect width=\"5\" height=\"5\" stroke=\"#ff0000\"/><path d=\"M 90 95 H 97\" stroke=\"#0000ff\"/></svg>");
+                "<rect width=\"5\" height=\"5\" stroke=\"#ff0000\"/><path d=\"M 90 95 H 97\" stroke=\"#0000ff\"/>" +
+                "<polyline points=\"60,5 80,5 80,25\" stroke=\"#ff0000\" fill=\"none\"/></svg>");
             using (MainForm form = new MainForm())
             {
                 Open(form, dxf);
@@ -159,6 +160,9 @@ namespace De.Selmerex.Tests
                 // a rect without x and y starts at 0, 0; a path's closing H is drawn
                 Assert.Contains(Points(list), p => p.IsDown() && p.X < 1);
                 Assert.Contains(Points(list), p => p.IsDown() && System.Math.Abs(p.X - 97) < 0.5);
+                // a polyline is drawn, and left open (Y turned over the drawing's height, 95)
+                Assert.Contains(Points(list), p => p.IsDown() && System.Math.Abs(p.X - 80) < 0.5 && System.Math.Abs(p.Y - 70) < 0.5);
+                Assert.DoesNotContain(Points(list), p => p.X > 61 && p.X < 79 && p.Y > 71 && p.Y < 89);
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), list.Tools.GetTool(1).Argb);
                 Assert.Equal(System.Drawing.Color.Blue.ToArgb(), list.Tools.GetTool(2).Argb);
             }
@@ -176,6 +180,15 @@ namespace De.Selmerex.Tests
                 Assert.Empty(form.Editor.GetDrills().List);
                 Assert.Contains(Points(form.Editor.GetVectors()), p => p.IsDown() && p.X == 100 && p.Y == 0);
             }
+
+            // the DIN dialog's Update with only a separator as factor shows "-" for mm/s
+            FileDin66025Control control = new FileDin66025Control();
+            control.SpeedList = new System.Collections.ArrayList { 600f };
+            control.CreateControl();
+            control.SpeedFactor = ".";
+            typeof(FileDin66025Control).GetMethod("simpleButtonUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, System.EventArgs.Empty });
+            ListView speeds = (ListView)typeof(FileDin66025Control).GetField("listView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Equal("-", speeds.Items[0].SubItems[1].Text);
         }
 
         [Fact]

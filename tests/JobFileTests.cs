@@ -77,6 +77,7 @@ namespace De.Selmerex.Tests
             Assert.Equal(25, reader.Grf5Data.Vectors.Tools.GetTool(1).WorkingSpeedXY);
             Assert.Equal(1.5, reader.Grf5Data.Drills.Tools.GetTool(2).Diameter);
             Assert.Equal(10f, reader.Grf5Data.Vectors.Max.X);
+            Assert.Equal(Dimension.Radius, reader.Grf5Data.RadiusCorrection.GetDimension());
 
             // saving into a folder that is missing fails without throwing
             writer = new Grf5Writer(Path.Combine(Path.GetDirectoryName(file), "missing", "job.grf5"), data);
@@ -179,6 +180,31 @@ namespace De.Selmerex.Tests
                 Assert.Contains(result, p => p.IsDown() && System.Math.Abs(p.X - end[0]) < 0.01 && System.Math.Abs(p.Y - end[1]) < 0.01);
             }
             Assert.Contains(result, p => System.Math.Abs(p.X - 10.5f) < 0.01 && System.Math.Abs(p.Y - 0.866f) < 0.01);
+        }
+
+        [Fact]
+        public void SerializableFileOpensTheProgramsOwnObjectsOnly()
+        {
+            string folder = TestFiles.NewFolder();
+            SerializableFile file = new SerializableFile();
+            Grf.ToolList tools = new Grf.ToolList(3);
+            tools.Name = "Mill";
+            file.Save(Path.Combine(folder, "tools.bin"), tools);
+            Assert.Equal("Mill", ((Grf.ToolList)file.Open(Path.Combine(folder, "tools.bin"))).Name);
+
+            // a framework type that is not plain data is not created
+            file.Save(Path.Combine(folder, "text.bin"), new System.Text.StringBuilder("G01"));
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => file.Open(Path.Combine(folder, "text.bin")));
+        }
+
+        [Fact]
+        public void AllToolsAreOffOnlyWhenNoListedToolIsActive()
+        {
+            Grf.ToolList tools = new Grf.ToolList(3);
+            System.Collections.ArrayList used = new System.Collections.ArrayList { new Grf.Txx(1) };
+            Assert.False(tools.IsAllToolsOff(used));
+            tools.GetTool(1).Activ = false;
+            Assert.True(tools.IsAllToolsOff(used));
         }
 
         [Fact]

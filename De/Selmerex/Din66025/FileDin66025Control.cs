@@ -377,18 +377,19 @@ namespace De.Selmerex.Din66025
 		}
 
 		/// <summary>
-		/// Needs a parseable number in the factor box, because float.Parse throws on empty text.
-		/// Row i is paired with myArrayList[i], so the rows must still match the list that built
+		/// A factor box that holds no number shows "-" in every row, as CreateItem does for an empty
+		/// box. Row i is paired with myArrayList[i], so the rows must still match the list that built
 		/// them, and each row needs a second column, which CreateItem always adds.
 		/// </summary>
 		void UpdateListBox()
 		{
-			float Factor = float.Parse(textBoxExSpeedFactor.Text);
+			float Factor;
+			bool tIsNumber = float.TryParse(textBoxExSpeedFactor.Text, out Factor);
 			for(int i = 0; i < listView.Items.Count; i++)
 			{
 				float f = (float)myArrayList[i];
 				f = f / 60 * Factor;
-				listView.Items[i].SubItems[1].Text = f.ToString();
+				listView.Items[i].SubItems[1].Text = tIsNumber ? f.ToString() : "-";
 			}
 		}
 

@@ -140,9 +140,10 @@ namespace De.Selmerex.Din66025
       myDinProperties.ZPresageChange = aDlgImportDIN66025.DIN66025.ZPresageChange;
 
 
-      // A text that is not a number in the current culture throws here; settings written before
-      // this line are already changed.
-      myDinProperties.SpeedFactor = float.Parse( aDlgImportDIN66025.DIN66025.SpeedFactor );
+      // A text that is not a number in the current culture keeps the factor as it was.
+      float tSpeedFactor;
+      if ( float.TryParse( aDlgImportDIN66025.DIN66025.SpeedFactor, out tSpeedFactor ) )
+        myDinProperties.SpeedFactor = tSpeedFactor;
       myDinProperties.CharacterFor4Axis = aDlgImportDIN66025.DIN66025.Character4Axis;
       myDinProperties.Axis4InGrad = aDlgImportDIN66025.DIN66025.Axis4InGrad;
       myDinProperties.CharacterFor5Axis = aDlgImportDIN66025.DIN66025.Character5Axis;

@@ -98,12 +98,12 @@ namespace De.Selmerex.Grf
 				{
 					if( x.Activ )
 					{
-						return true ;
+						return false ;
 					}
 				}
 				
 			}
-			return false ;
+			return true ;
 		}
 		public void ActiveAllTools()
 		{

@@ -97,7 +97,8 @@ namespace De.Selmerex.Grf5
       }
    private PolygonList ReadPolygonList(String aNode)
    {
-   PolygonList aPolygonList = new PolygonList();
+   // The radius list keeps Dimension.Radius, as Grf5Data creates it.
+   PolygonList aPolygonList = aNode == C_GrfNode.RadiusVectors ? new PolygonList(Dimension.Radius) : new PolygonList();
    // Each child is matched by name; reading stops only at G41G42Tools, so a list without that
    // element reads on to the end of the file.
    while(myXmlTextReader.Read()) // Punkt 1

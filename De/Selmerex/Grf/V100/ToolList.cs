@@ -91,8 +91,8 @@ namespace De.Selmerex.Grf.V100
 			return false;
 		}
 		/// <summary>
-		/// Returns true for a null or empty list, or as soon as one listed tool exists and is
-		/// active. It returns false only when every listed tool is unknown or inactive.
+		/// Returns false as soon as one listed tool exists and is active; true when every listed
+		/// tool is unknown or inactive, and for a null or empty list.
 		/// </summary>
 		public bool IsAllToolsOff(ArrayList aList)
 		{
@@ -105,10 +105,10 @@ namespace De.Selmerex.Grf.V100
 				ToolProperty aTool =  GetTool(aTxx.T);
 				if(aTool != null && aTool.Activ)
 				{
-					return true;
+					return false;
 				}
 			}
-			return false;
+			return true;
 		}
 		public void ActiveAllTools()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace De.Selmerex.Utility.File
@@ -42,6 +43,7 @@ namespace De.Selmerex.Utility.File
 			{
 				tStream = System.IO.File.Open(aFileName, FileMode.Open);
 				BinaryFormatter tBinaryFormatter = new BinaryFormatter(); 
+				tBinaryFormatter.Binder = new OwnTypesBinder();
 				tObject = tBinaryFormatter.Deserialize(tStream);
 			}
 			catch(Exception ex)
@@ -56,6 +58,31 @@ namespace De.Selmerex.Utility.File
 			return tObject;
 		}
 
+		/// <summary>
+		/// Lets Open create only the program's own types and plain data of the framework:
+		/// primitives, enums, strings, decimals, dates, arrays, ArrayList and the generic
+		/// collections of these. Any other type in the file stops the reading.
+		/// </summary>
+		private class OwnTypesBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type tType = Type.GetType(typeName + ", " + assemblyName, false);
+				if(tType == null || !IsAllowed(tType))
+				{
+					throw new SerializationException("The file holds a type that is not read: " + typeName);
+				}
+				return tType;
+			}
+
+			private static bool IsAllowed(Type aType)
+			{
+				if(aType.IsArray) return IsAllowed(aType.GetElementType());
+				if(aType.IsGenericType) return aType.Namespace == "System.Collections.Generic" && Array.TrueForAll(aType.GetGenericArguments(), IsAllowed);
+				return aType.Assembly == typeof(SerializableFile).Assembly || aType.IsPrimitive || aType.IsEnum || aType == typeof(string)
+					|| aType == typeof(decimal) || aType == typeof(DateTime) || aType == typeof(System.Collections.ArrayList);
+			}
+		}
 
 	}
 }
