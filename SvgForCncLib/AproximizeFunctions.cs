@@ -74,11 +74,8 @@ namespace SvgForCncLib
             // for an open polyline; an empty polygon gives m = -1 and the indexer then returns
             // default points instead of throwing.
             int m = _poly.getPointsCount() - 1;
-            if (_poly.getType() != PathType.PolyLine && _poly[m].X == _poly[0].X) {
-                AproximizeHelpers.aproximizeXFunction(_poly[m], _poly[0], resolution, deltaL, ref p);
-            }
-            else if (_poly.getType() != PathType.PolyLine) {
-                AproximizeHelpers.aproximizeLineFunction(_poly[m], _poly[0], resolution, deltaL, ref p);
+            if (_poly.getType() != PathType.PolyLine) {
+                AproximizeHelpers.aproximizeLine(_poly[m], _poly[0], resolution, deltaL, ref p);
             }
             return applyTransform(p, mat);
         }
